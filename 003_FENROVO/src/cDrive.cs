@@ -1,0 +1,71 @@
+using System;
+using System.Text;
+using System.Runtime.InteropServices;
+
+namespace FENROVO
+{
+    public class cDrive
+    {
+        [DllImport("kernel32.dll", CharSet = CharSet.Auto, SetLastError = true)]
+        
+        static extern bool GetVolumeInformation(
+            string rootPathName,
+            StringBuilder volumeNameBuffer,
+            int volumeNameSize,
+            ref uint volumeSerialNumber,
+            ref uint maximumComponentLength,
+            ref uint fileSystemFlags,
+            StringBuilder fileSystemNameBuffer,
+            int nFileSystemNameSize);
+
+        private uint volumeSerialNumber = 0;
+
+        public cDrive(string pDrive)
+        {
+            StringBuilder m_VolumeName = new StringBuilder(255);
+            uint m_MaximumComponentLength = 0;
+            uint m_FileSystemFlags = 0;
+            StringBuilder m_FileSystemName = new StringBuilder(255);
+
+            GetVolumeInformation(
+                string.Format(@"{0}:\", pDrive),
+                m_VolumeName,
+                m_VolumeName.Capacity,
+                ref this.volumeSerialNumber,
+                ref m_MaximumComponentLength,
+                ref m_FileSystemFlags,
+                m_FileSystemName,
+                m_FileSystemName.Capacity);
+        }
+
+        public string sn
+        {
+            get
+            {
+                string _s = this.volumeSerialNumber.ToString().Substring(0, 9);
+                return _s + mod10(_s);
+            }
+        }
+
+        private string mod10(string pSN)
+        {
+            try
+            {
+                string strResult = "";
+                int intTotal = 0;
+
+                for (int i = 0; i < pSN.Length; i++)
+                {
+                    intTotal += Convert.ToInt16(pSN.Substring(i, 1)) * (pSN.Length + 1 - i);
+                }
+
+                if (intTotal < 1) return "";
+
+                strResult = (pSN.Length - (intTotal % pSN.Length)).ToString();
+                return strResult.Substring(0, 1);
+            }
+            catch { }
+            return "";
+        }
+    }
+}

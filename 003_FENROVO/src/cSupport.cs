@@ -1,0 +1,60 @@
+using System;
+using System.Windows.Forms;
+
+namespace FENROVO
+{
+    public class cSupport 
+    {
+
+
+        cG g;
+
+        public string address1 = "";
+        public string address2 = "";
+        public string phone = "";
+        public string emailTo = "";
+        public string websiteurl = "";
+
+        public cSupport(ref cG pG)
+        {
+            g = pG;
+            get();
+        }
+
+        /// <summary>
+        /// Each line is read as "field,value". Field names are case-insensitive and unknown fields
+        /// are ignored. A line without a comma throws, and text after a second comma is lost.
+        /// </summary>
+        private void get()
+        {
+            foreach (string aLine in g.FileReadAllLines(g.appFileSupport, cG.threadType.ui, "cSupport" ))
+            {
+
+                string fld = aLine.Split(',')[0].ToLower();
+                string value = aLine.Split(',')[1];
+
+                switch (fld)
+                {
+                    case "address1":
+                        address1 = value;
+                        break;
+                    case "address2":
+                        address2 = value;
+                        break;
+                    case "phone":
+                        phone = value;
+                        break;
+                    case "email":
+                        emailTo = value;
+                        break;
+                    case "website":
+                        websiteurl = value;
+                        break;
+                }
+
+
+            }
+
+        }
+    }
+}
