@@ -1,3 +1,5 @@
+global using AppHelper = FENROVO.cG;
+global using AppUtilities = FENROVO.cG;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -12,10 +14,10 @@ using System.Net.NetworkInformation;
 using System.Net.Sockets;
 namespace FENROVO
 {
-	public class AppHelper
+	public class cG
 	{
 		#region vars
-		public cKeylok KeyLock;
+		public cKeylok kl;
 		public cColToEnglish ctoe;
 		public string appName = "TEAM6";
 		public string appVer = "6.05.75";
@@ -120,7 +122,7 @@ namespace FENROVO
 		public string sysError = "";
 		#endregion vars
 		#region init
-		public enum pFileFilters { allFiles, textFiles, ZIP }
+		public enum pFileFilters { allFiles, textFiles, ZIP, bak, mdbFiles }
 		private string an = " 1234567890ABCDEFGHIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz&'()*+,-./_`ÀÁÂÃÄÅÆÇÈÉÊËÌÍÎÏÐÑÒÓÔÕÖØÙÚÛÜÝÞßàáâãäåæçèéêëìíîïðñòóôõöøùúûüýþ";
         public Font fontConsolas = new Font("Consolas", 9.0f, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
         public Font fontConsolas11 = new Font("Consolas", 11f, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
@@ -133,11 +135,11 @@ namespace FENROVO
 		public string dtTimeStampNoSec = "dd-MMM-yyyy HH:mm";
         public string dtStamp = "dd-MMM-yyyy";
 		public string dtDay = "dd-MMM-yyyy";
-		public AppHelper()
+		public cG()
 		{
 			init();
 		}
-		public AppHelper(bool pIsServer)
+		public cG(bool pIsServer)
 		{
 			this.isServer = true;
 			init();
@@ -154,17 +156,17 @@ namespace FENROVO
 		
 			if (this.isServer)
 			{
-				KeyLock = new cKeylok(this);
+				kl = new cKeylok(this);
 			}
 		}
 		/// <summary>
-		/// KeyLock is created only in server mode, so this property needs isServer.
+		/// kl is created only in server mode, so this property needs isServer.
 		/// </summary>
 		public bool licDesktop
 		{
 			get
 			{
-				return (KeyLock._licMode() == cKeylok.licMode.desktop);
+				return kl._isLicValid(cKeylok._typLic.team6Desktop);
 			}
 		}
 		/// <summary>
@@ -178,7 +180,7 @@ namespace FENROVO
 				{
 					return true;
 				}
-				return (KeyLock._licMode() == cKeylok.licMode.networked);
+				return kl._isLicValid(cKeylok._typLic.team6Server);
 			}
 		}
 		/// <summary>
@@ -351,7 +353,9 @@ namespace FENROVO
 		}
 		#endregion init
 		#region logging
-		public enum logType { err, sys }
+		public enum sysLogType { err, sys, debug }
+		public enum logType { AccessControlLog, AlertLog, AttendanceLog, ESDTestLog, LeaveTimeLog, LeaveType, NetworkMonitorSmartLogs, OperatorChangeHistory, OperatorList, OperatorTestHistory, SmartLogCalibration, SmartLogList, SystemLog }
+		public enum threadType { alert, alertManual, application, auto, autoNetESDStatusExportDB, autoip, automated, automatic, data_import_manual, data_import_timer, db, debug, ei, email, filewatcher, manual, manualNet, manualNetESDStatusExportDB, meip, misc1, net, other, process, sch, schrep, schrepManual, scheduler, slsync, thread, tx, ui }
 		/// <summary>
 		/// One file per local day, named like "19-07-22.log". The name is re-evaluated on every
 		/// call, so logging moves to a new file at midnight.
@@ -363,13 +367,18 @@ namespace FENROVO
 				return this.appPathLog + DateTime.Now.ToString("yy-MM-dd") + ".log";
 			}
 		}
+		public string logFileThread(threadType pThread)
+		{
+			return this.appPathLog + DateTime.Now.ToString("yy-MM-dd") + "." + pThread + ".log";
+		}
 		/// <summary>
 		/// Appends one line "time,type,thread,event,values" to today's file. Commas inside fields
 		/// become '-' so every line keeps exactly five fields. Failures are swallowed into sysError
 		/// and reported by returning false.
 		/// </summary>
-		public bool sysLog(logType pLogType, object pThread, string pEvent, string pValues)
+		public bool logIt(sysLogType pLogType, threadType pThread, object pProc, string pEvent, string pValues)
 		{
+			string logFile = logFileThread(pThread);
 			try
 			{
 				// A new day's file starts with an initLog line carrying appVer.
@@ -377,7 +386,7 @@ namespace FENROVO
 				{
 					File.WriteAllText(logFile, DateTime.Now.ToString("HH:mm:ss.fff") + ",sys,g,initLog,V" + this.appVer + "---------------------------------------" + this.crlf);
 				}
-				File.AppendAllText(this.logFile, DateTime.Now.ToString("HH:mm:ss.fff") + "," + pLogType + "," + pThread.ToString().Replace(',', '-') + "," + pEvent.Replace(',', '-') + "," + pValues.Replace(',', '-') + this.crlf);
+				File.AppendAllText(logFile, DateTime.Now.ToString("HH:mm:ss.fff") + "," + pLogType + "," + pProc.ToString().Replace(',', '-') + "," + pEvent.Replace(',', '-') + "," + pValues.Replace(',', '-') + this.crlf);
 			}
 			catch (Exception ex)
 			{
@@ -483,12 +492,12 @@ namespace FENROVO
 					return "n";
 			}
 		}
-		public string esdReqToString(object pI)
+		public string ESDReqToString(object pI)
 		{
-			return esdReqToString(pI.ToString());
+			return ESDReqToString(pI.ToString());
 		}
 		/// <summary>
-		/// The order matches codes 0 to 6 in esdReqToString, so a list index equals the stored
+		/// The order matches codes 0 to 6 in ESDReqToString, so a list index equals the stored
 		/// code.
 		/// </summary>
 		public Object[] esdReqList()
@@ -496,7 +505,7 @@ namespace FENROVO
 			string s = "No Test Required,Wrist Only,Footwear Only,Foot and Wrist,Foot or Wrist,Foot / Wrist Optional,User Choice";
 			return s.Split(',');
 		}
-		public string esdReqToString(string pS)
+		public string ESDReqToString(string pS)
 		{
 			switch (pS)
 			{
@@ -714,6 +723,10 @@ namespace FENROVO
 					return "TXT (*.txt)|*.txt;";
 				case pFileFilters.ZIP:
 					return "ZIP (*.zip)|*.zip;";
+				case pFileFilters.bak:
+					return "BAK (*.bak)|*.bak;";
+				case pFileFilters.mdbFiles:
+					return "MDB (*.mdb)|*.mdb;";
 			}
 			return "All Files (*.*)|*.*;*";
 		}
@@ -721,9 +734,10 @@ namespace FENROVO
 		{
 			System.Diagnostics.Process.Start(pDir);
 		}
-		public string FileOpenDialog(string pDir, pFileFilters pFilter, Form pParentForm)
+		public string FileOpenDialog(string pDir, string pTitle, pFileFilters pFilter, Form pParentForm)
 		{
 			OpenFileDialog openFileDialog1 = new OpenFileDialog();
+			openFileDialog1.Title = pTitle;
 			openFileDialog1.InitialDirectory = pDir;
 			openFileDialog1.Filter = fileFilterToString(pFilter);
 			if (openFileDialog1.ShowDialog(pParentForm) != DialogResult.OK)
@@ -732,9 +746,10 @@ namespace FENROVO
 			}
 			return openFileDialog1.FileName;
 		}
-		public string FileOpenDialog(string pDir, pFileFilters pFilter, UserControl pUserControl)
+		public string FileOpenDialog(string pDir, string pTitle, pFileFilters pFilter, UserControl pUserControl)
 		{
 			OpenFileDialog openFileDialog1 = new OpenFileDialog();
+			openFileDialog1.Title = pTitle;
 			openFileDialog1.InitialDirectory = pDir;
 			openFileDialog1.Filter = fileFilterToString(pFilter);
 			if (openFileDialog1.ShowDialog(pUserControl) != DialogResult.OK)
@@ -868,7 +883,7 @@ namespace FENROVO
 		/// The whole file is one encrypted blob; after decryption records are split on '|' and
 		/// empty records are dropped. A read failure is logged and gives an empty list.
 		/// </summary>
-		public List<string> FileReadAllLinesEncrypted(string pFile, cCipher pCrypt, object pThread)
+		public List<string> FileReadAllLinesEncrypted(string pFile, cCipher pCrypt, threadType pThread, object pProc)
 		{
 			List<string> l = new List<string>();
 			string s = "";
@@ -878,10 +893,10 @@ namespace FENROVO
 			}
 			catch (Exception ex)
 			{
-				sysLog(logType.err, pThread.ToString(), "g.FileReadAllLinesEncrypted", ex.Message + ",File:" + pFile);
+				logIt(sysLogType.err, pThread, pProc, "g.FileReadAllLinesEncrypted", ex.Message + ",File:" + pFile);
 				return l;
 			}
-			string s2 = pCrypt.DecryptValue(s);
+			string s2 = pCrypt._dec(s);
 			foreach (string l2 in s2.Split('|'))
 			{
 				if (l2 != "")
@@ -891,7 +906,7 @@ namespace FENROVO
 			}
 				return l;
 		}
-		public string FileReadAllData(string pFile, object pThread)
+		public string FileReadAllData(string pFile, threadType pThread, object pProc)
 		{
 			try
 			{
@@ -899,11 +914,11 @@ namespace FENROVO
 			}
 			catch (Exception ex)
 			{
-				sysLog(logType.err, pThread.ToString(), "g.FileReadAllData", ex.Message + ",File:" + pFile);
+				logIt(sysLogType.err, pThread, pProc, "g.FileReadAllData", ex.Message + ",File:" + pFile);
 			}
 			return "";
 		}
-		public List<string> FileReadAllLines(string pFile, object pThread)
+		public List<string> FileReadAllLines(string pFile, threadType pThread, object pProc)
 		{
 			List<string> f = new List<string>();
 			try
@@ -915,11 +930,11 @@ namespace FENROVO
 			}
 			catch (Exception ex)
 			{
-				sysLog(logType.err, pThread.ToString(), "g.FileReadAllLines", ex.Message + ",File:" + pFile);
+				logIt(sysLogType.err, pThread, pProc, "g.FileReadAllLines", ex.Message + ",File:" + pFile);
 			}
 			return f;
 		}
-		public bool FileCopy(string pFileFrom, string pFileTo, object pThread)
+		public bool FileCopy(string pFileFrom, string pFileTo, threadType pThread, object pProc)
 		{
 			try
 			{
@@ -930,14 +945,14 @@ namespace FENROVO
 			}
 			catch (Exception ex)
 			{
-				sysLog(logType.err, pThread.ToString(), "g.FileCopy", ex.Message + ",From:" + pFileFrom + ",To:" + pFileTo);
+				logIt(sysLogType.err, pThread, pProc, "g.FileCopy", ex.Message + ",From:" + pFileFrom + ",To:" + pFileTo);
 			}
 			return false;
 		}
 		/// <summary>
 		/// A file that is already gone counts as deleted.
 		/// </summary>
-		public bool FileDelete(string pFile, object pThread)
+		public bool FileDelete(string pFile, threadType pThread, object pProc)
 		{
 			try
 			{
@@ -948,7 +963,7 @@ namespace FENROVO
 			}
 			catch (Exception ex)
 			{
-				sysLog(logType.err, pThread.ToString(), "g.FileDelete", ex.Message + ",File:" + pFile);
+				logIt(sysLogType.err, pThread, pProc, "g.FileDelete", ex.Message + ",File:" + pFile);
 			}
 			return false;
 		}
@@ -956,14 +971,16 @@ namespace FENROVO
 		/// An empty pData still counts as failure, because the written file must be at least one
 		/// byte.
 		/// </summary>
-		public bool FileWriteAllText(string pFile, string pData)
+		public bool FileWriteAllText(string pFile, string pData, threadType pThread, object pProc)
 		{
 			try
 			{
 				File.WriteAllText(pFile, pData);
 			}
-			catch
+			catch (Exception ex)
 			{
+				err = ex.Message;
+				logIt(sysLogType.err, pThread, pProc, "g.FileWriteAllText", ex.Message + ",File:" + pFile);
 				return false;
 			}
 				if (File.Exists(pFile) == false)
@@ -976,14 +993,16 @@ namespace FENROVO
 			}
 			return true;
 		}
-		public bool FileAppendAllText(string pFile, string pData)
+		public bool FileAppendAllText(string pFile, string pData, threadType pThread, object pProc)
 		{
 			try
 			{
 				File.AppendAllText(pFile, pData);
 			}
-			catch
+			catch (Exception ex)
 			{
+				err = ex.Message;
+				logIt(sysLogType.err, pThread, pProc, "g.FileAppendAllText", ex.Message + ",File:" + pFile);
 				return false;
 			}
 			if (File.Exists(pFile) == false)
@@ -1057,27 +1076,44 @@ namespace FENROVO
 			Smock,
 			Retest,
 			Shift,
+			StatusExpire,
 			Time
 		}
-		public enum repStatus { CertExpired,Fail,FailHigh,FailLow,Leave,NCI,NeverTested,NotReq,NotTested,Pass,Periodic,TimeOut }
+		public enum eiType { none, nothing, procs, aid, aif, appEN, appRA, appRS, appSD, autoBU, led, lef, lid, lif, oid, oif, rptOS, sed, sef, ted, tef, tid, tif, wl, ws }
+		public enum repStatus { CertExpired,Fail,FailHigh,FailLow,Leave,NCI,NeverTested,NotReq,NotTested,Pass,Periodic,TimeOut,UnknownID }
 		public enum repValues
 		{
 			archive,
 			archiveDir,
+			archiveFormatCSV,
+			archiveFormatFixed,
+			archiveFormatHTML,
+			archiveFormatTab,
+			attachCSV,
+			attachFixed,
+			attachHTML,
+			attachNone,
+			attachTab,
+			formatCSV,
 			formatHTML,
+			formatTextFixed,
+			formatTextTab,
 			name,
 			noSendEmptyReport,
+			recpG1,
 			recpMgrs,
 			recpOpsEmail,
-			recpOpsSMS
+			recpOpsSMS,
+			showFiltersOnReport
 		}
 		#endregion reports
 		#region string conversions
-		public string val(object pName, object pValue)
+		public string val(object pName, object pValue, string pDelim = ",")
 		{
-			return pName.ToString() + "=" + pValue.ToString() + ",";
+			return pName.ToString() + "=" + pValue.ToString() + pDelim;
 		}
-		public void dgFormat(DataGridView pDG, ref DataSet.prefvalDataTable pDT)
+#if DATASET
+		public void dgFormat(DataGridView pDG, ref DataSet.prefvalDataTable pDT, bool pSort = true)
         {
             pDG.DataSource = pDT;
             dgInit(pDG);
@@ -1088,8 +1124,11 @@ namespace FENROVO
             pDG.AutoResizeRows();
             dgFillLastCol(pDG);
 		}
-        public void dgInit(DataGridView pDG)
+#endif
+        public void dgInit(DataGridView pDG, DataTable pDT = null)
         {
+            if (pDT != null)
+                pDG.DataSource = pDT;
             // Layout stays suspended after this call; dgDockFillResize calls ResumeLayout.
             pDG.SuspendLayout();
             pDG.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
@@ -1155,6 +1194,10 @@ namespace FENROVO
         public void dgCellForeColor(DataGridViewCell pCell, Color pColor)
         {
             pCell.Style.ForeColor = pColor;
+        }
+        public void dgCellForeColor(DataGridViewRow pRow, string pColName, Color pColor)
+        {
+            dgCellForeColor(pRow.Cells[pColName], pColor);
         }
         /// <summary>
         /// Scans from the right for the first visible column with a header and makes it fill.
@@ -1279,7 +1322,7 @@ namespace FENROVO
 			// The result is rebuilt from midnight of pDT plus hours and minutes. An hour of 24
 			// therefore rolls into the next day through AddHours: 23:50 gives 00:00 of the
 			// following day.
-			pt = DateAtMidnight(pDT);
+			pt = dt0000(pDT);
 			if (pm == 0)
 				ph++;
 			if (ph == 24)
@@ -1292,19 +1335,19 @@ namespace FENROVO
 		/// Needs an "h:m" string. Without a colon the index [1] throws to the caller. Parts that do
 		/// not parse count as 0 through toInt.
 		/// </summary>
-		public DateTime ParseTimeOfDay(DateTime pDT, string pTOD)
+		public DateTime tod(DateTime pDT, string pTOD)
 		{
 			string[] p1 = pTOD.Split(':');
 			string h = p1[0];
 			string m = pTOD.Split(':')[1];
-			DateTime ph = DateAtMidnight(pDT);
+			DateTime ph = dt0000(pDT);
 			ph = ph.AddHours(toInt(h));
 			return ph.AddMinutes(toInt(m));
 		}
 		/// <summary>
 		/// Monday is 1 and Sunday is 7. This numbering matches dowNumToStr and dowNosToNamesShort.
 		/// </summary>
-		public string DayOfWeekNumber(DateTime pDT)
+		public string dow(DateTime pDT)
 		{
 			if (pDT.DayOfWeek == DayOfWeek.Sunday)
 				return "7";
@@ -1420,11 +1463,11 @@ namespace FENROVO
 				return new DateTime(2014, 11, 11, 23, 59, 59);
 			}
 		}
-        public DateTime DateAtMidnight(DateTime pDT)
+        public DateTime dt0000(DateTime pDT)
         {
 			return new DateTime(pDT.Year, pDT.Month, pDT.Day, 0, 0, 0);
         }
-        public DateTime DateAtEndOfDay(DateTime pDT)
+        public DateTime dt2359(DateTime pDT)
         {
             return new DateTime(pDT.Year, pDT.Month, pDT.Day, 23, 59, 59);
         }
@@ -1517,7 +1560,7 @@ namespace FENROVO
         {
 			try
 			{
-				pDt = DateAtMidnight(pDt);
+				pDt = dt0000(pDt);
 				pTime = pTime.Replace(":", "");
 				return pDt.AddHours(toInt(pTime.Substring(0, 2))).AddMinutes(toInt(pTime.Substring(2, 2)));
 			}
@@ -1824,7 +1867,7 @@ namespace FENROVO
 		{
 			return isTrue(pRow.Cells["cbx"].Value);
 		}
-		public string dgColNames(DataGridView pDG, string pDelim)
+		public string dgColNames(DataGridView pDG, string pDelim = ",")
 		{
 			string s = "";
 			foreach (DataGridViewColumn c in pDG.Columns)
@@ -2102,13 +2145,14 @@ namespace FENROVO
 				dgColWidth(pDG, pCol, pWidth);
 			}
 		}
-		public void dgColWidth(DataGridView pDG, string pColName, int pWidth)
+		public void dgColWidth(DataGridView pDG, string pColName, int pWidth, bool pMin = true)
 		{
 			try
 			{
 				DataGridViewColumn c = pDG.Columns[pColName];
 				c.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
-				c.MinimumWidth = pWidth;
+				if (pMin)
+					c.MinimumWidth = pWidth;
 				c.Width = pWidth;
 			}
 			catch { }
@@ -2338,7 +2382,7 @@ namespace FENROVO
 			}
 			return l;
 		}
-		public bool dgIsColImage(DataGridViewColumn pCol)
+		public bool dgColIsImage(DataGridViewColumn pCol)
 		{
 			return pCol.CellType.ToString().Contains("Image");
 		}
@@ -2362,7 +2406,7 @@ namespace FENROVO
 				{
 					if (c.Visible)
 					{
-						if (dgIsColImage(c))
+						if (dgColIsImage(c))
 							continue;
 						copyPaste += c.HeaderText + "\t";
 					}
@@ -2378,7 +2422,7 @@ namespace FENROVO
 					{
 						if (c.Visible)
 						{
-							if (dgIsColImage(c))
+							if (dgColIsImage(c))
 								continue;
 							try
 							{
@@ -2557,9 +2601,9 @@ namespace FENROVO
 			}
 			return trimEndChar(ret, ",");
 		}
-		public string listToString(List<string> pList)
+		public string listToString(List<string> pList, string pDelim = ",")
 		{
-			return string.Join(",", pList.ToArray());
+			return string.Join(pDelim, pList.ToArray());
 		}
 		public string[] listToArray(List<string> pList)
 		{
@@ -2746,7 +2790,7 @@ namespace FENROVO
 			}
 			catch(Exception ex)
 			{
-				sysLog(logType.err, "g", "dirDris", ex.Message);
+				logIt(sysLogType.err, threadType.other, "g", "dirDris", ex.Message);
 			}
 			return l;
 		}
@@ -2793,14 +2837,15 @@ namespace FENROVO
 		/// <summary>
 		/// The return value is true when the directory still exists, so false means it was removed.
 		/// </summary>
-		public bool dirDelete(string pDir)
+		public bool dirDelete(string pDir, bool pRecursive, threadType pThread, object pProc)
 		{
 			try
 			{
-				Directory.Delete(pDir, true);
+				Directory.Delete(pDir, pRecursive);
 			}
-			catch
+			catch (Exception ex)
 			{
+				logIt(sysLogType.err, pThread, pProc, "g.dirDelete", ex.Message + ",Dir:" + pDir);
 			}
 			return Directory.Exists(pDir);
 		}
@@ -3236,10 +3281,11 @@ namespace FENROVO
 		/// <summary>
 		/// Also applies the shared icon, so appIcon must be set before forms open.
 		/// </summary>
-		public void initForm(Form pForm)
+		public void formInit(Form pForm, bool pHeadColor = true)
 		{
 			pForm.Icon = this.appIcon;
-			controlsHeadColor(pForm.Controls);
+			if (pHeadColor)
+				controlsHeadColor(pForm.Controls);
 		}
 		public void initUserControl(UserControl pUC)
 		{
@@ -3431,5 +3477,568 @@ namespace FENROVO
 
 		}
 		#endregion misc
+		#region members the callers use
+		public enum bwLog { all, debug, showEI, showSchRep, showSync, showTX, showUISys, verbose }
+		public const string dbTsAuth = "tsd_admin";
+		public string err = "";
+		public string pipe = "|";
+		public string g1 = "Group 1";
+		public bool debugHide = false;
+		public bool testtx = false;
+		public bool V7 = true;
+		public string dirGetDir = "";
+		public List<string> ipDev = new List<string> { "127.0.0.1", "127.0.0.2" };
+		public Font fontConsolas8 = new Font("Consolas", 8f, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+		public Font fontConsolas9 = new Font("Consolas", 9f, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+		public bool appFactory { get { return File.Exists(this.appPath + "factory"); } }
+		public bool raLeave { get { return File.Exists(this.appPath + "raleave"); } }
+		public string appDrive { get { return Path.GetPathRoot(this.appPath); } }
+		public string appFileLang { get { return this.appPath + "language.new"; } }
+		public string appFileSupport { get { return this.appPath + "support.txt"; } }
+		public string appPathDebugESD { get { return this.appPath + @"debug\ESD\"; } }
+		public string appPathFactory { get { return this.appPath + @"factory\"; } }
+		public string appPathNetEnroll { get { return this.appPath + @"Enroll\"; } }
+		public string appPathNetOpAdmin { get { return this.appPath + @"RA\"; } }
+		public string appPathNetStatus { get { return this.appPath + @"RS\"; } }
+		public DateTime dtNow { get { return DateTime.Now; } }
+		public DateTime dtNever { get { return new DateTime(2099, 12, 31, 23, 59, 59); } }
+		public Color colError { get { return Color.FromArgb(255, 230, 230); } }
+		public Color colQuestion { get { return Color.FromArgb(230, 240, 255); } }
+		public Color colInfo { get { return Color.FromArgb(240, 240, 240); } }
+		public Padding colHeadPaddingSch { get { return new Padding(0, 4, 0, 4); } }
+		/// <summary>
+		/// A licence needs the dongle or a valid soft key; SmartLog Pro is licence modes 0 and 1.
+		/// </summary>
+		public bool licSLP { get { return kl != null && kl._licMode() < 2 && kl._isLicValid(cKeylok._typLic.team6SLP); } }
+		public void licMsgServerOrDesktopReq() { mb("This function requires a TEAM6 Desktop or Server License", "License"); }
+		public string windowsID { get { return System.Security.Principal.WindowsIdentity.GetCurrent().Name; } }
+		public bool isAdministrator
+		{
+			get
+			{
+				try { return new System.Security.Principal.WindowsPrincipal(System.Security.Principal.WindowsIdentity.GetCurrent()).IsInRole(System.Security.Principal.WindowsBuiltInRole.Administrator); }
+				catch { return false; }
+			}
+		}
+		public DialogResult mb(string pMessage) { return mb(pMessage, ""); }
+		public DialogResult mb(string pMessage, string pTitle)
+		{
+			return mbShow(pMessage, pTitle, dlgMessageBox.mode.ok, pTitle.ToLower().Contains("error") ? dlgMessageBox.icon.error : dlgMessageBox.icon.info, false);
+		}
+		public DialogResult mbyesno(string pMessage, string pTitle) { return mbShow(pMessage, pTitle, dlgMessageBox.mode.yesno, dlgMessageBox.icon.question, false); }
+		public DialogResult mbokcancel(string pMessage, string pTitle) { return mbShow(pMessage, pTitle, dlgMessageBox.mode.okcancel, dlgMessageBox.icon.question, false); }
+		public DialogResult mbMultiLine(string pMessage, string pTitle) { return mbShow(pMessage, pTitle, dlgMessageBox.mode.ok, dlgMessageBox.icon.none, true); }
+		private DialogResult mbShow(string pMessage, string pTitle, dlgMessageBox.mode pMode, dlgMessageBox.icon pIcon, bool pFontFixed)
+		{
+			using (dlgMessageBox d = new dlgMessageBox(this, pTitle, pMessage, pMode, pIcon, pFontFixed))
+			{
+				return d.ShowDialog(Form.ActiveForm);
+			}
+		}
+		public void clipBoardNOMB(string pString) { Clipboard.SetText(pString); }
+		public void openURL(string pURL) { System.Diagnostics.Process.Start(pURL); }
+		public void dirExplore(string pDir) { FileExplore(pDir); }
+		public void curWait(Control pParent) { pParent.Cursor = Cursors.WaitCursor; }
+		public void menuInit(ToolStrip pMenu) { tsInit(pMenu); }
+		public void menuStripItemsDisable(ToolStrip pMenu)
+		{
+			foreach (ToolStripItem i in pMenu.Items)
+				i.Enabled = false;
+		}
+		public void tabsInit(TabControl pTabs, int pWidth) { tabInit(pTabs, 0, pWidth); }
+		#region logging
+		public void logV(bool pVerbose, threadType pThread, object pProc, string pEvent, string pValues)
+		{
+			if (pVerbose)
+				logIt(sysLogType.sys, pThread, pProc, pEvent, pValues);
+		}
+		public void sLogDebug(object pProc, string pEvent, string pValues) { logIt(sysLogType.debug, threadType.debug, pProc, pEvent, pValues); }
+		public void FileError(string pFile, string pErr, string pLine, threadType pThread, object pProc)
+		{
+			logIt(sysLogType.err, pThread, pProc, "File:" + pFile, pErr + ",Line:" + pLine);
+		}
+		/// <summary>
+		/// Merges the day's per-thread files (yy-MM-dd.thread.log) into the day file, ordered by
+		/// time.
+		/// </summary>
+		public void logsConsolidate(DateTime pDT, threadType pThread)
+		{
+			string day = pDT.ToString("yy-MM-dd");
+			List<string> l = new List<string>();
+			foreach (string f in dirGetFiles(appPathLog, day + ".*.log", pThread, "g.logsConsolidate"))
+				l.AddRange(FileReadAllLines(f, pThread, "g.logsConsolidate"));
+			l.Sort(StringComparer.Ordinal);
+			if (l.Count > 0)
+				FileWriteAllLines(appPathLog + day + ".log", l, pThread, "g.logsConsolidate");
+		}
+		#endregion logging
+		#region strings
+		public string str(object pObj) { return nvl(pObj); }
+		public string replace(string pS, string pOld, string pNew) { return nvl(pS).Replace(pOld, pNew); }
+		public string lcTrim(string pS) { return nvl(pS).ToLower().Trim(); }
+		public string sLCNoSpace(string pS) { return nvl(pS).ToLower().Replace(" ", ""); }
+		public bool isAlphaNumorBlank(string pS) { return isAlphaNumOrEmpty(pS); }
+		public string colText(object pColName) { return ctoe.colTextOld(pColName.ToString()); }
+		public string colTextnonl(object pColName) { return colText(pColName).Replace("\n", " "); }
+		public string prefVal(object pName, object pVal) { return repVal(pName, pVal); }
+		/// <summary>
+		/// Replaces the value of pName in a "name=value" list, or appends the pair.
+		/// </summary>
+		public void valSet(ref string pVals, object pName, string pVal)
+		{
+			List<string> l = new List<string>();
+			foreach (string s in nvl(pVals).Split(','))
+			{
+				if (s != "" && s.Split('=')[0].ToLower() != pName.ToString().ToLower())
+					l.Add(s);
+			}
+			l.Add(pName + "=" + pVal);
+			pVals = listToString(l) + ",";
+		}
+		public string stringPad(string pS, int pCount, string pPad)
+		{
+			for (int i = 0; i < pCount; i++)
+				pS += pPad;
+			return pS;
+		}
+		public string iToFStr(int pI) { return pI.ToString("#,##0"); }
+		public double absD(double pD) { return Math.Abs(pD); }
+		/// <summary>
+		/// The leading digits only, so "27b" gives 27.
+		/// </summary>
+		public int toIntLeft(string pS)
+		{
+			string d = "";
+			foreach (char c in nvl(pS))
+			{
+				if (!char.IsDigit(c))
+					break;
+				d += c;
+			}
+			return toInt(d);
+		}
+		public string trimNonNumeric(string pS, bool pKeepDot, bool pTrim)
+		{
+			string r = "";
+			foreach (char c in nvl(pS))
+			{
+				if (char.IsDigit(c) || (pKeepDot && c == '.'))
+					r += c;
+			}
+			return pTrim ? r.Trim('.') : r;
+		}
+		public string macAddDashes(string pMac)
+		{
+			string m = nvl(pMac).Replace(":", "").Replace("-", "").Trim();
+			string r = "";
+			for (int i = 0; i < m.Length; i++)
+				r += (i > 0 && i % 2 == 0 ? "-" : "") + m[i];
+			return r.ToUpper();
+		}
+		/// <summary>
+		/// SmartLog software from version 6.6.27 on is current.
+		/// </summary>
+		public bool slVer(string pVer)
+		{
+			string[] t = nvl(pVer).Split('.');
+			if (t.Length != 3)
+				return false;
+			int[] v = { toInt(t[0]), toInt(t[1]), toIntLeft(t[2]) };
+			int[] min = { 6, 6, 27 };
+			for (int i = 0; i < 3; i++)
+			{
+				if (v[i] != min[i])
+					return v[i] > min[i];
+			}
+			return true;
+		}
+		public bool verIsUpToDate(string pVer, object pSmartLog) { return slVer(pVer); }
+		public string longToBytes(long pBytes)
+		{
+			string[] u = { "Bytes", "KB", "MB", "GB", "TB" };
+			decimal d = pBytes;
+			int i = 0;
+			while (d >= 1024 && i < u.Length - 1)
+			{
+				d /= 1024;
+				i++;
+			}
+			return d.ToString(i == 0 ? "0" : "0.0") + " " + u[i];
+		}
+		public string FileSizeString(string pFile) { return longToBytes(FileSize(pFile)); }
+		public List<string> listUnique(List<string> pList) { return pList.Distinct().ToList(); }
+		public void listUniqueifier(ref List<string> pList) { pList = listUnique(pList); }
+		public string ESDReqListImportString
+		{
+			get
+			{
+				List<string> l = new List<string>();
+				for (int i = 0; i < esdReqList().Length; i++)
+					l.Add(i + " = " + esdReqList()[i]);
+				return listToString(l, "\n");
+			}
+		}
+		public string eiTypToName(string pPID) { return eiTypToName(eiSToType(pPID)); }
+		public string eiTypToName(eiType pTyp)
+		{
+			switch (pTyp)
+			{
+				case eiType.aid: return "Access Control Import DB";
+				case eiType.aif: return "Access Control Import File";
+				case eiType.appEN: return "Network Enroll Application";
+				case eiType.appRA: return "Network Operator Admin Application";
+				case eiType.appRS: return "Network Operator Status Application";
+				case eiType.appSD: return "Network Status Display Application";
+				case eiType.autoBU: return "Automatic Database Backup";
+				case eiType.led: return "ESD Test Log Export DB";
+				case eiType.lef: return "ESD Test Log Export File";
+				case eiType.lid: return "Leave Time Import DB";
+				case eiType.lif: return "Leave Time Import File";
+				case eiType.oid: return "Operator Import DB";
+				case eiType.oif: return "Operator Import File";
+				case eiType.rptOS: return "Operator Status Report";
+				case eiType.sed: return "ESD Status Export DB";
+				case eiType.sef: return "ESD Status Export File";
+				case eiType.ted: return "Time Clock Export DB";
+				case eiType.tef: return "Time Clock Export File";
+				case eiType.tid: return "Time Clock Import DB";
+				case eiType.tif: return "Time Clock Import File";
+				case eiType.wl: return "Web ESD Test Log";
+				case eiType.ws: return "Web Operator Status";
+			}
+			return capSplit(pTyp.ToString());
+		}
+		public eiType eiSToType(string pPID)
+		{
+			foreach (eiType e in Enum.GetValues(typeof(eiType)))
+			{
+				if (e.ToString().ToLower() == nvl(pPID).ToLower())
+					return e;
+			}
+			return eiType.none;
+		}
+		#endregion strings
+		#region date time
+		public DateTime dtHHmm00(DateTime pDT) { return new DateTime(pDT.Year, pDT.Month, pDT.Day, pDT.Hour, pDT.Minute, 0); }
+		public string tsElapsed(DateTime pDT1, DateTime pDT2)
+		{
+			TimeSpan ts = new TimeSpan(Math.Abs(pDT1.Ticks - pDT2.Ticks));
+			return ((int)ts.TotalHours).ToString("00") + ":" + ts.Minutes.ToString("00") + ":" + ts.Seconds.ToString("00");
+		}
+		/// <summary>
+		/// Parses with the given format; text that does not fit gives dtFirst.
+		/// </summary>
+		public DateTime sToDateTime(string pS, string pFormat)
+		{
+			DateTime dt;
+			if (DateTime.TryParseExact(nvl(pS).Trim(), pFormat, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out dt))
+				return dt;
+			return dtFirst;
+		}
+		public bool dtIsFormatOK(string pFormat, string pS) { return sToDateTime(pS, pFormat) != dtFirst; }
+		#endregion date time
+		#region files
+		public string[] dirGetFiles(string pDir, string pPattern, threadType pThread, object pProc)
+		{
+			try
+			{
+				return Directory.GetFiles(pDir, pPattern);
+			}
+			catch (Exception ex)
+			{
+				logIt(sysLogType.err, pThread, pProc, "g.dirGetFiles", ex.Message + ",Dir:" + pDir);
+			}
+			return new string[0];
+		}
+		public string dirFromFileName(string pFile) { return dirFix(Path.GetDirectoryName(pFile)); }
+		public DialogResult dirGet(string pDir, string pTitle, IWin32Window pOwner)
+		{
+			FolderBrowserDialog d = new FolderBrowserDialog();
+			d.SelectedPath = pDir;
+			d.Description = pTitle;
+			DialogResult r = d.ShowDialog(pOwner);
+			if (r == DialogResult.OK)
+				dirGetDir = dirFix(d.SelectedPath);
+			return r;
+		}
+		/// <summary>
+		/// The application's own folders cannot hold export or web files.
+		/// </summary>
+		public bool isDirReserved(string pDir, eiType pTyp)
+		{
+			string d = dirFix(nvl(pDir)).ToLower();
+			foreach (string r in new string[] { appPath, appPathDB, appPathLog, appPathImage, appPathSupport })
+			{
+				if (d == r.ToLower())
+				{
+					mb("The folder " + pDir + " is reserved for TEAM6,\nselect another folder for " + eiTypToName(pTyp), "Folder Reserved");
+					return true;
+				}
+			}
+			return false;
+		}
+		public string FileNameFix(string pName)
+		{
+			string s = nvl(pName);
+			foreach (char c in Path.GetInvalidFileNameChars())
+				s = s.Replace(c, '_');
+			return s;
+		}
+		public string fileSafeName(string pName) { return FileNameFix(pName); }
+		public bool fileRename(string pFrom, string pTo)
+		{
+			try
+			{
+				File.Move(pFrom, pTo);
+				return true;
+			}
+			catch (Exception ex)
+			{
+				err = ex.Message;
+			}
+			return false;
+		}
+		public byte[] FileReadAllBytes(string pFile, threadType pThread, object pProc)
+		{
+			try
+			{
+				return File.ReadAllBytes(pFile);
+			}
+			catch (Exception ex)
+			{
+				logIt(sysLogType.err, pThread, pProc, "g.FileReadAllBytes", ex.Message + ",File:" + pFile);
+			}
+			return new byte[0];
+		}
+		public bool FileWriteAllLines(string pFile, IEnumerable<string> pLines, threadType pThread, object pProc)
+		{
+			return FileWriteAllText(pFile, string.Join(crlf, pLines) + crlf, pThread, pProc);
+		}
+		/// <summary>
+		/// Runs FileReadWriteModifyTest; its failure text is left in err.
+		/// </summary>
+		public bool FileReadWriteModifyDeleteTest(string pDir, bool pCreate)
+		{
+			if (pCreate)
+				dirCreate(pDir);
+			err = FileReadWriteModifyTest(pDir);
+			return err == "";
+		}
+		public string checksumFile(string pFile)
+		{
+			using (System.Security.Cryptography.MD5 md5 = System.Security.Cryptography.MD5.Create())
+			using (FileStream fs = File.OpenRead(pFile))
+			{
+				return BitConverter.ToString(md5.ComputeHash(fs)).Replace("-", "");
+			}
+		}
+		#endregion files
+		#region forms
+		public void formSetFixed(Form pForm)
+		{
+			pForm.FormBorderStyle = FormBorderStyle.FixedDialog;
+			pForm.MaximizeBox = false;
+			pForm.MinimizeBox = false;
+		}
+		public void formSetMin(Form pForm) { pForm.MinimumSize = pForm.Size; }
+		public void formTLPInit(TableLayoutPanel pTLP) { controlsHeadColor(pTLP.Controls); }
+		public void formLocateAndResize(Form pForm, int pX, int pY, int pW, int pH)
+		{
+			pForm.StartPosition = FormStartPosition.Manual;
+			pForm.Location = new Point(pX, pY);
+			pForm.Size = new Size(pW, pH);
+		}
+		public void formCenterToParent(Form pForm) { formCToP(pForm, pForm.Owner); }
+		public void formCToP(Form pForm, Control pParent)
+		{
+			if (pParent == null)
+				return;
+			Rectangle r = pParent.RectangleToScreen(pParent.ClientRectangle);
+			pForm.StartPosition = FormStartPosition.Manual;
+			pForm.Location = new Point(r.X + (r.Width - pForm.Width) / 2, r.Y + (r.Height - pForm.Height) / 2);
+		}
+		public Control getParentRoot(Control pControl)
+		{
+			Control c = pControl;
+			while (c != null && c.Parent != null)
+				c = c.Parent;
+			return c;
+		}
+		public Form getParentRootForm(Control pControl) { return getParentRoot(pControl) as Form; }
+		/// <summary>
+		/// Grows or shrinks the form so that the grid shows all its columns and rows, within the
+		/// screen and not below pMinHeight.
+		/// </summary>
+		public void formResize(Form pForm, DataGridView pDG, int pMinHeight = 200)
+		{
+			int w = 0;
+			foreach (DataGridViewColumn c in pDG.Columns)
+				w += c.Visible ? c.Width : 0;
+			int h = pDG.ColumnHeadersHeight;
+			foreach (DataGridViewRow r in pDG.Rows)
+				h += r.Visible ? r.Height : 0;
+			Rectangle scr = Screen.FromControl(pForm).WorkingArea;
+			pForm.Width = Math.Min(scr.Width, Math.Max(pForm.Width, w + pForm.Width - pDG.Width + 20));
+			pForm.Height = Math.Min(scr.Height, Math.Max(pMinHeight, h + pForm.Height - pDG.Height + 20));
+		}
+		#endregion forms
+		#region datagrid view 2
+		public void cbxAllLoc(DataGridView pDG, CheckBox pCBX) { cbxAllLocate(pDG, pCBX); }
+		public void dgColHeaderText(DataGridView pDG)
+		{
+			foreach (DataGridViewColumn c in pDG.Columns)
+				c.HeaderText = colText(c.Name);
+		}
+		public void dgColHeaderText(DataGridView pDG, string pColName, string pText)
+		{
+			try { pDG.Columns[pColName].HeaderText = pText; }
+			catch { }
+		}
+		public void colTextDG(ref DataGridView pDG) { dgColHeaderText(pDG); }
+		public void dgColHeaderdPad(DataGridView pDG) { dgColRowPadding(pDG, colHeadPadding); }
+		public void dgColHeaderWrapMode(DataGridView pDG, string pColName, DataGridViewTriState pWrap) { pDG.Columns[pColName].HeaderCell.Style.WrapMode = pWrap; }
+		public void dgRowPad(DataGridView pDG) { dgRowPad(pDG, new Padding(2)); }
+		public void dgRowPad(DataGridView pDG, Padding pPadding) { pDG.DefaultCellStyle.Padding = pPadding; }
+		public void dgRowPadding(DataGridView pDG, int pPadding, bool pHeader) { dgRowPadding(pDG, new Padding(pPadding), pHeader); }
+		public void dgRowPadding(DataGridView pDG, Padding pPadding, bool pHeader)
+		{
+			dgRowPad(pDG, pPadding);
+			if (pHeader)
+				dgColRowPadding(pDG, pPadding);
+		}
+		public void dgColWidthSet(DataGridView pDG, string pColName, int pWidth) { dgColWidth(pDG, pColName, pWidth); }
+		public int dgColWidthGet(DataGridView pDG, string pColName) { return pDG.Columns[pColName].Width; }
+		public void dgColWidthAuto(DataGridView pDG, string pColName, int pMinWidth)
+		{
+			try
+			{
+				pDG.Columns[pColName].MinimumWidth = pMinWidth;
+				pDG.Columns[pColName].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
+			}
+			catch { }
+		}
+		public void dgColWidthWrap(DataGridView pDG, string pColName, int pWidth)
+		{
+			dgColWidth(pDG, pColName, pWidth);
+			dgColWrapMode(pDG, pColName, DataGridViewTriState.True);
+		}
+		public void dgColAutoSizeMode(DataGridView pDG, string pColName, DataGridViewAutoSizeColumnMode pMode)
+		{
+			try { pDG.Columns[pColName].AutoSizeMode = pMode; }
+			catch { }
+		}
+		public void dgColWrapMode(DataGridView pDG, string pColName, DataGridViewTriState pWrap)
+		{
+			try { pDG.Columns[pColName].DefaultCellStyle.WrapMode = pWrap; }
+			catch { }
+		}
+		public void dgCellWrapMode(DataGridView pDG, string pColName, DataGridViewTriState pWrap) { dgColWrapMode(pDG, pColName, pWrap); }
+		public void dgCellWrapMode(DataGridViewRow pRow, string pColName, DataGridViewTriState pWrap) { pRow.Cells[pColName].Style.WrapMode = pWrap; }
+		public void dgCellBackColor(DataGridViewRow pRow, string pColName, Color pColor) { pRow.Cells[pColName].Style.BackColor = pColor; }
+		public DataGridViewCell dgCellTemplate(DataGridView pDG, string pColName) { return pDG.Columns[pColName].CellTemplate; }
+		public void dgColDisplayIndexSet(DataGridView pDG, string pColName, int pIndex)
+		{
+			try { pDG.Columns[pColName].DisplayIndex = pIndex; }
+			catch { }
+		}
+		public int dgColIndex(DataGridView pDG, string pColName)
+		{
+			DataGridViewColumn c = pDG.Columns[pColName];
+			return c == null ? -1 : c.Index;
+		}
+		public void dgColVisibleSet(DataGridView pDG, string pColName, bool pVisible)
+		{
+			try { pDG.Columns[pColName].Visible = pVisible; }
+			catch { }
+		}
+		public void dgColsVisibleSet(DataGridView pDG, string pColNames, bool pVisible)
+		{
+			foreach (string c in pColNames.Split(','))
+				dgColVisibleSet(pDG, c, pVisible);
+		}
+		public bool dgColVisibleGet(DataGridView pDG, string pColName) { return pDG.Columns[pColName].Visible; }
+		public string colFreezeGet(DataGridView pDG)
+		{
+			string r = "";
+			foreach (DataGridViewColumn c in pDG.Columns)
+			{
+				if (c.Frozen && c.Name != "cbx")
+					r = c.Name;
+			}
+			return r;
+		}
+		public DataGridViewCell dgGetCell(DataGridViewRow pRow, string pColName) { return pRow.Cells[pColName]; }
+		public object dgGetValO(DataGridViewRow pRow, string pColName) { return pRow.Cells[pColName].Value; }
+		public string dgGetValS(DataGridViewRow pRow, string pColName) { return nvl(pRow.Cells[pColName].Value); }
+		public bool dgGetValB(DataGridViewRow pRow, string pColName) { return isTrue(pRow.Cells[pColName].Value); }
+		public bool dgColValueBool(DataGridViewRow pRow, string pColName) { return dgGetValB(pRow, pColName); }
+		public string dgColValueString(DataGridView pDG, int pRow, string pColName) { return dgGetValS(pDG.Rows[pRow], pColName); }
+		/// <summary>
+		/// An empty cell gives dtFirst, as the grid form does.
+		/// </summary>
+		public DateTime dgGetValDT(DataGridViewRow pRow, string pColName)
+		{
+			object o = pRow.Cells[pColName].Value;
+			return (o is DateTime) ? (DateTime)o : dtFirst;
+		}
+		public void dgSetVal(DataGridViewRow pRow, string pColName, object pValue) { pRow.Cells[pColName].Value = pValue; }
+		/// <summary>
+		/// Sets pColName in every row whose pKeyCol cell reads pKey.
+		/// </summary>
+		public void dgSetVal(DataGridView pDG, string pKeyCol, object pKey, string pColName, object pValue)
+		{
+			foreach (DataGridViewRow r in pDG.Rows)
+			{
+				if (dgGetValS(r, pKeyCol) == pKey.ToString())
+					r.Cells[pColName].Value = pValue;
+			}
+		}
+		public string dgCBXValue(DataGridView pDG, string pColName) { return nvl(dgCheckedAllRowCellVals(pDG, pColName)); }
+		public List<string> dgCBXValues(DataGridView pDG, string pColName)
+		{
+			List<string> l = new List<string>();
+			foreach (DataGridViewRow r in pDG.Rows)
+			{
+				if (dgCbxRowChecked(r))
+					l.Add(dgGetValS(r, pColName));
+			}
+			return l;
+		}
+		public List<string> dgValues(DataGridView pDG, string pColName)
+		{
+			List<string> l = new List<string>();
+			foreach (DataGridViewRow r in pDG.Rows)
+				l.Add(dgGetValS(r, pColName));
+			return l;
+		}
+		/// <summary>
+		/// Visible columns padded to their widest text, one line a row.
+		/// </summary>
+		public string dgCopyFixed(DataGridView pDG, bool pHeaders)
+		{
+			List<DataGridViewColumn> cols = pDG.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).ToList();
+			List<string[]> rows = new List<string[]>();
+			if (pHeaders)
+				rows.Add(cols.Select(c => crlfToSpace(c.HeaderText)).ToArray());
+			foreach (DataGridViewRow r in pDG.Rows)
+				rows.Add(cols.Select(c => nvl(r.Cells[c.Index].Value)).ToArray());
+			int[] w = new int[cols.Count];
+			foreach (string[] r in rows)
+				for (int i = 0; i < r.Length; i++)
+					w[i] = Math.Max(w[i], r[i].Length);
+			string s = "";
+			foreach (string[] r in rows)
+				s += string.Join("  ", r.Select((v, i) => v.PadRight(w[i]))).TrimEnd() + crlf;
+			return s;
+		}
+		public string drGetS(DataRow pRow, string pColName)
+		{
+			try { return nvl(pRow[pColName] == DBNull.Value ? "" : pRow[pColName]); }
+			catch { return ""; }
+		}
+		public string drViewGetS(DataRowView pRow, string pColName) { return drGetS(pRow.Row, pColName); }
+		public string dtCellValueGet(DataTable pDT, int pRow, string pColName) { return drGetS(pDT.Rows[pRow], pColName); }
+		#endregion datagrid view 2
+		#endregion members the callers use
 	}
 }

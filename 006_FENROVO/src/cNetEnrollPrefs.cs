@@ -45,7 +45,7 @@ namespace FENROVO
         {
             if (!File.Exists(prefFile)) return;
             // read
-            List<string> items = g.FileReadAllLinesEncrypted(prefFile, c, this);
+            List<string> items = g.FileReadAllLinesEncrypted(prefFile, c, cG.threadType.ui, this);
 
             parse(items);
 
@@ -90,7 +90,7 @@ namespace FENROVO
         private string ps(PrefKey pP) { return pP.ToString(); }
         public void save()
         {
-            if (g.FileExists(prefFile)) g.FileDelete(prefFile, this);
+            if (g.FileExists(prefFile)) g.FileDelete(prefFile, cG.threadType.ui, this);
 
             string t = "";
             t += getLine(PrefKey.esdreq, esdreq);
@@ -100,7 +100,7 @@ namespace FENROVO
             t += getLine(PrefKey.idStart, idStart);
             t += getLine(PrefKey.adminCode, adminCode);
             t += getLine(PrefKey.timeout, timeout);
-            g.FileWriteAllText(prefFile, c.EncryptValue(t));
+            g.FileWriteAllText(prefFile, c._enc(t), cG.threadType.ui, this);
         }
         private string getLine(PrefKey pP, object pVal)
         {
