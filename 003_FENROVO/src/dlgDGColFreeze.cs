@@ -22,7 +22,7 @@ namespace FENROVO {
         DataSet.cbxListDataTable dt = new DataSet.cbxListDataTable();
         int parentHeight = 0;
         private System.Windows.Forms.BindingSource cbxListBindingSource;
-        private DataSet dataSet;
+        private System.Data.DataSet dataSet;
         private System.Windows.Forms.TableLayoutPanel tlp;
         private System.Windows.Forms.ToolStrip ts;
         private System.Windows.Forms.ToolStripButton btnClear;
@@ -170,7 +170,7 @@ namespace FENROVO {
         private void InitializeComponent() {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(dlgDGColFreeze));
-            this.dataSet = new DataSet();
+            this.dataSet = new System.Data.DataSet();
             this.cbxListBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.tlp = new System.Windows.Forms.TableLayoutPanel();
             this.panel1 = new System.Windows.Forms.Panel();

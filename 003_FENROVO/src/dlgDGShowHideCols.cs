@@ -18,7 +18,7 @@ namespace FENROVO {
         private List<string> hiddenCols = new List<string>();
         private DataSet.colListDataTable dt;
         private System.Windows.Forms.BindingSource cbxListBindingSource;
-        private DataSet dataSet;
+        private System.Data.DataSet dataSet;
         private System.Windows.Forms.DataGridView dgCBX;
         private System.Windows.Forms.ToolStrip ts;
         private System.Windows.Forms.ToolStripButton btnApply;
@@ -201,7 +201,7 @@ namespace FENROVO {
         private void InitializeComponent() {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(dlgDGShowHideCols));
-            this.dataSet = new DataSet();
+            this.dataSet = new System.Data.DataSet();
             this.cbxListBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.dgCBX = new System.Windows.Forms.DataGridView();
             this.ts = new System.Windows.Forms.ToolStrip();

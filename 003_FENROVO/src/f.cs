@@ -55,7 +55,7 @@ namespace FENROVO {
         private TabPage tpSmartLogs;
         private BindingSource fenroVoDataSetBindingSource;
         private BindingSource opBindingSource;
-        private DataSet dataSet;
+        private System.Data.DataSet dataSet;
         private ucOpEdit pageOpEdit;
         private TableLayoutPanel tlpMain;
         private StatusStrip statusStripMain;
@@ -1876,7 +1876,7 @@ namespace FENROVO {
             this.tpSmartLogs = new TabPage();
             this.pageSmartLogs = new ucSmartLogs();
             this.tpBlank = new TabPage();
-            this.dataSet = new DataSet();
+            this.dataSet = new System.Data.DataSet();
             this.opBindingSource = new BindingSource(this.components);
             this.tlpMain = new TableLayoutPanel();
             this.statusStripMain = new StatusStrip();

@@ -10,7 +10,7 @@ namespace FENROVO {
         private cPref p;
         public event EventHandler _opUpdate;
 
-        private DataSet.cbxDataTable dtOps;
+        private global::DataSet.cbxDataTable dtOps;
         private cShift shift;
         private cShifts shifts;
         private string shiftName = "";
@@ -91,7 +91,7 @@ namespace FENROVO {
                     if(g.dgGetValS(r, "name") == shiftName) {
                         g.dgSetVal(r, "cbx", true);
 
-                        dtOps = new DataSet.cbxDataTable();
+                        dtOps = new global::DataSet.cbxDataTable();
                         // Apostrophes are doubled so a name containing one stays inside the SQL
                         // string literal.
                         db.getDA("select * from tsd_op where shift = '" + shiftName.Replace("'", "''") + "'").Fill(dtOps);
@@ -261,8 +261,8 @@ namespace FENROVO {
             }
             cShift shift = new cShift(ref g, ref db, shiftName);
             shift.delete();
-            dtOps = new DataSet.cbxDataTable();
-            dgOp.DataSource = new DataSet.cbxDataTable();
+            dtOps = new global::DataSet.cbxDataTable();
+            dgOp.DataSource = new global::DataSet.cbxDataTable();
             shifts = new cShifts(ref g, ref db);
             _init();
 
@@ -291,7 +291,7 @@ namespace FENROVO {
             // shift cleared.
             db.getDA("select id from tsd_op where shift = '" + shiftName.Replace("'", "''") + "'").Fill(dtOps);
             foreach(DataRow r in dtOps.Rows) {
-                string sid = r[0].ToString();
+                string sid = r["id"].ToString();
                 if (dlgOps._ids.Contains(sid)) { continue; }
                 cOp op = new cOp(ref g, ref db, sid, 1);
                 op.shift = "";

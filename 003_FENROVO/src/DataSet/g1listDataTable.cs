@@ -1,0 +1,12 @@
+namespace DataSet
+{
+    public class g1listDataTable : TypedTable<g1listRow>
+    {
+        public g1listDataTable() : base("g1list", "name") { }
+    }
+
+    public class g1listRow : TypedRow
+    {
+        public g1listRow(System.Data.DataRowBuilder b) : base(b) { }
+    }
+}

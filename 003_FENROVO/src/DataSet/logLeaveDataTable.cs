@@ -1,0 +1,13 @@
+namespace DataSet
+{
+    public class logLeaveDataTable : TypedTable<logLeaveRow>
+    {
+        public logLeaveDataTable() : base("logLeave", "lnf,leavedts,id2,id,dept,shift,g1,g2,typ") { }
+        public logLeaveRow AddlogLeaveRow(string lnf, string leavedts, string id2, string id, string dept, string shift, string g1, string g2, string typ) { return AddRow(lnf, leavedts, id2, id, dept, shift, g1, g2, typ); }
+    }
+
+    public class logLeaveRow : TypedRow
+    {
+        public logLeaveRow(System.Data.DataRowBuilder b) : base(b) { }
+    }
+}

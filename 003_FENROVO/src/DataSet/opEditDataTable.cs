@@ -1,0 +1,12 @@
+namespace DataSet
+{
+    public class opEditDataTable : TypedTable<opEditRow>
+    {
+        public opEditDataTable() : base("opEdit", "cbx:Boolean") { }
+    }
+
+    public class opEditRow : TypedRow
+    {
+        public opEditRow(System.Data.DataRowBuilder b) : base(b) { }
+    }
+}

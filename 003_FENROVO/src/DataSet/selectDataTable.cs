@@ -1,0 +1,12 @@
+namespace DataSet
+{
+    public class selectDataTable : TypedTable<selectRow>
+    {
+        public selectDataTable() : base("select", "sel") { }
+    }
+
+    public class selectRow : TypedRow
+    {
+        public selectRow(System.Data.DataRowBuilder b) : base(b) { }
+    }
+}
