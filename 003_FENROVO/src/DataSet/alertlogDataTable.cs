@@ -4,7 +4,7 @@ namespace DataSet
 
     public class alertlogDataTable : TypedTable<alertlogRow>
     {
-        public alertlogDataTable() : base("alertlog", "dt:DateTime,typ,msg,recipients") { }
+        public alertlogDataTable() : base("alertlog", "no:Int32,dt:DateTime,typ,desc,msg,recipients") { }
     }
 
     public class alertlogRow : TypedRow

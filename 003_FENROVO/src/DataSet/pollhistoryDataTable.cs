@@ -4,8 +4,8 @@ namespace DataSet
 
     public class pollhistoryDataTable : TypedTable<pollhistoryRow>
     {
-        public pollhistoryDataTable() : base("pollhistory", "time:DateTime,event,poll,cal") { }
-        public pollhistoryRow AddpollhistoryRow(DateTime time, string @event, string poll, string cal) { return AddRow(time, @event, poll, cal); }
+        public pollhistoryDataTable() : base("pollhistory", "time:DateTime,event,poll,ver") { }
+        public pollhistoryRow AddpollhistoryRow(DateTime time, string @event, string poll, string ver) { return AddRow(time, @event, poll, ver); }
     }
 
     public class pollhistoryRow : TypedRow

@@ -4,7 +4,7 @@ namespace DataSet
 
     public class procDataTable : TypedTable<procRow>
     {
-        public procDataTable() : base("proc", "pid,ena:Boolean,dt:DateTime,typ,name,sec:Double,reccnt:Int32,statuscnt:Int32,status") { }
+        public procDataTable() : base("proc", "sel,pid,ena:Boolean,dt:DateTime,typ,name,sec:Double,reccnt:Int32,statuscnt:Int32,status") { }
     }
 
     public class procRow : TypedRow

@@ -4,7 +4,7 @@ namespace DataSet
 
     public class schReportDataTable : TypedTable<schReportRow>
     {
-        public schReportDataTable() : base("schReport", "id,typ,ena,dtlastproc:DateTime,tod,dow,vals,elists,filterdepts,filtershifts,filterg1s,filterg2s") { }
+        public schReportDataTable() : base("schReport", "cbx:Boolean,id,typ,ena,dtlastproc:DateTime,tod,dow,vals,elists,filterdepts,filtershifts,filterg1s,filterg2s,name,dowstr,attach,emailformat,archive,archiveformat,recplist,recpmgrs,recpopsemail,recpopssms,recpg1,filters") { }
     }
 
     public class schReportRow : TypedRow

@@ -4,7 +4,7 @@ namespace DataSet
 
     public class smartlogMonitorDataTable : TypedTable<smartlogMonitorRow>
     {
-        public smartlogMonitorDataTable() : base("smartlogMonitor", "id,status,dtstatus:DateTime,ver,txtoday,dtlasttx:DateTime,txcountmeter,idcount,id2count,mac,macloc,ena:Boolean,loc,ip,slstatusstr,color") { }
+        public smartlogMonitorDataTable() : base("smartlogMonitor", "sel,id,status,dtstatus:DateTime,ver,txtoday,dtlasttx:DateTime,txcountmeter,idcount,id2count,mac,macloc,ena:Boolean,loc,ip,slstatusstr,color") { }
     }
 
     public class smartlogMonitorRow : TypedRow
