@@ -155,7 +155,7 @@ namespace FENROVO
                 proc.save(isManual);
                 return true;
             }
-            catch (Exception e) { g.logIt(cG.sysLogType.err, isManual ? cG.thread.manual : cG.thread.scheduler, "cNetImportACDB", "save", e.Message); }
+            catch (Exception e) { g.logIt(cG.sysLogType.err, isManual ? cG.threadType.manual : cG.threadType.scheduler, "cNetImportACDB", "save", e.Message); }
             return false;
         }
         public int processManual()

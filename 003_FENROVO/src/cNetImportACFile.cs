@@ -148,7 +148,7 @@ namespace FENROVO
                 proc.save(isManual);
                 return true;
             }
-            catch (Exception e) { g.logIt(cG.sysLogType.err, isManual?cG.thread.manual:cG.thread.scheduler, "cNetImportACFile", "save", e.Message); }
+            catch (Exception e) { g.logIt(cG.sysLogType.err, isManual?cG.threadType.manual:cG.threadType.scheduler, "cNetImportACFile", "save", e.Message); }
             return false;
         }
         /// <summary>
@@ -164,7 +164,7 @@ namespace FENROVO
                 return;
             }
             string impfile = dir + fileName;
-            g.FileDelete(impfile, isManual?cG.thread.manual:cG.thread.scheduler,prefString );
+            g.FileDelete(impfile, isManual?cG.threadType.manual:cG.threadType.scheduler,prefString );
             for (int i = 1; i < (10 < ops.opIDs.Count ? ops.opIDs.Count : 10); i++)
             {
                 string line = "";
@@ -177,7 +177,7 @@ namespace FENROVO
                 if (ACTimeStamp) line += g.dtNow.AddMinutes(i).ToString(dateFormat) + delimVal;
                 if (ACLocation) line +=  "import file" +  delimVal;
                 if (ACCode) line += (i % 2 == 0 ? "I" : "O") + delimVal;
-                g.FileAppendAllText(impfile, g.trimEnd(line, delimVal)  + g.crlf, isManual ? cG.thread.manual : cG.thread.scheduler, prefString);
+                g.FileAppendAllText(impfile, g.trimEnd(line, delimVal)  + g.crlf, isManual ? cG.threadType.manual : cG.threadType.scheduler, prefString);
             }
         }
         public int processManual()
@@ -240,7 +240,7 @@ namespace FENROVO
                 {
                     bool cancelNexLineRead = false;
                     int cntLine = 0;
-                    foreach (string line in g.FileReadAllLines(fname, isManual ? cG.thread.manual : cG.thread.scheduler, this))
+                    foreach (string line in g.FileReadAllLines(fname, isManual ? cG.threadType.manual : cG.threadType.scheduler, this))
                     {
                         cntLine++;
                         // Lines saved before a failing line stay imported. The whole file is then
@@ -252,8 +252,8 @@ namespace FENROVO
                         else
                         {
                             //if error
-                            g.FileCopy(fname, fname + ".err", (isManual ? cG.thread.manual : cG.thread.scheduler), this);
-                            g.FileDelete(fname, (isManual ? cG.thread.manual : cG.thread.scheduler), this);
+                            g.FileCopy(fname, fname + ".err", (isManual ? cG.threadType.manual : cG.threadType.scheduler), this);
+                            g.FileDelete(fname, (isManual ? cG.threadType.manual : cG.threadType.scheduler), this);
                             proc.status = "Error in line " + cntLine + ", " + err;
                             proc.save(isManual);
                             logErr(prefString, proc.status);
@@ -273,7 +273,7 @@ namespace FENROVO
                         proc.status = "";
                         if (deleteFile)
                         {
-                            if (!g.FileDelete(fname, (isManual ? cG.thread.manual : cG.thread.scheduler), this))
+                            if (!g.FileDelete(fname, (isManual ? cG.threadType.manual : cG.threadType.scheduler), this))
                             {
                                 err = "Unable to delete import file " + fname;
                                 // A file that cannot be deleted stops the run, and any remaining
@@ -316,11 +316,11 @@ namespace FENROVO
         }
         void logErr(string pEvent, string pValues)
         {
-            g.logIt(cG.sysLogType.err, isManual ? cG.thread.manual : cG.thread.scheduler, "cNetImportACFile", pEvent, pValues);
+            g.logIt(cG.sysLogType.err, isManual ? cG.threadType.manual : cG.threadType.scheduler, "cNetImportACFile", pEvent, pValues);
         }
         void logSys(string pEvent, string pValues)
         {
-            g.logIt(cG.sysLogType.sys, isManual ? cG.thread.manual : cG.thread.scheduler, "cNetImportACFile", pEvent, pValues);
+            g.logIt(cG.sysLogType.sys, isManual ? cG.threadType.manual : cG.threadType.scheduler, "cNetImportACFile", pEvent, pValues);
         }
 
         /// <summary>
@@ -365,7 +365,7 @@ namespace FENROVO
             }
             catch (Exception e)
             {
-                g.logIt(cG.sysLogType.err, isManual?cG.thread.manual:cG.thread.scheduler,this , prefString, e.Message );
+                g.logIt(cG.sysLogType.err, isManual?cG.threadType.manual:cG.threadType.scheduler,this , prefString, e.Message );
                 err = e.Message; return false;
             }
             return true;

@@ -1112,7 +1112,6 @@ namespace FENROVO
 		{
 			return pName.ToString() + "=" + pValue.ToString() + pDelim;
 		}
-#if DATASET
 		public void dgFormat(DataGridView pDG, ref DataSet.prefvalDataTable pDT, bool pSort = true)
         {
             pDG.DataSource = pDT;
@@ -1124,7 +1123,6 @@ namespace FENROVO
             pDG.AutoResizeRows();
             dgFillLastCol(pDG);
 		}
-#endif
         public void dgInit(DataGridView pDG, DataTable pDT = null)
         {
             if (pDT != null)
@@ -2382,7 +2380,7 @@ namespace FENROVO
 			}
 			return l;
 		}
-		public bool dgColIsImage(DataGridViewColumn pCol)
+		public bool dgIsColImage(DataGridViewColumn pCol)
 		{
 			return pCol.CellType.ToString().Contains("Image");
 		}
@@ -2406,7 +2404,7 @@ namespace FENROVO
 				{
 					if (c.Visible)
 					{
-						if (dgColIsImage(c))
+						if (dgIsColImage(c))
 							continue;
 						copyPaste += c.HeaderText + "\t";
 					}
@@ -2422,7 +2420,7 @@ namespace FENROVO
 					{
 						if (c.Visible)
 						{
-							if (dgColIsImage(c))
+							if (dgIsColImage(c))
 								continue;
 							try
 							{
@@ -3510,6 +3508,7 @@ namespace FENROVO
 		/// A licence needs the dongle or a valid soft key; SmartLog Pro is licence modes 0 and 1.
 		/// </summary>
 		public bool licSLP { get { return kl != null && kl._licMode() < 2 && kl._isLicValid(cKeylok._typLic.team6SLP); } }
+		public string licText { get { return kl == null ? "" : kl._licModeStr(); } }
 		public void licMsgServerOrDesktopReq() { mb("This function requires a TEAM6 Desktop or Server License", "License"); }
 		public string windowsID { get { return System.Security.Principal.WindowsIdentity.GetCurrent().Name; } }
 		public bool isAdministrator
@@ -3525,14 +3524,19 @@ namespace FENROVO
 		{
 			return mbShow(pMessage, pTitle, dlgMessageBox.mode.ok, pTitle.ToLower().Contains("error") ? dlgMessageBox.icon.error : dlgMessageBox.icon.info, false);
 		}
-		public DialogResult mbyesno(string pMessage, string pTitle) { return mbShow(pMessage, pTitle, dlgMessageBox.mode.yesno, dlgMessageBox.icon.question, false); }
+		public DialogResult mb(string pMessage, string pTitle, dlgMessageBox.icon pIcon) { return mbShow(pMessage, pTitle, dlgMessageBox.mode.ok, pIcon, false); }
+		public DialogResult mb(string pMessage, string pTitle, IWin32Window pOwner)
+		{
+			return mbShow(pMessage, pTitle, dlgMessageBox.mode.ok, pTitle.ToLower().Contains("error") ? dlgMessageBox.icon.error : dlgMessageBox.icon.info, false, pOwner);
+		}
+		public DialogResult mbyesno(string pMessage, string pTitle, IWin32Window pOwner = null) { return mbShow(pMessage, pTitle, dlgMessageBox.mode.yesno, dlgMessageBox.icon.question, false, pOwner); }
 		public DialogResult mbokcancel(string pMessage, string pTitle) { return mbShow(pMessage, pTitle, dlgMessageBox.mode.okcancel, dlgMessageBox.icon.question, false); }
 		public DialogResult mbMultiLine(string pMessage, string pTitle) { return mbShow(pMessage, pTitle, dlgMessageBox.mode.ok, dlgMessageBox.icon.none, true); }
-		private DialogResult mbShow(string pMessage, string pTitle, dlgMessageBox.mode pMode, dlgMessageBox.icon pIcon, bool pFontFixed)
+		private DialogResult mbShow(string pMessage, string pTitle, dlgMessageBox.mode pMode, dlgMessageBox.icon pIcon, bool pFontFixed, IWin32Window pOwner = null)
 		{
 			using (dlgMessageBox d = new dlgMessageBox(this, pTitle, pMessage, pMode, pIcon, pFontFixed))
 			{
-				return d.ShowDialog(Form.ActiveForm);
+				return d.ShowDialog(pOwner ?? Form.ActiveForm);
 			}
 		}
 		public void clipBoardNOMB(string pString) { Clipboard.SetText(pString); }
@@ -4038,6 +4042,7 @@ namespace FENROVO
 		}
 		public string drViewGetS(DataRowView pRow, string pColName) { return drGetS(pRow.Row, pColName); }
 		public string dtCellValueGet(DataTable pDT, int pRow, string pColName) { return drGetS(pDT.Rows[pRow], pColName); }
+		public bool dgColIsImage(DataGridViewColumn pCol) { return dgIsColImage(pCol); }
 		#endregion datagrid view 2
 		#endregion members the callers use
 	}
