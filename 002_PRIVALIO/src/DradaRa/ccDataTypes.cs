@@ -37,6 +37,8 @@ namespace DradaRa
             logDates,   //  get Log Dates
             logGet,     //  get a log file
             logGetNext, //  gets the next part of a log file
+            logNextError,
+            logNextOk,
             ntp,        //  Sets the NTP IP address
             opacget,    //  gets the opac file       Returns a  opac file
             opacset,    //  sets the opac file       Receives a opac file

@@ -6,7 +6,55 @@ using System.Windows.Forms;
 namespace PRIVALIO {
 
     public partial class ucAdminPref : System.Windows.Forms.UserControl {
-        
+
+        DradaRa.ccGlobal g; DradaRa.ccPrefSLPXi psx; DradaRa.ccLangPRIVALIO l;
+        // dc: the title was touched, dd: cancelled, de: saved.
+        public event EventHandler dc, dd, de;
+        // The last touch; the owner closes the page psx.adminTimeout seconds after it.
+        public DateTime dtTouch = DateTime.Now;
+        public enum pTyp { ac, esd, id, images, opmode, tc, temprh, timersVolume, ver }
+        pTyp pCur = pTyp.opmode;
+        List<string> acReq = new List<string>(), noLoginTestList = new List<string>(), unknownIDTestList = new List<string>(), badgeType = new List<string>(), disEna = new List<string>();
+        List<string> levelWH = new List<string>(), levelWL = new List<string>(), levelFH = new List<string>(), levelFL = new List<string>();
+
+        public ucAdminPref() {
+            InitializeComponent();
+        }
+
+        public void _init(ref DradaRa.ccGlobal pG, ref DradaRa.ccPrefSLPXi pPSX, ref DradaRa.ccLangPRIVALIO pL, Cursor pCursor) {
+            g = pG; psx = pPSX; l = pL;
+            Cursor = pCursor;
+            getPrefs();
+            pnlSet(pCur);
+        }
+
+        void atr() {
+            dtTouch = DateTime.Now;
+        }
+
+        /// <summary>Shows the page of pT under the menu and hides the others.</summary>
+        void pnlSet(pTyp pT) {
+            atr();
+            pCur = pT;
+            Panel[] pnls = { pnlAC, pnlESD, pnlID, pnlImages, pnlOpMode, pnlTC, pnlTempRH, pnlTimersVolume, pnlVer };
+            foreach (Panel p in pnls)
+                p.Visible = false;
+            pnls[(int)pT].Location = new Point(0, pnlMenu.Bottom);
+            pnls[(int)pT].Visible = true;
+            if (pT != pTyp.ver)
+                return;
+            DataSet1.dtValsDataTable v = new DataSet1.dtValsDataTable(), si = new DataSet1.dtValsDataTable();
+            v.AdddtValsRow("PRIVALIO", g.appVer);
+            v.AdddtValsRow("Xi", psx.xiVer);
+            v.AdddtValsRow("Foot Plate", psx.footPlateVer);
+            foreach (string kv in g.FileReadAllText(g.appFileSetupInfo).Split('|'))
+                if (kv.Contains("="))
+                    si.AdddtValsRow(kv.Split('=')[0], kv.Split('=')[1]);
+            dgVersions.DataSource = v;
+            dgSetupInfo.DataSource = si;
+            tmrShow.Start();
+        }
+
         #region DATA
         
         #region PREFERENCES
