@@ -1,0 +1,123 @@
+namespace FENROVO
+{
+    partial class dlgWebTestLogOptions
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.label1 = new System.Windows.Forms.Label();
+            this.cbRefresh = new System.Windows.Forms.ComboBox();
+            this.label2 = new System.Windows.Forms.Label();
+            this.nudBrowser = new System.Windows.Forms.NumericUpDown();
+            this.label3 = new System.Windows.Forms.Label();
+            this.nudDays = new System.Windows.Forms.NumericUpDown();
+            this.clb = new System.Windows.Forms.CheckedListBox();
+            this.btnSave = new System.Windows.Forms.Button();
+            this.SuspendLayout();
+            // 
+            // label1
+            // 
+            this.label1.Location = new System.Drawing.Point(10, 12);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(120, 20);
+            this.label1.TabIndex = 0;
+            this.label1.Text = "Refresh";
+            // 
+            // cbRefresh
+            // 
+            this.cbRefresh.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cbRefresh.Location = new System.Drawing.Point(135, 10);
+            this.cbRefresh.Name = "cbRefresh";
+            this.cbRefresh.Size = new System.Drawing.Size(150, 21);
+            this.cbRefresh.TabIndex = 1;
+            // 
+            // label2
+            // 
+            this.label2.Location = new System.Drawing.Point(10, 42);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(120, 20);
+            this.label2.TabIndex = 2;
+            this.label2.Text = "Browser Refresh (min)";
+            // 
+            // nudBrowser
+            // 
+            this.nudBrowser.Location = new System.Drawing.Point(135, 40);
+            this.nudBrowser.Name = "nudBrowser";
+            this.nudBrowser.Size = new System.Drawing.Size(60, 20);
+            this.nudBrowser.TabIndex = 3;
+            // 
+            // label3
+            // 
+            this.label3.Location = new System.Drawing.Point(10, 72);
+            this.label3.Name = "label3";
+            this.label3.Size = new System.Drawing.Size(120, 20);
+            this.label3.TabIndex = 4;
+            this.label3.Text = "Days Shown";
+            // 
+            // nudDays
+            // 
+            this.nudDays.Minimum = 1;
+            this.nudDays.Location = new System.Drawing.Point(135, 70);
+            this.nudDays.Name = "nudDays";
+            this.nudDays.Size = new System.Drawing.Size(60, 20);
+            this.nudDays.TabIndex = 5;
+            // 
+            // clb
+            // 
+            this.clb.CheckOnClick = true;
+            this.clb.Location = new System.Drawing.Point(10, 100);
+            this.clb.Name = "clb";
+            this.clb.Size = new System.Drawing.Size(280, 190);
+            this.clb.TabIndex = 6;
+            // 
+            // btnSave
+            // 
+            this.btnSave.Location = new System.Drawing.Point(215, 295);
+            this.btnSave.Name = "btnSave";
+            this.btnSave.Size = new System.Drawing.Size(75, 25);
+            this.btnSave.TabIndex = 7;
+            this.btnSave.Text = "Save";
+            this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
+            // 
+            // dlgWebTestLogOptions
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
+            this.ClientSize = new System.Drawing.Size(300, 330);
+            this.Controls.Add(this.btnSave);
+            this.Controls.Add(this.clb);
+            this.Controls.Add(this.nudDays);
+            this.Controls.Add(this.label3);
+            this.Controls.Add(this.nudBrowser);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.cbRefresh);
+            this.Controls.Add(this.label1);
+            this.Name = "dlgWebTestLogOptions";
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Text = "Web Test Log Options";
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.ComboBox cbRefresh;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.NumericUpDown nudBrowser;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.NumericUpDown nudDays;
+        private System.Windows.Forms.CheckedListBox clb;
+        private System.Windows.Forms.Button btnSave;
+    }
+}
