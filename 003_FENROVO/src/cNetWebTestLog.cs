@@ -107,7 +107,7 @@ namespace FENROVO
                 {
                     h += "<tr>" + td(colTime, g.timeStamp(db.drDT("dt", r))) + td(true, g.lnf(db.drStr("ln", r), db.drStr("fn", r), db.drStr("mn", r)))
                         + td(true, g.pfToString(db.drStr("pfoverall", r))) + td(colID, db.drStr("opid", r)) + td(colID2, db.drStr("opid2", r))
-                        + td(colDept, db.drStr("dept", r)) + td(colShift, db.drStr("shift", r)) + td(colReq, g.esdReqToString(db.drStr("req", r)))
+                        + td(colDept, db.drStr("dept", r)) + td(colShift, db.drStr("shift", r)) + td(colReq, g.ESDReqToString(db.drStr("req", r)))
                         + td(colG1, db.drStr("g1", r)) + td(colG2, db.drStr("g2", r)) + td(colLoc, db.drStr("loc", r)) + "</tr>" + g.crlf;
                 }
                 h += "</table>TOTAL " + dt.Rows.Count + "<br>TEAM" + g.appVer + "</font></body></html>" + g.crlf;

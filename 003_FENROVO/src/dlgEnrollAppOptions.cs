@@ -25,7 +25,7 @@ namespace FENROVO
             cbDept.Items.AddRange(ape.depts.ToArray());
             cbDept.Text = ape.dept;
             cbESDReq.Items.AddRange(g.esdReqList());
-            cbESDReq.Text = g.esdReqToString(ape.esdreq);
+            cbESDReq.Text = g.ESDReqToString(ape.esdreq);
             tbAdminCode.Text = ape.adminCode;
             nudIDLength.Value = ape.idLength;
             nudIDStart.Value = ape.idStart;
