@@ -11,7 +11,7 @@ namespace FENROVO
         public enum PrefKey { adminCode, esdreq, dept, depts, deptstring, idLength, idStart, timeout }
 
         #region private properties
-        private AppHelper g;
+        private cG g;
         private cCipher c;
         private List<string> vals = new List<string>();
         private string prefFile = "";
@@ -33,7 +33,7 @@ namespace FENROVO
         #endregion
 #pragma warning restore IDE1006 // Naming Styles
 
-        public cNetEnrollPrefs(ref AppHelper pG, cCipher pC, bool pIsServer)
+        public cNetEnrollPrefs(ref cG pG, cCipher pC, bool pIsServer, bool pIsManual)
         {
             g = pG;
             c = pC;
