@@ -30,6 +30,11 @@ namespace FENROVO
             spanish
         }
 
+        public cLanguage(cG pG)
+        {
+            g = pG;
+        }
+
         public cLanguage(ref cG pG, ref cPref pP)
         {
             g = pG;

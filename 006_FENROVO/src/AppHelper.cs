@@ -147,7 +147,7 @@ namespace FENROVO
 		private void init()
 		{
 			this.ctoe = new cColToEnglish();
-			Language = new cLanguage(this, cLanguage.langs.English);
+			Language = new cLanguage(this);
 			appPath = @"C:\Program Files\FENROVO\";
 			appPathDB = appPath + @"db\";
 			appPathLog = appPath + @"log\";
@@ -4045,5 +4045,25 @@ namespace FENROVO
 		public bool dgColIsImage(DataGridViewColumn pCol) { return dgIsColImage(pCol); }
 		#endregion datagrid view 2
 		#endregion members the callers use
+		/// <summary>
+		/// Copies a network application's program from the application folder to its network
+		/// folder when the network copy is missing or differs; failures go to pStatus.
+		/// </summary>
+		public bool reloadApp(ref cPref pP, ref string pStatus, string pFrom, string pTo, object pProc)
+		{
+			try
+			{
+				if (FileExists(pTo) && checksumFile(pTo) == checksumFile(pFrom))
+					return true;
+				File.Copy(pFrom, pTo, true);
+				logIt(sysLogType.sys, threadType.application, pProc, "reloadApp", pFrom + " -> " + pTo);
+				return true;
+			}
+			catch (Exception ex)
+			{
+				pStatus = "Unable to copy " + pFrom + " to " + pTo + ": " + ex.Message;
+			}
+			return false;
+		}
 	}
 }
