@@ -434,6 +434,7 @@ namespace FENROVO {
         private void initDB() {
             this.db = new cDB(ref this.g, false);
             this.db._error += new EventHandler(this.eventDBError);
+            new cDBUpdate(ref this.g, ref this.db, ref this.p).create();
             this.db.connect();
             DataSet.selectDataTable selectDataTable = new DataSet.selectDataTable();
             this.db.getDA("select id2 from tsd_op where cdt is NULL").Fill(selectDataTable);
