@@ -8,7 +8,8 @@ namespace FENROVO
 {
     /// <summary>
     /// Keeps the database file at the schema this version uses. A first start finds no file (SQL CE
-    /// opens none that is missing): create makes it with the tables of cDB.createSQL. process then
+    /// opens none that is missing): create makes it with the tables of cDB.createSQL, and the
+    /// archive file beside it with cDBArchive's. process then
     /// adds what an existing file lacks, keeping its data: the createSQL tables it does not hold, and
     /// the numbered updates below, each run once and recorded in tsd_dbupdate (no, typ, sql,
     /// result), the update history ucAdminDB shows.
@@ -39,13 +40,21 @@ namespace FENROVO
         }
 
         /// <summary>
-        /// Makes the database file with createSQL's tables when there is none; false when the file
-        /// was already there.
+        /// Makes the database file with createSQL's tables (and the archive file) when there is none;
+        /// false when the database file was already there.
         /// </summary>
         public bool create()
         {
-            if (g.FileExists(g.appPathDB + db.dbFile)) return false;
             g.dirCreate(g.appPathDB);
+            cDBArchive dba = new cDBArchive(ref g);
+            if (!g.FileExists(dba.dbDir + dba.dbFile))
+            {
+                new SqlCeEngine(dba.conString).CreateDatabase();
+                dba.connect();
+                dba.createTables();
+                dba.disconnect();
+            }
+            if (g.FileExists(g.appPathDB + db.dbFile)) return false;
             new SqlCeEngine(db.conString).CreateDatabase();
             db.connect();
             return db.createTables();

@@ -42,6 +42,7 @@ namespace FENROVO
         public cDBArchive(ref AppUtilities pG)
         {
             g = pG;
+            dbDir = g.appPathDB;
             // Only this shared connection is opened by connect() and used by sqlExe, dtGet,
             // SelectTable, SelectString and SelectInt.
             connection = new SqlCeConnection(conString);

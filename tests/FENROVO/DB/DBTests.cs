@@ -42,6 +42,10 @@ namespace Tests.FENROVO.DB
         public void FirstStartCreatesTheDatabaseAndALaterStartKeepsTheData()
         {
             Assert.True(File.Exists(dir + "FENROVO.sdf"));
+            cDBArchive dba = new cDBArchive(ref g);
+            Assert.True(dba.connect());
+            Assert.Equal(0, dba.SelectInt("select count(*) from tsd_logesd"));
+            dba.disconnect();
             foreach (string t in db.tables) Assert.Equal(t == "tsd_dbupdate" ? 2 : 0, db.selInt("select count(*) from " + t));
             Assert.Equal(0, db.selInt("select count(*) from tsd_winprocesses"));
             Assert.Equal(0, db.selInt("select count(*) from tsd_shiftmgr"));
