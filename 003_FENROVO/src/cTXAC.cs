@@ -127,7 +127,7 @@ namespace FENROVO
             pDBA.sqlExe(s);
             // The source row is deleted only after the archive database returns the same txid, so
             // a failed archive insert leaves the row in place.
-            string os = pDBA.sel("select txid from tsd_logac where txid ='" + txid.ToString() + "'");
+            string os = pDBA.SelectString("select txid from tsd_logac where txid ='" + txid.ToString() + "'");
             if (txid.ToString() == os)
             {
                 return db.sqlExe("delete from tsd_logac where txid ='" + txid.ToString() + "'");

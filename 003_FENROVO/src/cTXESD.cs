@@ -525,7 +525,7 @@ namespace FENROVO
         public bool archive(ref cDBArchive pDBA)
         {
             pDBA.sqlExe(sqlInsert);
-            string chkTx = pDBA.sel("select txid from tsd_logesd where txid ='" + txid.ToString() +"'");
+            string chkTx = pDBA.SelectString("select txid from tsd_logesd where txid ='" + txid.ToString() +"'");
             if (txid.ToString() == chkTx)
                 return db.sqlExe("delete from tsd_logesd where txid ='" + txid.ToString() + "'");
 

@@ -160,7 +160,7 @@ namespace FENROVO
 
             //...archive
             pDBA.sqlExe(sqlInsert);
-            string v = pDBA.sel("select txid from tsd_logtc where txid ='" + txid.ToString() + "'");
+            string v = pDBA.SelectString("select txid from tsd_logtc where txid ='" + txid.ToString() + "'");
 
             //...check results - we saved properly
             if (txid.ToString() == v)

@@ -60,6 +60,8 @@ namespace FENROVO
         public void _debugVis() { btnDBG.Visible = g.appDebug; }
 
         private string reportName = "Access Control Log";
+        private string table = "tsd_logac";
+        private cG.logType logType;
         private string sortDefault = "dt desc";
         private string sortLast = ""; 
         /// <summary>
@@ -68,7 +70,16 @@ namespace FENROVO
         private string hiddenColumns = "txid,code,idsource,txid,slid,raw,ln,fn,mn";
 
         public ucLogAC(ref cG pG, ref cDB pDB, ref cPref pP, string pName)
+            : this(ref pG, ref pDB, ref pP, pName, "tsd_logac", "Access Control Log", cG.logType.AccessControlLog) { }
+
+        /// <summary>
+        /// ucLogTC shows tsd_logtc, which has the same columns as tsd_logac, through this page.
+        /// </summary>
+        protected ucLogAC(ref cG pG, ref cDB pDB, ref cPref pP, string pName, string pTable, string pReportName, cG.logType pLogType)
         {
+            table = pTable;
+            reportName = pReportName;
+            logType = pLogType;
             InitializeComponent();
 
             g = pG; g.initUserControl(this);
@@ -133,14 +144,14 @@ namespace FENROVO
             dt = new DataSet.logAcTcDataTable();
             // Both bounds are inclusive, so a row stamped exactly at dtEnd is listed. The values
             // go in as parameters rather than being joined into the SQL text.
-            var da = db.getDA("select * from tsd_logac where dt >= @dts and dt <= @dte");
+            var da = db.getDA("select * from " + table + " where dt >= @dts and dt <= @dte");
             addParam(da, "@dts", dtStart);
             addParam(da, "@dte", dtEnd);
             da.Fill(dt);
             dgInit();
         }
 
-        private static void addParam(IDbDataAdapter da, string name, object value)
+        internal static void addParam(IDbDataAdapter da, string name, object value)
         {
             // The parameter comes from the command itself, so it matches the provider in use.
             IDbDataParameter prm = da.SelectCommand.CreateParameter();
@@ -337,7 +348,7 @@ namespace FENROVO
         private void btnCopy_Click(object sender, EventArgs e) { gd.dgCopy(dg); }
         private void btnEmail_Click(object sender, EventArgs e) { dlgExportEmail dlg = new dlgExportEmail(ref g, ref db, ref p, dg, reportName, false); try { dlg.ShowDialog(this); } catch { } }
         private void btnPrint_Click(object sender, EventArgs e) { dlgExportPrint dlg = new dlgExportPrint(ref g, ref p, dg, reportName, "", false); try { dlg.ShowDialog(this); } catch { } }
-        private void btnSaveAs_Click(object sender, EventArgs e) { dlgExportSaveAs dlg = new dlgExportSaveAs(ref g, ref p, dg, cG.logType.AccessControlLog, dtStart, dtEnd, "", false); try { dlg.ShowDialog(this); } catch { } }
+        private void btnSaveAs_Click(object sender, EventArgs e) { dlgExportSaveAs dlg = new dlgExportSaveAs(ref g, ref p, dg, logType, dtStart, dtEnd, "", false); try { dlg.ShowDialog(this); } catch { } }
 
         private System.ComponentModel.IContainer components = null;
         protected override void Dispose(bool disposing) { if (disposing && (components != null)) { components.Dispose(); } base.Dispose(disposing); }

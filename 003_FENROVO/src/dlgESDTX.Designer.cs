@@ -1,0 +1,58 @@
+namespace FENROVO
+{
+    partial class dlgESDTX
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+		private void InitializeComponent()
+		{
+			this.dg = new System.Windows.Forms.DataGridView();
+			((System.ComponentModel.ISupportInitialize)(this.dg)).BeginInit();
+			this.SuspendLayout();
+			// 
+			// dg
+			// 
+			this.dg.AllowUserToAddRows = false;
+			this.dg.AllowUserToDeleteRows = false;
+			this.dg.BackgroundColor = System.Drawing.Color.White;
+			this.dg.BorderStyle = System.Windows.Forms.BorderStyle.None;
+			this.dg.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+			this.dg.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.dg.Location = new System.Drawing.Point(0, 0);
+			this.dg.Name = "dg";
+			this.dg.ReadOnly = true;
+			this.dg.Size = new System.Drawing.Size(384, 461);
+			this.dg.TabIndex = 0;
+			// 
+			// dlgESDTX
+			// 
+			this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
+			this.BackColor = System.Drawing.Color.WhiteSmoke;
+			this.ClientSize = new System.Drawing.Size(384, 461);
+			this.Controls.Add(this.dg);
+			this.MinimizeBox = false;
+			this.Name = "dlgESDTX";
+			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+			this.Text = "ESD Test Transaction";
+			this.Shown += new System.EventHandler(this.dlgESDTX_Shown);
+			((System.ComponentModel.ISupportInitialize)(this.dg)).EndInit();
+			this.ResumeLayout(false);
+
+		}
+        #endregion
+
+		private System.Windows.Forms.DataGridView dg;
+	}
+}
