@@ -23,7 +23,7 @@ namespace FENROVO
 			// Only the columns the log shows are listed, in the grid's order and formatting.
 			foreach (DataGridViewColumn c in pDG.Columns)
 			{
-				if (!c.Visible || c.HeaderText == "" || g.dgIsColImage(c)) continue;
+				if (!c.Visible || c.HeaderText == "" || c is DataGridViewImageColumn) continue;
 				dt.Rows.Add(g.crlfToSpace(c.HeaderText), pDG.Rows[pRow].Cells[c.Index].FormattedValue);
 			}
 			dg.DataSource = dt;

@@ -354,7 +354,7 @@ namespace FENROVO
 		#endregion init
 		#region logging
 		public enum sysLogType { err, sys, debug }
-		public enum logType { AccessControlLog, AlertLog, AttendanceLog, ESDTestLog, LeaveTimeLog, LeaveType, NetworkMonitorSmartLogs, OperatorChangeHistory, OperatorList, OperatorTestHistory, SmartLogCalibration, SmartLogList, SystemLog }
+		public enum logType { AccessControlLog, AlertLog, AttendanceLog, ESDTestLog, LeaveTimeLog, LeaveType, NetworkMonitorSmartLogs, OperatorChangeHistory, OperatorList, OperatorTestHistory, SmartLogCalibration, SmartLogList, SystemLog, TimeClockLog }
 		public enum threadType { alert, alertManual, application, auto, autoNetESDStatusExportDB, autoip, automated, automatic, data_import_manual, data_import_timer, db, debug, ei, email, filewatcher, manual, manualNet, manualNetESDStatusExportDB, meip, misc1, net, other, process, sch, schrep, schrepManual, scheduler, slsync, thread, tx, ui }
 		/// <summary>
 		/// One file per local day, named like "19-07-22.log". The name is re-evaluated on every
