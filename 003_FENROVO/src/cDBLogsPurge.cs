@@ -41,7 +41,7 @@ namespace FENROVO
                 foreach (string f in g.FileNames(g.appPathLog, "*.log"))
                 {
                     if (File.GetLastWriteTime(f) >= dtOldest) continue;
-                    if (pAudit || g.FileDelete(f, pThread)) count++;
+                    if (pAudit || g.FileDelete(f, pThread, "cDBLogsPurge")) count++;
                 }
             }
             catch (Exception ex)

@@ -89,7 +89,7 @@ namespace FENROVO
 				case 2: s = cr.htmlGet(exportCBXOnly); break;
 				default: s = cr.text(",", true, exportCBXOnly); break;
 			}
-			if (!g.FileWriteAllText(pFile, s))
+			if (!g.FileWriteAllText(pFile, s, cG.threadType.ui, "dlgExportSaveAs"))
 			{
 				g.mb("File not saved\n\n" + pFile, "Save Error");
 				return false;
