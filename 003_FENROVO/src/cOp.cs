@@ -307,11 +307,11 @@ namespace FENROVO
                 cert = g.dt2359(cert); if(cert <= g.dtFirst) { cert = new DateTime(); }
                 pinexp = g.dt2359(pinexp); if (pinexp <= g.dtFirst) { pinexp = new DateTime(); }
                 idexp = g.dt2359(idexp); if (idexp <= g.dtFirst) { idexp = new DateTime(); }
+            int i_ = db.selInt("select count(id) from tsd_op where id2 = '" + g.sqlapostrophe(id2) + "'");
+            if (i_ > 0 && new cOp(ref g, ref db, id2, 2).id != id) { err = "Duplicate ID2"; return false; }
             mdt = saveHist();
             Thread.Sleep(1);
             syncid = g.dtSync(mdt);
-            int i_ = db.selInt("select count(id) from tsd_op where id2 = '" + g.sqlapostrophe(id2) + "'");
-            if (i_ > 0) { err = "Duplicate ID2"; return false; }
             mgr = mgrDept.Count > 0;
             if (admin)
                 {

@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 
 namespace FENROVO
 {
@@ -25,17 +26,34 @@ namespace FENROVO
             id = pID;
             dtLeaveAll = new DataSet.leaveDataTable();
             dtLeaveCurrent = new DataSet.leaveDataTable();
-            db.getDA("select * from tsd_opleave where id = '" + g.sqlapostrophe(id) + "' order by dt").Fill(dtLeaveAll);
-            db.getDA("select * from tsd_opleave where id = '" + g.sqlapostrophe(id) + "' and dt >= '" + DateTime.Now.ToString() + "' order by dt").Fill(dtLeaveCurrent);
+            cmd("select * from tsd_opleave where id = @id order by dt", g.dtFirst, "").Fill(dtLeaveAll);
+            cmd("select * from tsd_opleave where id = @id and dt >= @dt order by dt", DateTime.Now, "").Fill(dtLeaveCurrent);
         }
         /// <summary>
         /// A day holds one leave entry; saving a day again replaces its type.
         /// </summary>
         public bool save(DateTime pDT, string pType)
         {
-            db.sqlExe("delete from tsd_opleave where id = '" + g.sqlapostrophe(id) + "' and dt = '" + pDT.ToString() + "'");
-            if (!db.sqlExe("insert into tsd_opleave (id, dt, typ) " + db.values(new object[] { id, pDT, pType }))) { err = db.err; return false; }
+            try
+            {
+                cmd("delete from tsd_opleave where id = @id and dt = @dt", pDT, pType).SelectCommand.ExecuteNonQuery();
+                cmd("insert into tsd_opleave (id, dt, typ) values (@id, @dt, @typ)", pDT, pType).SelectCommand.ExecuteNonQuery();
+            }
+            catch (Exception ex) { err = ex.Message; return false; }
             return true;
+        }
+        private System.Data.Common.DbDataAdapter cmd(string pSQL, DateTime pDT, string pType)
+        {
+            System.Data.Common.DbDataAdapter da = db.getDA(pSQL);
+            foreach (object[] v in new object[][] { new object[] { "@id", id }, new object[] { "@dt", pDT }, new object[] { "@typ", pType } })
+            {
+                if (!pSQL.Contains((string)v[0])) continue;
+                IDbDataParameter prm = da.SelectCommand.CreateParameter();
+                prm.ParameterName = (string)v[0];
+                prm.Value = v[1];
+                da.SelectCommand.Parameters.Add(prm);
+            }
+            return da;
         }
     }
 }
