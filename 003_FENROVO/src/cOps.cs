@@ -37,7 +37,7 @@ namespace FENROVO
         }
         /// <summary>
         /// One operator a line: id, id2, first, last, middle name, dept, email, shift, group 1,
-        /// group 2, tab-separated; lines may end in CR, LF or both. An id already present is
+        /// group 2, tab-separated. An id already present is
         /// updated, a new one gets the import defaults. Returns the count saved; the first line
         /// that fails stops the import and leaves its reason in err.
         /// </summary>
@@ -46,11 +46,9 @@ namespace FENROVO
             err = "";
             int cnt = 0, line = 0;
             cOpDefaults ods = null;
-            string text = "";
-            try { text = System.IO.File.ReadAllText(pFile); }
-            catch (Exception ex) { err = ex.Message; g.logIt(cG.sysLogType.err, pThread, this, "import", ex.Message); return 0; }
-            foreach (string l in text.Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
+            foreach (string l in g.FileReadAllLines(pFile, pThread))
             {
+                if (l.Trim() == "") continue;
                 line++;
                 string[] v = l.Split('\t');
                 if (v.Length < 6) { err = "Line " + line + ": " + v.Length + " columns, 6 or more required"; break; }
