@@ -1,36 +1,45 @@
+using System;
 using System.Windows.Forms;
 
 namespace FENROVO
 {
     /// <summary>
-    /// Time of day picker, value "HH:mm". With no hour chosen the value reads "-01:".
+    /// Time of day picker, "HH:mm". The lists are filled at construction, so value and set work
+    /// before _init.
     /// </summary>
     public partial class ctrlTOD : UserControl
     {
+        private cG g;
+        private cPref p;
         public enum minuteInterval { oneMinute }
 
         public ctrlTOD()
         {
             InitializeComponent();
+            for (int i = 0; i < 24; i++) cbH.Items.Add(i.ToString("00"));
+            for (int i = 0; i < 60; i++) cbM.Items.Add(i.ToString("00"));
         }
+
         public void _init(ref cG pG, ref cPref pP, minuteInterval pInterval)
         {
-            string v = value;
-            cbHour.Items.Clear();
-            cbMin.Items.Clear();
-            for (int i = 0; i < 24; i++) cbHour.Items.Add(i.ToString("00"));
-            for (int i = 0; i < 60; i++) cbMin.Items.Add(i.ToString("00"));
-            value = v;
+            g = pG;
+            p = pP;
         }
+
+        /// <summary>
+        /// Empty when no hour is picked; a text that is no time leaves both lists unpicked.
+        /// </summary>
         public string value
         {
-            get { return cbHour.SelectedIndex.ToString("00") + ":" + cbMin.Text; }
-            set
-            {
-                string[] s = (value ?? "").Split(':');
-                cbHour.SelectedIndex = cbHour.Items.IndexOf(s[0]);
-                cbMin.SelectedIndex = s.Length > 1 ? cbMin.Items.IndexOf(s[1]) : -1;
-            }
+            get { return cbH.SelectedIndex < 0 ? "" : cbH.Text + ":" + (cbM.SelectedIndex < 0 ? "00" : cbM.Text); }
+            set { set(value); }
+        }
+
+        public void set(string pTOD)
+        {
+            string[] s = (pTOD ?? "").Split(':');
+            cbH.SelectedIndex = cbH.Items.IndexOf(s[0]);
+            cbM.SelectedIndex = s.Length > 1 ? cbM.Items.IndexOf(s[1]) : -1;
         }
     }
 }
