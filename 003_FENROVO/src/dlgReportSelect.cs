@@ -1,0 +1,68 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace FENROVO
+{
+    /// <summary>
+    /// Picks reports: the stored report schedules (one, or several with pMulti), or the lines of an
+    /// import file handed in as rows. OK returns the ticked ids and the rows' lines.
+    /// </summary>
+    public partial class dlgReportSelect : Form
+    {
+        private cG g;
+        private bool multi = true;
+        private DataSet.repSelDataTable dt;
+        public List<string> _ids = new List<string>();
+        public List<string> _lines = new List<string>();
+        public string _reportID = "";
+
+        public dlgReportSelect(ref cG pG, ref cDB pDB, ref cPref pP, bool pMulti)
+        {
+            dt = new DataSet.repSelDataTable();
+            foreach (DataSet.schReportRow r in new cScheduledReports(ref pG, ref pDB, ref pP).dt.Rows)
+            {
+                cSchedule s = new cSchedule(ref pG, ref pDB, r.id);
+                dt.AddrepSelRow(false, s.id, s.name, s.eiType.ToString(), s.dow, s.tod, "");
+            }
+            init(ref pG, pMulti);
+        }
+
+        public dlgReportSelect(ref cG pG, ref cDB pDB, ref cPref pP, ref DataSet.repSelDataTable pDT)
+        {
+            dt = pDT;
+            init(ref pG, true);
+        }
+
+        private void init(ref cG pG, bool pMulti)
+        {
+            InitializeComponent();
+            g = pG; g.formInit(this, true);
+            multi = pMulti;
+            dg.DataSource = dt;
+            g.dgInit(dg);
+            g.dgColHeaderText(dg);
+            g.dgColsShow(dg, "cbx,name,dow");
+            g.tsInit(ts);
+        }
+
+        private void dg_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0) return;
+            if (!multi) foreach (DataSet.repSelRow r in dt.Rows) r.cbx = false;
+            DataSet.repSelRow row = (DataSet.repSelRow)dt.Rows[e.RowIndex];
+            row.cbx = !row.cbx || !multi;
+        }
+
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            _ids.Clear(); _lines.Clear();
+            foreach (DataSet.repSelRow r in dt.Rows)
+                if (r.cbx) { _ids.Add(r.id); _lines.Add(r.line); }
+            if (_ids.Count < 1) { g.mb("Select one or more reports", "Nothing Selected"); return; }
+            _reportID = _ids[0];
+            DialogResult = DialogResult.OK;
+            Close();
+        }
+    }
+}
