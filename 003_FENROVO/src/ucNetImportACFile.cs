@@ -1,0 +1,24 @@
+namespace FENROVO
+{
+    /// <summary>
+    /// Export / Import page: Access control records imported from text files.
+    /// </summary>
+    public class ucNetImportACFile : ucNetFile
+    {
+        private cNetImportACFile o;
+
+        public ucNetImportACFile(ref cG pG, ref cDB pDB, ref cPref pP, string pName)
+        {
+            init(ref pG, ref pDB, ref pP, pName, cG.eiType.aif, cSchedule.schTyp.acImportFile);
+            _update();
+        }
+
+        protected override void get() { o = new cNetImportACFile(ref g, ref db, ref p); }
+        protected override cProc proc { get { return o.proc; } }
+        protected override string dir { get { return o.dir; } set { o.dir = value; } }
+        protected override string fileName { get { return o.fileName; } set { o.fileName = value; } }
+        protected override bool save() { return o.save(true); }
+        protected override int processManual() { return o.processManual(); }
+        protected override DataSet.EIcolsDataTable dtGet() { return o.dtGet(); }
+    }
+}
