@@ -38,14 +38,15 @@ namespace FENROVO
             { "Q", new[] { cG.repStatus.NotReq } },
             { "", new[] { cG.repStatus.NeverTested } } };
 
-        bool inList(List<string> pList, string pVal) { return pList.Count == 0 || pList.Contains(pVal ?? ""); }
+        static string str(DataSet.opESDStatusRow r, string pCol) { return r[pCol] is DBNull ? "" : r[pCol].ToString().Trim(); }
+        bool inList(List<string> pList, DataSet.opESDStatusRow r, string pCol) { return pList.Count == 0 || pList.Contains(str(r, pCol)); }
 
         List<DataSet.opESDStatusRow> rows(cRepOpsESDStatus pStatus)
         {
             return pStatus.dt.Rows.Cast<DataSet.opESDStatusRow>().Where(r =>
-                inList(sch.filterDept, r.dept) && inList(sch.filterShift, r.shift) &&
-                inList(sch.filterG1, r.g1) && inList(sch.filterG2, r.g2) &&
-                statusVals.TryGetValue(r.IsstatuscodeNull() ? "" : r.statuscode, out cG.repStatus[] st) &&
+                inList(sch.filterDept, r, "dept") && inList(sch.filterShift, r, "shift") &&
+                inList(sch.filterG1, r, "g1") && inList(sch.filterG2, r, "g2") &&
+                statusVals.TryGetValue(str(r, "statuscode"), out cG.repStatus[] st) &&
                 st.Any(s => sch.getB(s))).ToList();
         }
 
@@ -60,19 +61,17 @@ namespace FENROVO
 
         string cell(DataSet.opESDStatusRow r, string pCol)
         {
-            object v;
             switch (pCol)
             {
-                case "Name": v = r["lnf"]; break;
-                case "Status": v = r["statusstr"]; break;
-                case "ID": v = r["opid"]; break;
-                case "ID2": v = r["opid2"]; break;
-                case "PF": v = r["pfoverall"]; break;
-                case "Time": v = r["dt"]; break;
-                case "Analog": v = r["al"] + " " + r["ar"] + " " + r["aw1"] + " " + r["aw2"]; break;
-                default: v = r.Table.Columns.Contains(pCol.ToLower()) ? r[pCol.ToLower()] : ""; break;
+                case "Name": return str(r, "lnf");
+                case "Status": return str(r, "statusstr");
+                case "ID": return str(r, "opid");
+                case "ID2": return str(r, "opid2");
+                case "PF": return str(r, "pfoverall");
+                case "Time": return str(r, "dt");
+                case "Analog": return (str(r, "al") + " " + str(r, "ar") + " " + str(r, "aw1") + " " + str(r, "aw2")).Trim();
+                default: return r.Table.Columns.Contains(pCol.ToLower()) ? str(r, pCol.ToLower()) : "";
             }
-            return v == null || v is DBNull ? "" : v.ToString().Trim();
         }
 
         List<List<string>> table(IEnumerable<DataSet.opESDStatusRow> pRows)

@@ -49,16 +49,16 @@ namespace FENROVO
         private void dg_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex < 0) return;
-            if (!multi) foreach (DataSet.repSelRow r in dt.Rows) r.cbx = false;
-            DataSet.repSelRow row = (DataSet.repSelRow)dt.Rows[e.RowIndex];
-            row.cbx = !row.cbx || !multi;
+            bool cbx = !(bool)dt.Rows[e.RowIndex]["cbx"] || !multi;
+            if (!multi) foreach (System.Data.DataRow r in dt.Rows) r["cbx"] = false;
+            dt.Rows[e.RowIndex]["cbx"] = cbx;
         }
 
         private void btnOK_Click(object sender, EventArgs e)
         {
             _ids.Clear(); _lines.Clear();
-            foreach (DataSet.repSelRow r in dt.Rows)
-                if (r.cbx) { _ids.Add(r.id); _lines.Add(r.line); }
+            foreach (System.Data.DataRow r in dt.Rows)
+                if ((bool)r["cbx"]) { _ids.Add(r["id"].ToString()); _lines.Add(r["line"].ToString()); }
             if (_ids.Count < 1) { g.mb("Select one or more reports", "Nothing Selected"); return; }
             _reportID = _ids[0];
             DialogResult = DialogResult.OK;
