@@ -1,0 +1,37 @@
+using System;
+using System.IO;
+using FENROVO;
+
+namespace Tests.FENROVO.Alerts
+{
+    /// <summary>
+    /// FENROVO's globals on a fresh database in a temporary application folder.
+    /// </summary>
+    public sealed class T6App : IDisposable
+    {
+        public cG g;
+        public cDB db;
+        public cPref p;
+        public readonly string dir = Path.Combine(Path.GetTempPath(), "t6app" + Guid.NewGuid().ToString("N")) + "/";
+
+        public T6App()
+        {
+            Directory.CreateDirectory(dir + "db");
+            Directory.CreateDirectory(dir + "log");
+            g = new cG();
+            g.appPath = dir;
+            g.appPathDB = dir + "db/";
+            g.appPathLog = dir + "log/";
+            db = new cDB(ref g, false);
+            db.connect();
+            db.createTables();
+            p = new cPref(ref g, ref db);
+        }
+
+        public void Dispose()
+        {
+            db.disconnect();
+            try { Directory.Delete(dir, true); } catch { }
+        }
+    }
+}
