@@ -174,7 +174,7 @@ namespace FENROVO {
 			pSL.idstart = g.toInt(cbIDStart.Text);
 			pSL.imagescanfile = pbImageCustom.ImageLocation;
 			pSL.imagescanset = rbImageSet1.Checked ? "1" : "2";
-			pSL.imageScan = rbImageBarCode.Checked ? cSmartLog.imageScanType.BarCode : rbImageHID.Checked ? cSmartLog.imageScanType.HIDKeypad : cSmartLog.imageScanType.SPR;
+			pSL.imageScan = rbImageBarCode.Checked ? cSmartLog.imageScanType.BarCode : rbImageHID.Checked ? cSmartLog.imageScanType.HID : cSmartLog.imageScanType.Custom;
 			pSL.language = cbLanguage.Text;
 			// Stored as the selected index, so no selection gives "-1".
 			pSL.lfh = cbLFH.SelectedIndex.ToString();
@@ -191,7 +191,7 @@ namespace FENROVO {
 			pSL.rhid = cbxRHIDEna.Checked;
 			pSL.rserial = cbxRSerialEna.Checked;
 			pSL.rkeypad = cbxRKeypadEna.Checked;
-			pSL.mode = rbOpAC.Checked ? cSmartLog.operationMode.AC : rbOpTC.Checked ? cSmartLog.operationMode.TCSC : cSmartLog.operationMode.TC;
+			pSL.mode = rbOpAC.Checked ? cSmartLog.operationMode.AccessControl : rbOpTC.Checked ? cSmartLog.operationMode.TimeClock : cSmartLog.operationMode.ESDTest;
 			pSL.nologinpassrelayactivate = cbxNoLoginPassRelayActivate.Checked;
 			pSL.nologintest = cbNoLoginTest.SelectedIndex.ToString();
 			pSL.ntp = rbTimeSyncNTP.Checked;
