@@ -71,7 +71,7 @@ namespace FENROVO
         private int portTX = 908;
         private int portSync = 909;
         private int txCount = 0;
-        private int pollOfflineWaitSec = 60; // 60 seconds
+        internal const int pollOfflineWaitSec = 60; // 60 seconds
         
         private bool online = false;
         private String ipLoc = "";

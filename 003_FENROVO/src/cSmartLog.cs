@@ -109,6 +109,7 @@ namespace FENROVO
             db = pDB;
             p = pP;
         }
+        public cSmartLog(ref cG pG, ref cDB pDB, ref cPref pP, int pID) : this(ref pG, ref pDB, ref pP, pID.ToString()) { }
         /// <summary>Loads the smartlog by id, or by ip when pByIP is set.</summary>
         public cSmartLog(ref cG pG, ref cDB pDB, ref cPref pP, string pID, bool pByIP = false)
         {
@@ -194,7 +195,7 @@ namespace FENROVO
             tcESD = db.drBool("tcESD", r);
             tcin = db.drBool("tcin", r);
             tcout = db.drBool("tcout", r);
-            tempC = db.drBool("tempscale", r);
+            tempC = db.drStr("tempscale", r) == "c";
             templast = db.drStr("templast", r);
             timeformat = db.drStr("timeformat", r);
             timeoffset = db.drStr("timeoffset", r);
@@ -391,7 +392,7 @@ namespace FENROVO
                 imageScan, ip, language, loginafterpass, lfh, lfl, loc, loginid, loginid2, loginunknown, lwh, lwl, mac, macloc, mode, model,
                 netservices, nologinpassrelayactivate, nologintest, ntp, ntpServer, opacdept, opacena, opacg1, opacg2, opacshift, opcertreq,
                 pindays, pinena, pinretries, rbarcode, relay, reload, restarttod, rhid, rkeypad, rserial, sn, showanalog, showloc, tccode, tcESD,
-                tcin, tcout, tempC, templast, timeformat, timeoffset, timerLoginAfterPass, timerLed, timerTest, touchDisable, unknowniddisplay,
+                tcin, tcout, tempC ? "c" : "f", templast, timeformat, timeoffset, timerLoginAfterPass, timerLed, timerTest, touchDisable, unknowniddisplay,
                 unknownidtest, ver, volume, unknownidpreventrelay, opcertreqac };
             string cols = "id, ena, accode, acESDpass, acESDtest, adminbarcode, admincode, admintimeout, calexp, diaglogbarcode, diaglogcom, diaglognet, "
                 + "dpena, dprh, dptemp, ESDoverride, footplate, footplatever, hours, hoursena, humiditylast, idlength, idstart, imagescanfile, imagescanset, "
@@ -404,10 +405,10 @@ namespace FENROVO
             {
                 lock (db)
                 {
-                    exe("delete from tsd_smartlog where id = @p0", new object[] { g.toInt(id) });
+                    exe(db, "delete from tsd_smartlog where id = @p0", new object[] { g.toInt(id) });
                     string prms = "";
                     for (int i = 0; i < v.Length; i++) prms += (i > 0 ? ", " : "") + "@p" + i;
-                    exe("insert into tsd_smartlog (" + cols + ") values (" + prms + ")", v);
+                    exe(db, "insert into tsd_smartlog (" + cols + ") values (" + prms + ")", v);
                 }
             }
             catch (Exception ex)
@@ -417,7 +418,8 @@ namespace FENROVO
             }
             return true;
         }
-        private void exe(string pSQL, object[] pVals)
+        /// <summary>Runs pSQL with pVals as @p0, @p1, ...; bools and enums as text, an empty date as null.</summary>
+        internal static void exe(cDB db, string pSQL, object[] pVals)
         {
             DbCommand c = new SqlCeCommand(pSQL, db.cn);
             for (int i = 0; i < pVals.Length; i++)
@@ -435,8 +437,8 @@ namespace FENROVO
         {
             lock (db)
             {
-                exe("delete from tsd_smartlog where id = @p0", new object[] { g.toInt(id) });
-                exe("delete from tsd_smartlogmonitor where id = @p0", new object[] { id });
+                exe(db, "delete from tsd_smartlog where id = @p0", new object[] { g.toInt(id) });
+                exe(db, "delete from tsd_smartlogmonitor where id = @p0", new object[] { id });
             }
             if (pLog)
                 g.logIt(cG.sysLogType.sys, cG.threadType.ui, this, "delete", "SmartLog removed:" + lip);

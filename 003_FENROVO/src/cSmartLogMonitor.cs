@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Data.Common;
-using System.Data.SqlServerCe;
 
 namespace FENROVO
 {
@@ -49,8 +48,8 @@ namespace FENROVO
             {
                 lock (db)
                 {
-                    exe("delete from tsd_smartlogmonitor where id = @p0", new object[] { sl.id });
-                    exe("insert into tsd_smartlogmonitor (id, status, dtstatus, ver, txtoday, dtlasttx, txcountmeter, idcount, id2count) values (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8)", v);
+                    cSmartLog.exe(db, "delete from tsd_smartlogmonitor where id = @p0", new object[] { sl.id });
+                    cSmartLog.exe(db, "insert into tsd_smartlogmonitor (id, status, dtstatus, ver, txtoday, dtlasttx, txcountmeter, idcount, id2count) values (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8)", v);
                 }
             }
             catch (Exception ex)
@@ -59,18 +58,6 @@ namespace FENROVO
                 return false;
             }
             return true;
-        }
-        private void exe(string pSQL, object[] pVals)
-        {
-            DbCommand c = new SqlCeCommand(pSQL, db.cn);
-            for (int i = 0; i < pVals.Length; i++)
-            {
-                DbParameter prm = c.CreateParameter();
-                prm.ParameterName = "@p" + i;
-                prm.Value = pVals[i] is DateTime && (DateTime)pVals[i] == new DateTime() ? DBNull.Value : pVals[i] ?? "";
-                c.Parameters.Add(prm);
-            }
-            c.ExecuteNonQuery();
         }
     }
 }

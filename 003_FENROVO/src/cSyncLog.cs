@@ -1,6 +1,4 @@
 using System;
-using System.Data.Common;
-using System.Data.SqlServerCe;
 using System.Threading;
 
 namespace FENROVO
@@ -24,17 +22,7 @@ namespace FENROVO
                 Thread.Sleep(1);
                 DateTime dt = DateTime.Now;
                 lock (db)
-                {
-                    DbCommand c = new SqlCeCommand("insert into tsd_synclog (syncid, dt, ip, val) values (@syncid, @dt, @ip, @val)", db.cn);
-                    foreach (object[] v in new object[][] { new object[] { "@syncid", g.dtSync(dt) }, new object[] { "@dt", dt }, new object[] { "@ip", pIP }, new object[] { "@val", pDat } })
-                    {
-                        DbParameter prm = c.CreateParameter();
-                        prm.ParameterName = (string)v[0];
-                        prm.Value = v[1];
-                        c.Parameters.Add(prm);
-                    }
-                    c.ExecuteNonQuery();
-                }
+                    cSmartLog.exe(db, "insert into tsd_synclog (syncid, dt, ip, val) values (@p0, @p1, @p2, @p3)", new object[] { g.dtSync(dt), dt, pIP, pDat });
             }
             catch (Exception ex)
             {

@@ -10,13 +10,13 @@ namespace FENROVO
     /// <summary>
     /// Socket helper for the smartlogs. Each call opens a connection to the smartlog, sends one
     /// command "name|data" ended by eot, and reads the reply up to eot or until the smartlog closes
-    /// the connection. The reply text, without eot, is left in rcvS.
+    /// the connection. The reply text, without eot, is left in rcvS. The timeout is g.netTimeoutMS
+    /// unless the call names one.
     /// </summary>
     public class ccIPFns
     {
         private cG g;
         public string rcvS = "";
-        public int timeoutMs = 2000;
         private List<Socket> socks = new List<Socket>();
 
         public ccIPFns(ref cG pG)
@@ -25,16 +25,16 @@ namespace FENROVO
         }
 
         public bool sockSR(ccDataTypes.ipCMD pCMD, string pIP, int pPort)
-        { return sockSR(pCMD, pIP, pPort, timeoutMs); }
+        { return sockSR(pCMD, pIP, pPort, g.netTimeoutMS); }
         public bool sockSR(ccDataTypes.ipCMD pCMD, string pIP, int pPort, int pTimeoutMs)
         { return sockSR(Encoding.UTF8.GetBytes(pCMD.ToString() + g.eot), pIP, pPort, pTimeoutMs); }
         public bool sockSR(ccDataTypes.ipCMD pCMD, string pDat, string pIP, int pPort)
-        { return sockSR(pCMD, pDat, pIP, pPort, timeoutMs); }
+        { return sockSR(pCMD, pDat, pIP, pPort, g.netTimeoutMS); }
         public bool sockSR(ccDataTypes.ipCMD pCMD, string pDat, string pIP, int pPort, int pTimeoutMs)
         { return sockSR(Encoding.UTF8.GetBytes(pCMD.ToString() + "|" + pDat + g.eot), pIP, pPort, pTimeoutMs); }
         /// <summary>Sends the bytes as they are (a file packet) and reads the reply.</summary>
         public bool sockSR(byte[] pB, string pIP, int pPort)
-        { return sockSR(pB, pIP, pPort, timeoutMs); }
+        { return sockSR(pB, pIP, pPort, g.netTimeoutMS); }
 
         private bool sockSR(byte[] pB, string pIP, int pPort, int pTimeoutMs)
         {

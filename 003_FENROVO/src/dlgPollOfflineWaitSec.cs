@@ -1,34 +1,9 @@
-using System;
-using System.Windows.Forms;
-
 namespace FENROVO
 {
-    /// <summary>OffLine Retry Wait Seconds: one number, saved to the preferences on OK.</summary>
-    public class dlgPollOfflineWaitSec : Form
+    /// <summary>OffLine Retry Wait Seconds: cBWPoll retries an offline SmartLog after its fixed pollOfflineWaitSec; no setting holds it, so it is shown only.</summary>
+    public class dlgPollOfflineWaitSec : dlgPollCycleFreq
     {
-        private NumericUpDown nud = new NumericUpDown();
-
-        public dlgPollOfflineWaitSec(ref cG g, ref cPref p)
-        {
-            cPref pref = p;
-            Text = "OffLine Retry Wait Seconds";
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            MinimizeBox = MaximizeBox = false;
-            Label l = new Label { Text = "Retry an offline SmartLog after (s):", AutoSize = true, Left = 10, Top = 14 };
-            nud.Minimum = 1;
-            nud.Maximum = 3600;
-            nud.Value = Math.Max(nud.Minimum, Math.Min(nud.Maximum, g.toInt(p.get("pollOfflineWaitSec", "60"))));
-            nud.SetBounds(170, 10, 70, 24);
-            Button ok = new Button { Text = "OK", DialogResult = DialogResult.OK };
-            Button cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel };
-            ok.SetBounds(90, 45, 70, 26);
-            cancel.SetBounds(170, 45, 70, 26);
-            ok.Click += (s, e) => { pref.set("pollOfflineWaitSec", nud.Value.ToString("0")); };
-            Controls.AddRange(new Control[] { l, nud, ok, cancel });
-            AcceptButton = ok;
-            CancelButton = cancel;
-            ClientSize = new System.Drawing.Size(250, 80);
-        }
+        public dlgPollOfflineWaitSec(ref cG g, ref cPref pP) : base(pP, "OffLine Retry Wait Seconds", "Retry an offline SmartLog after (s):", cBWPoll.pollOfflineWaitSec, 1, 3600) { showOnly(); }
+        protected override void save(int pValue) { }
     }
 }

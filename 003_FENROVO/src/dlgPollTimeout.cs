@@ -1,34 +1,15 @@
-using System;
-using System.Windows.Forms;
-
 namespace FENROVO
 {
-    /// <summary>Polling Timeout: one number, saved to the preferences on OK.</summary>
-    public class dlgPollTimeout : Form
+    /// <summary>Network Timeout: the reply timeout of ccIPFns (g.netTimeoutMS), kept where f reads it at start.</summary>
+    public class dlgPollTimeout : dlgPollCycleFreq
     {
-        private NumericUpDown nud = new NumericUpDown();
+        private cG g;
 
-        public dlgPollTimeout(ref cG g, ref cPref p)
+        public dlgPollTimeout(ref cG pG, ref cPref pP) : base(pP, "Network Timeout", "Reply timeout (seconds):", pG.netTimeoutMS / 1000, 1, 60) { g = pG; }
+        protected override void save(int pValue)
         {
-            cPref pref = p;
-            Text = "Polling Timeout";
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            MinimizeBox = MaximizeBox = false;
-            Label l = new Label { Text = "Reply timeout (ms):", AutoSize = true, Left = 10, Top = 14 };
-            nud.Minimum = 100;
-            nud.Maximum = 60000;
-            nud.Value = Math.Max(nud.Minimum, Math.Min(nud.Maximum, g.toInt(p.get("pollTimeoutMs", "2000"))));
-            nud.SetBounds(170, 10, 70, 24);
-            Button ok = new Button { Text = "OK", DialogResult = DialogResult.OK };
-            Button cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel };
-            ok.SetBounds(90, 45, 70, 26);
-            cancel.SetBounds(170, 45, 70, 26);
-            ok.Click += (s, e) => { pref.set("pollTimeoutMs", nud.Value.ToString("0")); };
-            Controls.AddRange(new Control[] { l, nud, ok, cancel });
-            AcceptButton = ok;
-            CancelButton = cancel;
-            ClientSize = new System.Drawing.Size(250, 80);
+            g.netTimeoutMS = pValue * 1000;
+            p.netTimeoutS = g.netTimeoutMS;
         }
     }
 }
