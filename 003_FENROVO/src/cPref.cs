@@ -137,6 +137,7 @@ namespace FENROVO
         }
         public int pollTxFreqMs { get { return getI("pollTxFreqMs", 6000); } set { set("pollTxFreqMs", value); } }
         public int pollSyncFreq { get { return getI("pollSyncFreq", 15); } set { set("pollSyncFreq", value); } }
+        public int netTimeoutS { get { return getI("netTimeoutS", 3000); } set { set("netTimeoutS", value); } }
         public int systemLogRetainDays { get { return getI("systemLogRetainDays", 30); } set { set("systemLogRetainDays", value); } }
         public int idLength { get { return getI("idLength", 8); } set { set("idLength", value); } }
         /// <summary>
