@@ -6,35 +6,13 @@ using Xunit;
 namespace Tests.PRIVALIO
 {
     // Transactions, users and preferences kept by PRIVALIO in its app folder (a temp folder here).
-    public class StoreTests : IDisposable
+    public class StoreTests : Privalio
     {
-        readonly string dir = Path.Combine(Path.GetTempPath(), "privalio-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
-        readonly ccGlobal g;
-        ccPrefSLPXi psx;
-
-        public StoreTests()
-        {
-            Directory.CreateDirectory(dir);
-            g = new ccGlobal { appPath = dir };
-            psx = new ccPrefSLPXi(dir, true);
-        }
-
-        public void Dispose() { Directory.Delete(dir, true); }
-
-        ccUser user(string uid, string uid2)
-        {
-            var g1 = g;
-            return new ccUser(ref g1) { uid = uid, uid2 = uid2, fn = "Ann", ln = "Lee", ereq = "1", eret = "0400" };
-        }
-
         [Fact]
         public void WristTestTransactionIsSavedEncodedAndReadBack()
         {
             var g1 = g;
-            user("777", "42").save(true);
-            psx.raw = "R2200" + "1232" + "1232" + "0000" + "0000";
-            var tx = new ccTX(g, psx, new ccUser(ref g1, "777", ccUser.eIDType.uid), ccTX.idSrources.barcode, ccTX.txTypes.esd);
-            tx.save();
+            var tx = wristTest("777", "42");
 
             Assert.EndsWith(".ETX", tx.file);
             string raw = File.ReadAllText(tx.file);
