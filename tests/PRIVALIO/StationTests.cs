@@ -5,27 +5,30 @@ using System.Linq;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
+using DradaRa;
+using PRIVALIO;
 using Xunit;
 
 namespace Tests.PRIVALIO
 {
     // PRIVALIO.exe run as on the device, against the Xi tester/scanner stand-in, on 127.0.0.1.
-    public class StationTests
+    // One class, so that the tests holding ports 909/908/2101/808 run one after another.
+    public class StationTests : Privalio
     {
-        static string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../.."));
-
-        static string ask(int pPort, string pCmd)
+        // Sends pCmd and reads the reply up to pEnd (or to the end, when the server closes).
+        static string say(NetworkStream s, string pCmd, string pEnd)
         {
-            using (var c = new TcpClient("127.0.0.1", pPort))
-            {
-                var s = c.GetStream();
-                s.Write(Encoding.ASCII.GetBytes(pCmd), 0, pCmd.Length);
-                var sb = new StringBuilder();
-                var b = new byte[4096];
-                s.ReadTimeout = 5000;
-                while (!sb.ToString().EndsWith("\x04")) { int n = s.Read(b, 0, b.Length); if (n < 1) break; sb.Append(Encoding.ASCII.GetString(b, 0, n)); }
-                return sb.ToString().TrimEnd('\x04');
-            }
+            s.Write(Encoding.ASCII.GetBytes(pCmd), 0, pCmd.Length);
+            var sb = new StringBuilder();
+            var b = new byte[4096];
+            s.ReadTimeout = 5000;
+            while (pEnd == "" || !sb.ToString().EndsWith(pEnd)) { int n = s.Read(b, 0, b.Length); if (n < 1) break; sb.Append(Encoding.ASCII.GetString(b, 0, n)); }
+            return sb.ToString().TrimEnd(pEnd.ToCharArray());
+        }
+
+        static string ask(int pPort, string pCmd, string pEnd = "\x04")
+        {
+            using (var c = new TcpClient("127.0.0.1", pPort)) return say(c.GetStream(), pCmd, pEnd);
         }
 
         static Process start(string pFile, string pArgs, string pDir, Action<ProcessStartInfo> pEnv = null)
@@ -39,8 +42,9 @@ namespace Tests.PRIVALIO
         public void ScannedIdRunsWristTestAndFenrovoGetsTransactionAndTimeThenCloseReboots()
         {
             if (File.Exists("/dev/ttyO0") || File.Exists("/dev/ttyO2")) return;
-            string dir = Path.Combine(Path.GetTempPath(), "privalio-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
+            // Program.cs appends to this file of the device; what this run adds is taken out again.
+            string errLog = "/root/PRIVALIO.startup.error.log";
+            byte[] errLogWas = File.Exists(errLog) ? File.ReadAllBytes(errLog) : null;
             foreach (string f in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory).Where(f => f.EndsWith(".dll") || f.EndsWith("PRIVALIO.exe")))
                 File.Copy(f, Path.Combine(dir, Path.GetFileName(f)));
             // An unknown ID gets the wrist test.
@@ -67,9 +71,10 @@ namespace Tests.PRIVALIO
                 Assert.Contains("overall=Pass", rec);
                 Assert.InRange(DateTime.ParseExact(ask(909, "timeget"), "yyyyMMddHHmmss", null), DateTime.Now.AddMinutes(-1), DateTime.Now.AddMinutes(1));
 
-                Assert.Equal("A", ask(909, "appClose"));
+                Assert.Equal("A", ask(909, "shutdown"));
                 Assert.True(app.WaitForExit(20000));
-                for (int i = 0; i < 50 && !File.Exists(Path.Combine(dir, "standin.log")); i++) Thread.Sleep(100);
+                for (int i = 0; i < 50 && !File.ReadAllText(Path.Combine(dir, "standin.log")).Contains("reboot"); i++) Thread.Sleep(100);
+                Assert.Contains("stand-in: shutdown -h now", File.ReadAllText(Path.Combine(dir, "standin.log")));
                 Assert.Contains("stand-in: reboot", File.ReadAllText(Path.Combine(dir, "standin.log")));
             }
             finally
@@ -77,8 +82,46 @@ namespace Tests.PRIVALIO
                 if (app != null && !app.HasExited) app.Kill();
                 xi.StandardInput.Close();
                 if (!xi.WaitForExit(5000)) xi.Kill();
-                Directory.Delete(dir, true);
+                if (errLogWas == null) File.Delete(errLog); else File.WriteAllBytes(errLog, errLogWas);
             }
+        }
+
+        [Fact]
+        public void Team5ReadsTheTransactionsAndLoadsUsersOn2101()
+        {
+            string v5raw = wristTest("777", "42").v5raw;
+            psx.netIPAddress = "127.0.0.1";
+            var v5 = new cIPV5(ref g, ref psx);
+            v5._start();
+            try
+            {
+                using (var c = new TcpClient("127.0.0.1", 2101))
+                {
+                    var s = c.GetStream();
+                    Assert.Equal("S00", say(s, "\x1bS00\r", "\r"));
+                    Assert.Equal("1", say(s, "DC\r", "\r"));
+                    Assert.Equal(v5raw, say(s, "D\r", "\r"));
+                    Assert.Equal("A", say(s, "L00510020123\r", "\r"));
+                }
+                var g1 = g;
+                Assert.Equal("2", new ccUser(ref g1, "51", ccUser.eIDType.uid2).ereq);
+            }
+            finally { v5.cmd = "stop"; v5._stop(); }
+        }
+
+        [Fact]
+        public void BrowsersGetTheIndexPageOn808()
+        {
+            File.WriteAllText(dir + "index.htm", "<html>station</html>");
+            psx.netIPAddress = "127.0.0.1";
+            var http = new cHTTP(ref g, ref psx);
+            http._start();
+            try
+            {
+                for (int i = 0; i < 2; i++)
+                    Assert.Equal("<html>station</html>", ask(808, "GET / HTTP/1.1\r\nHost: 127.0.0.1\r\n\r\n", ""));
+            }
+            finally { http._stop(); }
         }
 
         static bool TryAsk(int pPort)

@@ -116,7 +116,7 @@ namespace PRIVALIO
                         }
                         string sData = Encoding.UTF8.GetString(bRec,0,iCount);
                         sockSend(File.ReadAllText(g.appPath + "index.htm"));
-                    return;
+                    socket.Close();
                     } // while pendimg
                 
             }
