@@ -48,9 +48,9 @@ namespace Tests.PRIVALIO
         }
 
         // Runs a private event handler (a click) of a form or control.
-        protected static void click(object o, string handler)
+        protected static void click(object o, string handler, object sender = null)
         {
-            o.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, new object[] { o, EventArgs.Empty });
+            o.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, new object[] { sender ?? o, EventArgs.Empty });
         }
 
         protected static T ctl<T>(object o, string name)

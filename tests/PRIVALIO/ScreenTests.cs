@@ -27,7 +27,7 @@ namespace Tests.PRIVALIO
             {
                 t.Tick += (s, e) => { foreach (Form b in Application.OpenForms.OfType<dlgMessageBox>().ToList()) b.Close(); };
                 foreach (char k in keys)
-                    kp.GetType().GetMethod("btn_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(kp, new object[] { kp.Controls["btn" + k], EventArgs.Empty });
+                    click(kp, "btn_Click", kp.Controls["btn" + k]);
             }
             return d.DialogResult;
         }
@@ -88,7 +88,8 @@ namespace Tests.PRIVALIO
             click(d, "btnPowerDown_Click");
             Assert.Equal("shutdown", d._action);
             File.WriteAllText(dir + "close", "");
-            Assert.True(ctl<Label>(shown(new dlgShutdownRestart(ref g, ref psx, ref l, Cursor.Current)), "btnClose").Visible);
+            using (d = shown(new dlgShutdownRestart(ref g, ref psx, ref l, Cursor.Current)))
+                Assert.True(ctl<Label>(d, "btnClose").Visible);
         }
 
         [Fact]

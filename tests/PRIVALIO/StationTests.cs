@@ -39,7 +39,7 @@ namespace Tests.PRIVALIO
         }
 
         [Fact]
-        public void ScannedIdRunsWristTestAndFenrovoGetsTransactionAndTimeThenCloseReboots()
+        public void ScannedIdRunsWristTestFenrovoGetsTransactionAndTimeThenShutdownAndReboot()
         {
             if (File.Exists("/dev/ttyO0") || File.Exists("/dev/ttyO2")) return;
             // Program.cs appends to this file of the device; what this run adds is taken out again.
