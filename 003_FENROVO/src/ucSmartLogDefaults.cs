@@ -5,6 +5,110 @@ using System.IO;
 
 namespace FENROVO {
 	public partial class ucSmartLogDefaults : UserControl {
+		private cG g;
+		private cPref p;
+		private cSmartLog sl;
+		private cSmartLogDefaults defaults;
+		private bool isloaded = false;
+		public string _err = "";
+
+		public ucSmartLogDefaults() {
+			InitializeComponent();
+		}
+
+		/// <summary>Shows pSL's settings; with no pSL the defaults for new SmartLogs, which save() then stores.</summary>
+		public void _init(ref cG pG, ref cDB pDB, ref cPref pP, cSmartLog pSL) {
+			isloaded = false;
+			g = pG;
+			p = pP;
+			defaults = new cSmartLogDefaults(ref pG, ref pDB, ref pP);
+			sl = pSL ?? defaults.sl;
+			cbRestartTOD._init(ref g, ref p, ctrlTOD.minuteInterval.oneMinute);
+			foreach (ComboBox cb in new[] { cbIDLength, cbIDStart }) for (int i = 1; i <= 20; i++) cb.Items.Add(i.ToString());
+			foreach (ComboBox cb in new[] { cbLFH, cbLFL, cbLWH, cbLWL, cbNoLoginTest, cbUnknownIDTest }) for (int i = 0; i < 10; i++) cb.Items.Add(i.ToString());
+			foreach (ComboBox cb in new[] { cbAdminTimeout, cbTimerTest, cbTimerLed, cbTimerRelay, cbTimerLAP, cbVolume, cbTimeOffset }) for (int i = cb == cbTimeOffset ? -12 : 0; i <= 60; i++) cb.Items.Add(i.ToString());
+			foreach (DataGridView dg in new[] { dgHRs, dgOPACDept, dgOPACShift, dgOPACG1, dgOPACG2 }) {
+				dg.AllowUserToAddRows = false;
+				dg.Columns.Add(new DataGridViewCheckBoxColumn { Name = "cbx", Width = 30 });
+			}
+			dgHRs.Columns.Add("start", "Start");
+			dgHRs.Columns.Add("end", "End");
+			foreach (string h in sl.hours.Split(new[] { '^' }, StringSplitOptions.RemoveEmptyEntries)) dgHRs.Rows.Add(false, h.Split('-')[0], h.Split('-').Length > 1 ? h.Split('-')[1] : "");
+			opacLoad(dgOPACDept, pDB, "select name from tsd_dept", sl.opacdept);
+			opacLoad(dgOPACShift, pDB, "select name from tsd_shift", sl.opacshift);
+			opacLoad(dgOPACG1, pDB, "select name from tsd_group1", sl.opacg1);
+			opacLoad(dgOPACG2, pDB, "select name from tsd_group2", sl.opacg2);
+			cbAdminTimeout.Text = sl.admintimeout; tbAdminBarcode.Text = sl.adminbarcode; tbAdminCode.Text = sl.admincode;
+			cbxACCode.Checked = sl.accode; cbxACESDPass.Checked = sl.acESDpass; cbxACESDTest.Checked = sl.acESDtest;
+			cbxNetServices.Checked = sl.netservices; cbxDewPoint.Checked = sl.dpena; cbxPINChecking.Checked = sl.pinena;
+			cbxDiagLogBarCode.Checked = sl.diaglogbarcode; cbxDiagLogCom.Checked = sl.diaglogcom; cbxDiagLogNet.Checked = sl.diaglognet;
+			rbTempScaleC.Checked = sl.tempC; rbTempScaleF.Checked = !sl.tempC;
+			nudTemp.DecimalPlaces = sl.tempC ? 1 : 0; nudRH.Value = g.toInt(sl.dprh); nudTemp.Value = g.toDecimal(sl.dptemp);
+			cbxESDOverride.Checked = sl.ESDoverride; cbxFootPlate.Checked = sl.footplate; cbxHoursOfOperation.Checked = sl.hoursena;
+			g.cbSel(cbIDLength, sl.idlength.ToString()); g.cbSel(cbIDStart, sl.idstart.ToString());
+			pbImageCustom.ImageLocation = sl.imagescanfile;
+			rbImageSet1.Checked = sl.imagescanset == "1"; rbImageSet2.Checked = !rbImageSet1.Checked;
+			rbImageBarCode.Checked = sl.imageScan == cSmartLog.imageScanType.BarCode; rbImageHID.Checked = sl.imageScan == cSmartLog.imageScanType.HID; rbImageCustom.Checked = sl.imageScan == cSmartLog.imageScanType.Custom;
+			cbLanguage.Text = sl.language;
+			cbLFH.SelectedIndex = g.toInt(sl.lfh); cbLFL.SelectedIndex = g.toInt(sl.lfl); cbLWH.SelectedIndex = g.toInt(sl.lwh); cbLWL.SelectedIndex = g.toInt(sl.lwl);
+			cbxLoginAfterPass.Checked = sl.loginafterpass; cbxLoginID.Checked = sl.loginid; cbxLoginID2.Checked = sl.loginid2; cbxLoginUnknown.Checked = sl.loginunknown;
+			cbxRBarCodeEna.Checked = sl.rbarcode; cbxRHIDEna.Checked = sl.rhid; cbxRSerialEna.Checked = sl.rserial; cbxRKeypadEna.Checked = sl.rkeypad;
+			cbxRestartTODEna.Checked = sl.restarttod != ""; cbRestartTOD.set(sl.restarttod); pnlRestartTOD.Enabled = cbxRestartTODEna.Checked;
+			rbOpAC.Checked = sl.mode == cSmartLog.operationMode.AccessControl; rbOpTC.Checked = sl.mode == cSmartLog.operationMode.TimeClock; rbOpESD.Checked = sl.mode == cSmartLog.operationMode.ESDTest;
+			cbxNoLoginPassRelayActivate.Checked = sl.nologinpassrelayactivate; cbNoLoginTest.SelectedIndex = g.toInt(sl.nologintest);
+			rbTimeSyncNTP.Checked = sl.ntp; rbTimeSyncTEAM.Checked = !sl.ntp; tbNTPServer.Text = sl.ntpServer;
+			cbxOPACEna.Checked = sl.opacena; cbxUnknownIDPreventRelay.Checked = sl.unknownidpreventrelay;
+			cbxShowAnalog.Checked = sl.showanalog; cbxShowLoc.Checked = sl.showloc; cbxOpCertReq.Checked = sl.opcertreq; cbxOpCertReqAC.Checked = sl.opcertreqac;
+			cbxTCCode.Checked = sl.tccode; cbxTCESD.Checked = sl.tcESD; cbxTCIn.Checked = sl.tcin; cbxTCOut.Checked = sl.tcout;
+			tbTimeFormat.Text = sl.timeformat; cbTimeOffset.Text = sl.timeoffset; cbTimerTest.Text = sl.timerTest; cbxTouchDisable.Checked = sl.touchDisable;
+			cbTimerRelay.Text = sl.relay; cbTimerLAP.Text = sl.timerLoginAfterPass; cbTimerLed.Text = sl.timerLed;
+			cbUnknownIDDisplay.Text = sl.unknowniddisplay == "" ? "N" : sl.unknowniddisplay; cbUnknownIDTest.SelectedIndex = g.toInt(sl.unknownidtest); cbVolume.Text = sl.volume;
+			opacDeptCount(); opacShiftCount(); opacG1Count(); opacG2Count();
+			imageSetLoad();
+			setDewPoint();
+			enaDis();
+			ntpEnaDis();
+			pnlFoot.Enabled = cbxFootPlate.Checked;
+			p.tabInit(tabsSLDefaults.Name, tabsSLDefaults);
+			isloaded = true;
+		}
+
+		/// <summary>One row per name, checked when pChecked ("name^name^") holds it.</summary>
+		private void opacLoad(DataGridView pDG, cDB pDB, string pSQL, string pChecked) {
+			pDG.Columns.Add("name", "Name");
+			foreach (System.Data.DataRow r in pDB.selDT(pSQL).Rows) pDG.Rows.Add(pChecked.Contains(r[0] + "^"), r[0].ToString());
+		}
+
+		private void dgFDept_CellClick(object sender, DataGridViewCellEventArgs e) {
+			g.dgCBXToggle(dgOPACDept, e.RowIndex);
+			opacDeptCount();
+		}
+
+		private void cbxAllDept_Click(object sender, EventArgs e) {
+			if (!isloaded) return;
+			g.cbxAll(dgOPACDept, cbxAllDept.Checked);
+			opacDeptCount();
+		}
+
+		private void dgHours_CellClick(object sender, DataGridViewCellEventArgs e) {
+			g.dgCBXToggle(dgHRs, e.RowIndex);
+		}
+
+		private void cbxAllHours_Click(object sender, EventArgs e) {
+			g.cbxAll(dgHRs, cbxAllHours.Checked);
+		}
+
+		private void btnHoursAdd_Click(object sender, EventArgs e) {
+			dlgHoursRange dlg = new dlgHoursRange(ref g, ref p, "08:00", "17:00");
+			if (dlg.ShowDialog(this) != DialogResult.OK) return;
+			dgHRs.Rows.Add(false, dlg._todStart, dlg._todEnd);
+		}
+
+		private void btnHoursRemove_Click(object sender, EventArgs e) {
+			for (int i = dgHRs.RowCount - 1; i >= 0; i--) if (g.dgCbxRowChecked(dgHRs.Rows[i])) dgHRs.Rows.RemoveAt(i);
+			cbxAllHours.Checked = false;
+		}
+
 		private void opacDeptCount() {
 			int count = g.dgCBXCount(dgOPACDept);
 			// The all box is checked only when every row is checked; an empty grid always leaves

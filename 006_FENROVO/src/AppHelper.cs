@@ -4045,5 +4045,9 @@ namespace FENROVO
 		public bool dgColIsImage(DataGridViewColumn pCol) { return dgIsColImage(pCol); }
 		#endregion datagrid view 2
 		#endregion members the callers use
+		#region smartlogs
+		public void licMsgServerReq() { mb("This function requires a TEAM6 Server License", "License"); }
+		public void cursorHand(UserControl pParent) { pParent.Cursor = Cursors.Hand; }
+		#endregion smartlogs
 	}
 }
