@@ -46,7 +46,7 @@ namespace FENROVO
             err = "";
             int cnt = 0, line = 0;
             cOpDefaults ods = null;
-            foreach (string l in g.FileReadAllLines(pFile, pThread))
+            foreach (string l in g.FileReadAllLines(pFile, pThread, this))
             {
                 if (l.Trim() == "") continue;
                 line++;

@@ -33,7 +33,7 @@ namespace FENROVO
             if (ofd.ShowDialog(this) != DialogResult.OK) return;
             int n = 0, line = 0;
             string err = "";
-            foreach (string l in g.FileReadAllLines(ofd.FileName, cG.threadType.ui))
+            foreach (string l in g.FileReadAllLines(ofd.FileName, cG.threadType.ui, this))
             {
                 line++;
                 if (l.Trim() == "") continue;
