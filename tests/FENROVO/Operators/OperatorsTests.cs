@@ -1,0 +1,126 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using FENROVO;
+using Xunit;
+
+namespace Tests.FENROVO.Operators
+{
+    /// <summary>
+    /// Operators tab and Operator Status page, on a fresh database made as a first start makes it.
+    /// </summary>
+    public class OperatorsTests : IDisposable
+    {
+        private readonly string dir = Path.Combine(Path.GetTempPath(), "fenrovo-ops-" + Guid.NewGuid().ToString("N")) + "/";
+        private cG g;
+        private cDB db;
+        private cPref p;
+
+        public OperatorsTests()
+        {
+            Directory.CreateDirectory(dir);
+            g = new cG();
+            g.appPath = dir;
+            g.appPathDB = dir;
+            g.appPathLog = dir;
+            db = new cDB(ref g, false);
+            p = new cPref(ref g, ref db);
+            new cDBUpdate(ref g, ref db, ref p).process();
+        }
+
+        public void Dispose()
+        {
+            db.disconnect();
+            try { Directory.Delete(dir, true); } catch { }
+        }
+
+        private static T field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+        }
+
+        /// <summary>
+        /// Clicks Save on the operator dialog; message boxes it opens are closed and their text
+        /// returned.
+        /// </summary>
+        private List<string> save(dlgOpEdit dlg)
+        {
+            List<string> msgs = new List<string>();
+            Timer t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f is dlgMessageBox) { msgs.Add(field<Label>(f, "lMessage").Text); f.Close(); return; }
+            };
+            t.Start();
+            try { dlg.GetType().GetMethod("btnSave_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dlg, new object[] { null, EventArgs.Empty }); }
+            finally { t.Stop(); t.Dispose(); }
+            return msgs;
+        }
+
+        private dlgOpEdit newOp(string id, string id2, string ln)
+        {
+            dlgOpEdit dlg = new dlgOpEdit(ref g, ref db, ref p);
+            field<TextBox>(dlg, "tbID").Text = id;
+            field<TextBox>(dlg, "tbID2").Text = id2;
+            field<TextBox>(dlg, "tbFN").Text = "Ann";
+            field<TextBox>(dlg, "tbLN").Text = ln;
+            field<ComboBox>(dlg, "cbDept").Text = "QA";
+            return dlg;
+        }
+
+        // New operator: stored with the new-operator defaults; edited: the change is stored and
+        // written to the change history; removed: gone from the operator table, listed as deleted.
+        [Fact]
+        public void OperatorAddedIsStoredEditedAndRemoved()
+        {
+            cOpDefaults opd = new cOpDefaults(ref g, ref db, ref p, cOpDefaults.defaultType.newOP);
+            opd.retest = 8;
+            opd.save();
+
+            dlgOpEdit add = newOp("1001", "501", "Abbott");
+            Assert.Empty(save(add));
+            Assert.Equal(DialogResult.OK, add.DialogResult);
+            cOp op = new cOp(ref g, ref db, "1001", 1);
+            Assert.Equal("Abbott, Ann", op.lnf);
+            Assert.Equal("501", op.id2);
+            Assert.Equal("8", op.retest);
+
+            dlgOpEdit edit = new dlgOpEdit(ref g, ref db, ref p, "1001", "ln");
+            Assert.Equal("Abbott", field<TextBox>(edit, "tbLN").Text);
+            field<TextBox>(edit, "tbLN").Text = "Baker";
+            Assert.Empty(save(edit));
+            Assert.Equal("Baker", new cOp(ref g, ref db, "1001", 1).ln);
+            Assert.Equal(1, db.selInt("select count(*) from tsd_oph where id = '1001' and property = 'ln' and valold = 'Abbott' and valnew = 'Baker'"));
+
+            Assert.True(new cOp(ref g, ref db, "1001", 1).delete());
+            Assert.True(new cOp(ref g, ref db, "1001", 1).isUnknown);
+            Assert.Equal(1, db.selInt("select count(*) from tsd_opd where id = '1001'"));
+        }
+
+        // The dialog refuses an ID in use; cOp.save refuses an empty ID and a badge ID in use. A
+        // refused edit leaves the operator as stored.
+        [Fact]
+        public void EmptyOrDuplicateIDIsRefused()
+        {
+            Assert.Empty(save(newOp("1001", "501", "Abbott")));
+
+            dlgOpEdit empty = newOp("", "502", "Cole");
+            Assert.Contains("Required Data", Assert.Single(save(empty)));
+            Assert.NotEqual(DialogResult.OK, empty.DialogResult);
+
+            dlgOpEdit dupID = newOp("1001", "503", "Cole");
+            Assert.Contains("already exists", Assert.Single(save(dupID)));
+            Assert.Equal("Abbott", new cOp(ref g, ref db, "1001", 1).ln);
+
+            Assert.Empty(save(newOp("1002", "502", "Cole")));
+            dlgOpEdit dupID2 = new dlgOpEdit(ref g, ref db, ref p, "1002", "id2");
+            field<TextBox>(dupID2, "tbID2").Text = "501";
+            Assert.Equal("Duplicate ID2", Assert.Single(save(dupID2)));
+            Assert.Equal("502", new cOp(ref g, ref db, "1002", 1).id2);
+            Assert.Equal(2, new cOps(ref g, ref db).opIDs.Count);
+        }
+    }
+}
