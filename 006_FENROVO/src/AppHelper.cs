@@ -4065,5 +4065,9 @@ namespace FENROVO
 			}
 			return false;
 		}
+		#region smartlogs
+		public void licMsgServerReq() { mb("This function requires a TEAM6 Server License", "License"); }
+		public void cursorHand(UserControl pParent) { pParent.Cursor = Cursors.Hand; }
+		#endregion smartlogs
 	}
 }
