@@ -277,7 +277,7 @@ namespace FENROVO
                     // stays unmarked, so a later run sees it again.
                     if (dtNow < dtAlert) {continue ; } //Dont send an alert until expected retest has expired.
 
-                    cOp op = new cOp(ref g, ref db, tx.opid);
+                    cOp op = new cOp(ref g, ref db, tx.opid, 1);
                     if (alert.logStatus == "")
                     {
                         alert.logStatus = g.alertDesc(alert.typ) + ", ";
@@ -367,7 +367,7 @@ namespace FENROVO
                             alert.logRecipients += "Email Managers " + e.mgrs.Count.ToString() + "  (Dept: " + e.name + "), ";
                             foreach (string s3 in e.mgrs)
                             {
-                                cOp opM = new cOp(ref g, ref db, s3);
+                                cOp opM = new cOp(ref g, ref db, s3, 1);
                                 if (g.isEmailValid(opM.email))
                                 {
                                     em.subject = "ESD Re-Test Required - Dept " + e.name + " Manager Alert";

@@ -253,7 +253,7 @@ namespace FENROVO
                     {
                         if (!dups.Contains(iDs.opid))
                         {
-                            cOp op = new cOp(ref g, ref db, iDs.opid);
+                            cOp op = new cOp(ref g, ref db, iDs.opid, 1);
                             dups.Add(iDs.opid);
                             ops.Add(op);
                             cnts.Add(cnt);
@@ -363,7 +363,7 @@ namespace FENROVO
                             alert.logRecipients += "Email Manager(s) (" + e.mgrs.Count.ToString() + ")  (Dept: " + e.name + "), ";
                             foreach (string s3 in e.mgrs)
                             {
-                                cOp opM = new cOp(ref g, ref db, s3);
+                                cOp opM = new cOp(ref g, ref db, s3, 1);
                                 if (g.isEmailValid(opM.email))
                                 {
                                     em.subject = subject + "";

@@ -90,7 +90,7 @@ namespace FENROVO
             {
                 if (!showFiltersOnReport) return "";
                 return "Filters: Dept=" + g.listToString(sch.filterDept) + " Shift=" + g.listToString(sch.filterShift)
-                    + " " + g.g1 + "=" + g.listToString(sch.filterG1) + " " + g.g2 + "=" + g.listToString(sch.filterG2);
+                    + " " + p.g1 + "=" + g.listToString(sch.filterG1) + " " + p.g2 + "=" + g.listToString(sch.filterG2);
             }
         }
 
