@@ -163,7 +163,7 @@ namespace FENROVO
             {
                 if (pS[i] == null) pS[i] = "";
                 string type = pS[i].GetType().ToString();
-                if (type.Contains("String") || type.Contains("TEAM"))
+                if (type.Contains("String") || type.Contains("FENROVO"))
                 {
                     if (g.nvl(pS[i]) == "")
                     {
