@@ -108,7 +108,7 @@ namespace FENROVO
             filePref = pDir + pProfile;
             if (g.FileExists(filePref))
             {
-                string[] strLines = g.FileReadAllLines(filePref, cG.threadType.ui, prefString);
+                List<string> strLines = g.FileReadAllLines(filePref, cG.threadType.ui, prefString);
                 foreach (string _s in strLines)
                 {
                     string[] s = _s.Split('=');

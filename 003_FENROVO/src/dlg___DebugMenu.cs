@@ -672,7 +672,7 @@ namespace FENROVO
             g.curWait(parentForm);
             d.opPBDept500();
             g.curWait(parentForm);
-            d.opEmailESDTEAM();
+            d.opEmailRENRETIX();
             g.curWait(parentForm);
             d.emailServerSetPB();
             g.curWait(parentForm);
