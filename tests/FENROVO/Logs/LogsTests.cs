@@ -1,7 +1,7 @@
 using System;
 using System.Data;
-using System.Data.SqlServerCe;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using FENROVO;
 using Xunit;
@@ -23,10 +23,8 @@ namespace Tests.FENROVO.Logs
             Directory.CreateDirectory(dir);
             g.appPath = g.appPathDB = g.appPathLog = dir;
             db = new cDB(ref g, false);
-            new SqlCeEngine(db.conString).CreateDatabase();
-            Assert.True(db.connect());
-            db.createTables();
             p = new cPref(ref g, ref db);
+            new cDBUpdate(ref g, ref db, ref p).process();
         }
 
         public void Dispose()
@@ -38,6 +36,43 @@ namespace Tests.FENROVO.Logs
 
     public class LogsTests
     {
+        static object call(object o, string name, params object[] args)
+        {
+            return o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args);
+        }
+        static void set(object o, string name, object v)
+        {
+            o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(o, v);
+        }
+
+        // A tester transaction line as polling hands it to cTXESD, saved by cTXESD.
+        static void saveTX(LogsEnv env, DateTime dt, string id, string ln)
+        {
+            var tx = new cTXESD(ref env.g, ref env.db, ref env.p);
+            tx.parse("dt=" + dt.ToString("yyyyMMddHHmmss") + ",id1=" + id + ",ln=" + ln + ",fn=Ann,dept=QA,slid=7,ip=127.0.0.1,slloc=Line 1,pfoverall=P,e1=P");
+            Assert.True(tx.save());
+        }
+
+        // The ESD Test log shows the transactions saved inside the chosen range and leaves out
+        // those before it.
+        [Fact]
+        public void ESDLogShowsTheTransactionsInsideTheRange()
+        {
+            using (var env = new LogsEnv())
+            {
+                saveTX(env, DateTime.Today.AddDays(-2).AddHours(9), "1001", "Ames");
+                saveTX(env, DateTime.Today.AddDays(-20), "1002", "Bell");
+                var uc = new ucLogESD(ref env.g, ref env.db, ref env.p, "ucLogESD");
+                set(uc, "dtStart", DateTime.Today.AddDays(-3));
+                set(uc, "dtEnd", DateTime.Now);
+                call(uc, "refresh", false);
+
+                var dg = (DataGridView)uc.GetType().GetField("dg", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(uc);
+                Assert.Equal(1, dg.RowCount);
+                Assert.Equal("1001", dg.Rows[0].Cells["opid"].Value);
+            }
+        }
+
         // The daily purge deletes the log files older than the retain days and keeps the newer
         // ones; an audit only counts them.
         [Fact]
