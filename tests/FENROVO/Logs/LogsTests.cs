@@ -1,5 +1,9 @@
 using System;
 using System.Data;
+using System.Diagnostics;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -94,6 +98,63 @@ namespace Tests.FENROVO.Logs
                 Assert.Equal(1, purge.processManual(false));
                 Assert.False(File.Exists(old));
                 Assert.True(File.Exists(recent));
+            }
+        }
+
+        // E-mail from the ESD Test log: the ticked address gets the log's rows through the SMTP
+        // server (a loopback aiosmtpd that prints what it receives).
+        [Fact]
+        public void EmailSendsTheLogToTheSMTPServer()
+        {
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            var smtp = Process.Start(new ProcessStartInfo("/usr/bin/python3", "-u -m aiosmtpd -n -l 127.0.0.1:" + port) { UseShellExecute = false, RedirectStandardOutput = true });
+            var got = new StringBuilder();
+            smtp.OutputDataReceived += (o, e) => { lock (got) got.AppendLine(e.Data); };
+            smtp.BeginOutputReadLine();
+            try
+            {
+                for (int i = 0; i < 50; i++)
+                {
+                    try { new TcpClient("127.0.0.1", port).Close(); break; } catch { System.Threading.Thread.Sleep(100); }
+                }
+                using (var env = new LogsEnv())
+                {
+                    var es = new cEmailServer(ref env.g, ref env.p) { server = "127.0.0.1", port = port, from = "team@example.com" };
+                    es.save();
+                    new cEmailExternals(ref env.g, ref env.db, ref env.p).add(new cEmailExternal(ref env.g, ref env.db, "qa@example.com", "QA"));
+                    saveTX(env, DateTime.Now.AddMinutes(-5), "1001", "Ames");
+                    var uc = new ucLogESD(ref env.g, ref env.db, ref env.p, "ucLogESD");
+                    call(uc, "refresh", false);
+                    var dg = (DataGridView)uc.GetType().GetField("dg", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(uc);
+
+                    var dlg = new dlgExportEmail(ref env.g, ref env.db, ref env.p, dg, "ESD Test Log", false);
+                    dlg.Show();
+                    Application.DoEvents();
+                    call(dlg, "dgE_CellClick", null, new DataGridViewCellEventArgs(0, 0));
+                    var t = new Timer { Interval = 50 };
+                    t.Tick += (o, e) =>
+                    {
+                        foreach (Form f in Application.OpenForms)
+                            if (f is dlgMessageBox) { f.DialogResult = DialogResult.Yes; return; }
+                    };
+                    t.Start();
+                    call(dlg, "btnSend_Click", null, EventArgs.Empty);
+                    t.Dispose();
+                    Assert.Equal(DialogResult.OK, dlg.DialogResult);
+                }
+                for (int i = 0; i < 50 && !got.ToString().Contains("Ames"); i++) System.Threading.Thread.Sleep(100);
+                string mail = got.ToString();
+                Assert.Contains("qa@example.com", mail);
+                Assert.Contains("TEAM - ESD Test Log", mail);
+                Assert.Contains("Ames", mail);
+            }
+            finally
+            {
+                smtp.Kill();
+                smtp.WaitForExit();
             }
         }
 
