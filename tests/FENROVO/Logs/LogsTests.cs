@@ -40,20 +40,25 @@ namespace Tests.FENROVO.Logs
 
     public class LogsTests
     {
+        const BindingFlags own = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
         static object call(object o, string name, params object[] args)
         {
-            return o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args);
+            for (Type t = o.GetType(); ; t = t.BaseType)
+                if (t.GetMethod(name, own) != null) return t.GetMethod(name, own).Invoke(o, args);
         }
-        static void set(object o, string name, object v)
+        static FieldInfo field(object o, string name)
         {
-            o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(o, v);
+            for (Type t = o.GetType(); ; t = t.BaseType)
+                if (t.GetField(name, own) != null) return t.GetField(name, own);
         }
+        static void set(object o, string name, object v) { field(o, name).SetValue(o, v); }
+        static DataGridView dg(object page) { return (DataGridView)field(page, "dg").GetValue(page); }
 
         // A tester transaction line as polling hands it to cTXESD, saved by cTXESD.
-        static void saveTX(LogsEnv env, DateTime dt, string id, string ln)
+        static void saveTX(LogsEnv env, DateTime dt, string id, string ln, string pf = "P")
         {
             var tx = new cTXESD(ref env.g, ref env.db, ref env.p);
-            tx.parse("dt=" + dt.ToString("yyyyMMddHHmmss") + ",id1=" + id + ",ln=" + ln + ",fn=Ann,dept=QA,slid=7,ip=127.0.0.1,slloc=Line 1,pfoverall=P,e1=P");
+            tx.parse("dt=" + dt.ToString("yyyyMMddHHmmss") + ",id1=" + id + ",ln=" + ln + ",fn=Ann,dept=QA,slid=7,ip=127.0.0.1,slloc=Line 1,pfoverall=" + pf + ",e1=" + pf);
             Assert.True(tx.save());
         }
 
@@ -71,9 +76,32 @@ namespace Tests.FENROVO.Logs
                 set(uc, "dtEnd", DateTime.Now);
                 call(uc, "refresh", false);
 
-                var dg = (DataGridView)uc.GetType().GetField("dg", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(uc);
-                Assert.Equal(1, dg.RowCount);
-                Assert.Equal("1001", dg.Rows[0].Cells["opid"].Value);
+                Assert.Equal(1, dg(uc).RowCount);
+                Assert.Equal("1001", dg(uc).Rows[0].Cells["opid"].Value);
+            }
+        }
+
+        // Operator Pass/Fail % counts each operator's passes and fails inside the range only.
+        [Fact]
+        public void OperatorPassFailPctCountsTheTestsInsideTheRange()
+        {
+            using (var env = new LogsEnv())
+            {
+                DateTime d = DateTime.Today.AddDays(-1);
+                saveTX(env, d.AddHours(8), "1001", "Ames");
+                saveTX(env, d.AddHours(9), "1001", "Ames");
+                saveTX(env, d.AddHours(10), "1001", "Ames", "L");
+                saveTX(env, d.AddDays(-10), "1001", "Ames");
+                var uc = new ucLogOpPassFailPct(ref env.g, ref env.db, ref env.p, "ucLogOpPassFailPct");
+                set(uc, "dtStart", d);
+                set(uc, "dtEnd", env.g.dt2359(d));
+                call(uc, "refresh");
+
+                DataGridViewRow r = dg(uc).Rows[0];
+                Assert.Equal(1, dg(uc).RowCount);
+                Assert.Equal(3, Convert.ToInt32(r.Cells["totaltests"].Value));
+                Assert.Equal(1, r.Cells["countfail"].Value);
+                Assert.Equal(67, r.Cells["pctpass"].Value);
             }
         }
 
@@ -128,9 +156,7 @@ namespace Tests.FENROVO.Logs
                     saveTX(env, DateTime.Now.AddMinutes(-5), "1001", "Ames");
                     var uc = new ucLogESD(ref env.g, ref env.db, ref env.p, "ucLogESD");
                     call(uc, "refresh", false);
-                    var dg = (DataGridView)uc.GetType().GetField("dg", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(uc);
-
-                    var dlg = new dlgExportEmail(ref env.g, ref env.db, ref env.p, dg, "ESD Test Log", false);
+                    var dlg = new dlgExportEmail(ref env.g, ref env.db, ref env.p, dg(uc), "ESD Test Log", false);
                     dlg.Show();
                     Application.DoEvents();
                     call(dlg, "dgE_CellClick", null, new DataGridViewCellEventArgs(0, 0));
