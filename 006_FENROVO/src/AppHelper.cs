@@ -4071,18 +4071,6 @@ namespace FENROVO
 		#endregion smartlogs
 		#region logs
 		public DialogResult mb(string pMessage, dlgMessageBox.icon pIcon) { return mb(pMessage, "", pIcon); }
-		/// <summary>
-		/// With pWhole the clicked cell is copied and shown as it is (log messages hold commas);
-		/// otherwise as copyShowData(pDG, pE).
-		/// </summary>
-		public void copyShowData(DataGridView pDG, DataGridViewCellEventArgs pE, bool pWhole)
-		{
-			if (!pWhole || pE.RowIndex < 0) { copyShowData(pDG, pE); return; }
-			string s = pDG.Rows[pE.RowIndex].Cells[pE.ColumnIndex].Value + "";
-			if (s == "") return;
-			Clipboard.SetText(s);
-			MessageBox.Show(s, "Copied to Clipboard");
-		}
 		#endregion logs
 	}
 }
