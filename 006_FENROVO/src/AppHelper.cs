@@ -4069,5 +4069,8 @@ namespace FENROVO
 		public void licMsgServerReq() { mb("This function requires a TEAM6 Server License", "License"); }
 		public void cursorHand(UserControl pParent) { pParent.Cursor = Cursors.Hand; }
 		#endregion smartlogs
+		#region logs
+		public DialogResult mb(string pMessage, dlgMessageBox.icon pIcon) { return mb(pMessage, "", pIcon); }
+		#endregion logs
 	}
 }

@@ -1,7 +1,11 @@
 using System;
 using System.Data;
-using System.Data.SqlServerCe;
+using System.Diagnostics;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using FENROVO;
 using Xunit;
@@ -23,10 +27,8 @@ namespace Tests.FENROVO.Logs
             Directory.CreateDirectory(dir);
             g.appPath = g.appPathDB = g.appPathLog = dir;
             db = new cDB(ref g, false);
-            new SqlCeEngine(db.conString).CreateDatabase();
-            Assert.True(db.connect());
-            db.createTables();
             p = new cPref(ref g, ref db);
+            new cDBUpdate(ref g, ref db, ref p).process();
         }
 
         public void Dispose()
@@ -38,6 +40,71 @@ namespace Tests.FENROVO.Logs
 
     public class LogsTests
     {
+        const BindingFlags own = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
+        static object call(object o, string name, params object[] args)
+        {
+            for (Type t = o.GetType(); ; t = t.BaseType)
+                if (t.GetMethod(name, own) != null) return t.GetMethod(name, own).Invoke(o, args);
+        }
+        static FieldInfo field(object o, string name)
+        {
+            for (Type t = o.GetType(); ; t = t.BaseType)
+                if (t.GetField(name, own) != null) return t.GetField(name, own);
+        }
+        static void set(object o, string name, object v) { field(o, name).SetValue(o, v); }
+        static DataGridView dg(object page) { return (DataGridView)field(page, "dg").GetValue(page); }
+
+        // A tester transaction line as polling hands it to cTXESD, saved by cTXESD.
+        static void saveTX(LogsEnv env, DateTime dt, string id, string ln, string pf = "P")
+        {
+            var tx = new cTXESD(ref env.g, ref env.db, ref env.p);
+            tx.parse("dt=" + dt.ToString("yyyyMMddHHmmss") + ",id1=" + id + ",ln=" + ln + ",fn=Ann,dept=QA,slid=7,ip=127.0.0.1,slloc=Line 1,pfoverall=" + pf + ",e1=" + pf);
+            Assert.True(tx.save());
+        }
+
+        // The ESD Test log shows the transactions saved inside the chosen range and leaves out
+        // those before it.
+        [Fact]
+        public void ESDLogShowsTheTransactionsInsideTheRange()
+        {
+            using (var env = new LogsEnv())
+            {
+                saveTX(env, DateTime.Today.AddDays(-2).AddHours(9), "1001", "Ames");
+                saveTX(env, DateTime.Today.AddDays(-20), "1002", "Bell");
+                var uc = new ucLogESD(ref env.g, ref env.db, ref env.p, "ucLogESD");
+                set(uc, "dtStart", DateTime.Today.AddDays(-3));
+                set(uc, "dtEnd", DateTime.Now);
+                call(uc, "refresh", false);
+
+                Assert.Equal(1, dg(uc).RowCount);
+                Assert.Equal("1001", dg(uc).Rows[0].Cells["opid"].Value);
+            }
+        }
+
+        // Operator Pass/Fail % counts each operator's passes and fails inside the range only.
+        [Fact]
+        public void OperatorPassFailPctCountsTheTestsInsideTheRange()
+        {
+            using (var env = new LogsEnv())
+            {
+                DateTime d = DateTime.Today.AddDays(-1);
+                saveTX(env, d.AddHours(8), "1001", "Ames");
+                saveTX(env, d.AddHours(9), "1001", "Ames");
+                saveTX(env, d.AddHours(10), "1001", "Ames", "L");
+                saveTX(env, d.AddDays(-10), "1001", "Ames");
+                var uc = new ucLogOpPassFailPct(ref env.g, ref env.db, ref env.p, "ucLogOpPassFailPct");
+                set(uc, "dtStart", d);
+                set(uc, "dtEnd", env.g.dt2359(d));
+                call(uc, "refresh");
+
+                DataGridViewRow r = dg(uc).Rows[0];
+                Assert.Equal(1, dg(uc).RowCount);
+                Assert.Equal(3, Convert.ToInt32(r.Cells["totaltests"].Value));
+                Assert.Equal(1, r.Cells["countfail"].Value);
+                Assert.Equal(67, r.Cells["pctpass"].Value);
+            }
+        }
+
         // The daily purge deletes the log files older than the retain days and keeps the newer
         // ones; an audit only counts them.
         [Fact]
@@ -59,6 +126,61 @@ namespace Tests.FENROVO.Logs
                 Assert.Equal(1, purge.processManual(false));
                 Assert.False(File.Exists(old));
                 Assert.True(File.Exists(recent));
+            }
+        }
+
+        // E-mail from the ESD Test log: the ticked address gets the log's rows through the SMTP
+        // server (a loopback aiosmtpd that prints what it receives).
+        [Fact]
+        public void EmailSendsTheLogToTheSMTPServer()
+        {
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            var smtp = Process.Start(new ProcessStartInfo("/usr/bin/python3", "-u -m aiosmtpd -n -l 127.0.0.1:" + port) { UseShellExecute = false, RedirectStandardOutput = true });
+            var got = new StringBuilder();
+            smtp.OutputDataReceived += (o, e) => { lock (got) got.AppendLine(e.Data); };
+            smtp.BeginOutputReadLine();
+            try
+            {
+                for (int i = 0; i < 50; i++)
+                {
+                    try { new TcpClient("127.0.0.1", port).Close(); break; } catch { System.Threading.Thread.Sleep(100); }
+                }
+                using (var env = new LogsEnv())
+                {
+                    var es = new cEmailServer(ref env.g, ref env.p) { server = "127.0.0.1", port = port, from = "team@example.com" };
+                    es.save();
+                    new cEmailExternals(ref env.g, ref env.db, ref env.p).add(new cEmailExternal(ref env.g, ref env.db, "qa@example.com", "QA"));
+                    saveTX(env, DateTime.Now.AddMinutes(-5), "1001", "Ames");
+                    var uc = new ucLogESD(ref env.g, ref env.db, ref env.p, "ucLogESD");
+                    call(uc, "refresh", false);
+                    var dlg = new dlgExportEmail(ref env.g, ref env.db, ref env.p, dg(uc), "ESD Test Log", false);
+                    dlg.Show();
+                    Application.DoEvents();
+                    call(dlg, "dgE_CellClick", null, new DataGridViewCellEventArgs(0, 0));
+                    var t = new Timer { Interval = 50 };
+                    t.Tick += (o, e) =>
+                    {
+                        foreach (Form f in Application.OpenForms)
+                            if (f is dlgMessageBox) { f.DialogResult = DialogResult.Yes; return; }
+                    };
+                    t.Start();
+                    call(dlg, "btnSend_Click", null, EventArgs.Empty);
+                    t.Dispose();
+                    Assert.Equal(DialogResult.OK, dlg.DialogResult);
+                }
+                for (int i = 0; i < 50 && !got.ToString().Contains("Ames"); i++) System.Threading.Thread.Sleep(100);
+                string mail = got.ToString();
+                Assert.Contains("qa@example.com", mail);
+                Assert.Contains("TEAM - ESD Test Log", mail);
+                Assert.Contains("Ames", mail);
+            }
+            finally
+            {
+                smtp.Kill();
+                smtp.WaitForExit();
             }
         }
 
