@@ -220,7 +220,7 @@ namespace FENROVO
             return s + ")";
         }
 
-        public string values(object[] pS)
+        public string values(params object[] pS)
         {         
             string s = " values ('";
             for (int i = 0; i < pS.Length; i++)

@@ -596,7 +596,7 @@ namespace FENROVO
             }
             status(itm, "OK");
             itm = "Delete From Operator Tables";
-            string[] sql = dbLocal.opsClearSQL();
+            string[] sql = dbLocal.opsClearSQL().ToArray();
             // The results of these statements are not checked, so a failed delete does not stop
             // the backup.
             foreach (string s in sql)

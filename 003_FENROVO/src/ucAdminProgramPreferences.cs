@@ -43,7 +43,8 @@ namespace FENROVO
         private void rbTime_Click(object sender, EventArgs e)
         {
             if (!isLoaded) return;
-            p.set(cPref.gps.timeFormat, rb12.Checked ? "hh:mm:ss tt" : "HH:mm:ss");
+            p.set(cPref.gps.dt24Hour, rb24.Checked);
+            p._timeFormat = "";
             if (_timeFormatChange != null) _timeFormatChange(this, e);
         }
 

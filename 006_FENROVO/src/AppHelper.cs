@@ -4065,5 +4065,8 @@ namespace FENROVO
 			}
 			return false;
 		}
+		public string appPathAutoBackup { get { return this.appPath + @"AutoBackup\"; } }
+		public string appPathNetStatusDisplay { get { return this.appPath + @"RSD\"; } }
+		public object dgGetValO(DataGridViewRow pRow, int pCol) { return pRow.Cells[pCol].Value; }
 	}
 }
