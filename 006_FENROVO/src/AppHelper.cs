@@ -4065,8 +4065,14 @@ namespace FENROVO
 			}
 			return false;
 		}
+		#region smartlogs
+		public void licMsgServerReq() { mb("This function requires a TEAM6 Server License", "License"); }
+		public void cursorHand(UserControl pParent) { pParent.Cursor = Cursors.Hand; }
+		#endregion smartlogs
+		#region admin
 		public string appPathAutoBackup { get { return this.appPath + @"AutoBackup\"; } }
 		public string appPathNetStatusDisplay { get { return this.appPath + @"RSD\"; } }
 		public object dgGetValO(DataGridViewRow pRow, int pCol) { return pRow.Cells[pCol].Value; }
+		#endregion admin
 	}
 }

@@ -1,11 +1,25 @@
-// Stands in for WUApiLib, the COM interop of the Windows Update Agent (wuapi.dll), which exists
-// only on Windows. Here there is no Windows Update service: opening a session fails as it does
-// on a Windows machine whose update service is disabled, and the caller takes its own error path.
-using System;
+// Stand-in for WUApiLib, the COM interop of the Windows Update Agent (a Windows service that is
+// not here). Only the members cEnvironment calls: creating a session fails as it does where the
+// service is disabled, so the caller follows its own error path.
+using System.Runtime.InteropServices;
 
 namespace WUApiLib
 {
-    public interface IUpdateSearcher { }
+    public class UpdateSession
+    {
+        public UpdateSession()
+        {
+            throw new COMException("Windows Update Agent is not available");
+        }
+
+        public IUpdateSearcher CreateUpdateSearcher() { return null; }
+
+        public IUpdateHistoryEntryCollection QueryHistory(string criteria, int startIndex, int count) { return null; }
+    }
+
+    public interface IUpdateSearcher
+    {
+    }
 
     public interface IUpdateHistoryEntry
     {
@@ -16,17 +30,5 @@ namespace WUApiLib
     {
         int Count { get; }
         IUpdateHistoryEntry this[int index] { get; }
-    }
-
-    public class UpdateSession
-    {
-        public UpdateSession()
-        {
-            throw new System.Runtime.InteropServices.COMException("Windows Update Agent is not available on this machine");
-        }
-
-        public IUpdateSearcher CreateUpdateSearcher() { return null; }
-
-        public IUpdateHistoryEntryCollection QueryHistory(string criteria, int startIndex, int count) { return null; }
     }
 }
