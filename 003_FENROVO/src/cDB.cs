@@ -228,7 +228,7 @@ namespace FENROVO
                 if (pS[i] == null) pS[i] = "";
                 string t = pS[i].GetType().ToString();
 
-                if (t.Contains("String") || t.Contains("TEAM"))
+                if (t.Contains("String") || t.Contains("FENROVO"))
                 {
                     if (g.nvl(pS) == "")
                     {
@@ -276,7 +276,7 @@ namespace FENROVO
                 if (pS[i] == null) pS[i] = "";
                 string t = pS[i].GetType().ToString();
  
-                if (t.Contains("String") || t.Contains("TEAM"))
+                if (t.Contains("String") || t.Contains("FENROVO"))
                 {
                     if (g.nvl(pS) == "")
                     {

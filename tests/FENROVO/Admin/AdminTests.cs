@@ -1,0 +1,166 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using FENROVO;
+using Xunit;
+
+namespace Tests.FENROVO.Admin
+{
+    /// <summary>
+    /// Admin tab jobs on a database made as a first start makes it. Folders are named with the
+    /// strings the program itself builds (it appends '\'), so they hold without MONO_IOMAP too.
+    /// </summary>
+    public class AdminTests : IDisposable
+    {
+        private readonly string dir = Path.Combine(Path.GetTempPath(), "fenrovo-admin-" + Guid.NewGuid().ToString("N")) + "/";
+        private cG g = new cG();
+        private cDB db;
+        private cPref p;
+
+        public AdminTests()
+        {
+            Directory.CreateDirectory(dir);
+            g.appPath = g.appPathDB = g.appPathLog = dir;
+            db = new cDB(ref g, false);
+            p = new cPref(ref g, ref db);
+            new cDBUpdate(ref g, ref db, ref p).process();
+        }
+
+        public void Dispose()
+        {
+            db.disconnect();
+            try { Directory.Delete(dir, true); } catch { }
+        }
+
+        private void op(string id, string ln, string dept)
+        {
+            cOp o = new cOp(ref g, ref db) { id = id, id2 = id, ln = ln, fn = "Ann", dept = dept };
+            Assert.True(o.save(), o.err);
+        }
+
+        private string newDir(string name)
+        {
+            string d = g.dirFix(dir + name);
+            Directory.CreateDirectory(d);
+            return d;
+        }
+
+        private string file(string pattern)
+        {
+            return Directory.GetFiles(dir, pattern, SearchOption.AllDirectories).Single();
+        }
+
+        // Backup to the scheduled folder: the copy is a database holding the data as it was.
+        [Fact]
+        public void BackupCopiesTheDatabaseToTheScheduledFolder()
+        {
+            op("1001", "Abbott", "QA");
+            cSchedule sch = new cSchedule(ref g, ref db) { eiType = cSchedule.schTyp.backup, tod = "00:00", dow = "1234567", vals = dir + "bak", ena = true };
+            Assert.True(sch.save());
+            cAutoBackup ab = new cAutoBackup(ref g, ref db, ref p);
+            Assert.True(ab.process(true), ab.logBackup);
+            Assert.True(new cOp(ref g, ref db, "1001", 1).delete());
+            cDB b = new cDB(ref g, db.conString.Replace(dir + db.dbFile, file("*FENROVO.sdf.*.backup")));
+            Assert.Equal("Abbott", b.sel("select ln from tsd_op where id = '1001'"));
+            b.disconnect();
+        }
+
+        // A new department and shift; the operator moved into both is listed under each, and a
+        // shift rename carries its operators along.
+        [Fact]
+        public void DepartmentAndShiftAddedAndAssignedToAnOperator()
+        {
+            op("1001", "Abbott", "QA");
+            new cDept(ref g, ref db, ref p).newDept("Assembly");
+            cShift s = new cShift(ref g, ref db, "") { name = "Night", ts = "22:00", te = "06:00", dow = "12345" };
+            Assert.True(s.save());
+
+            cOp o = new cOp(ref g, ref db, "1001", 1);
+            o.dept = "Assembly";
+            o.shift = "Night";
+            Assert.True(o.save(), o.err);
+
+            Assert.Equal(new List<string> { "Assembly" }, new cDepts(ref g, ref db).names);
+            Assert.Equal(new List<string> { "1001" }, new cDept(ref g, ref db, ref p, "Assembly").ids);
+            Assert.Equal("22:00", new cShift(ref g, ref db, "Night").ts);
+            new cShift(ref g, ref db, "Night").changeName("Late");
+            Assert.Equal("Late", new cOp(ref g, ref db, "1001", 1).shift);
+        }
+
+        // Web Pages: the status pages are written from the operators in the database.
+        [Fact]
+        public void WebStatusPageListsTheDatabaseOperators()
+        {
+            op("1001", "Abbott", "QA");
+            op("1002", "Baker", "QA");
+            cNetWebOpStatus ws = new cNetWebOpStatus(ref g, ref db, ref p);
+            ws.proc.ena = true;
+            ws.dirNet = newDir("web");
+            Assert.True(ws.save(true));
+
+            Assert.Equal(1, new cNetWebOpStatus(ref g, ref db, ref p).processManual());
+            string page = File.ReadAllText(file("*team6_ESD_status_ordered_by_name.htm"));
+            Assert.Contains("Abbott, Ann", page);
+            Assert.Contains("Baker, Ann", page);
+        }
+
+        // Network Operator Status application: its filter file on the share lists the departments.
+        [Fact]
+        public void NetworkStatusAppWritesItsFilterFile()
+        {
+            new cDept(ref g, ref db, ref p).newDept("Assembly");
+            string rs = newDir("RS");
+            File.WriteAllText(rs + "FENROVO_RemoteStatus.exe", "app");
+            File.WriteAllText(rs + "TEAM6OperatorStatusApplication.pdf", "help");
+            cNetAppOpStatus s = new cNetAppOpStatus(ref g, ref db, ref p);
+            s.proc.ena = true;
+            s.dirNet = newDir("share");
+            s.save();
+
+            s = new cNetAppOpStatus(ref g, ref db, ref p);
+            Assert.Equal(0, s.processManual());
+            Assert.Equal("Filters Reloaded,Options Reloaded,ESD Test Log Reloaded ( 0 transactions ),", s.proc.status);
+            Assert.Contains("d=Assembly", new cCipher()._dec(File.ReadAllText(file("*FENROVO_RemoteStatus.fltr"))));
+            Assert.Equal("app", File.ReadAllText(file("*share*FENROVO_RemoteStatus.exe")));
+        }
+
+        // Admin password: a wrong one is refused with a message, the right one opens.
+        [Fact]
+        public void WrongAdminPasswordIsRefused()
+        {
+            cAdminPassword apw = new cAdminPassword(ref g) { adminPassword = "Secret1", adminPasswordEnabled = true };
+            p.adminPW = apw.vals;
+            dlgAdminPW dlg = new dlgAdminPW(ref g, ref p);
+            TextBox tb = (TextBox)dlg.GetType().GetField("tbPW", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dlg);
+
+            tb.Text = "secret1";
+            Assert.Equal(new[] { "Invalid Password" }, ok(dlg));
+            Assert.NotEqual(DialogResult.OK, dlg.DialogResult);
+
+            tb.Text = "Secret1";
+            Assert.Empty(ok(dlg));
+            Assert.Equal(DialogResult.OK, dlg.DialogResult);
+        }
+
+        /// <summary>
+        /// Clicks OK; message boxes it opens are closed and their text returned.
+        /// </summary>
+        private static List<string> ok(Form dlg)
+        {
+            List<string> msgs = new List<string>();
+            Timer t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f is dlgMessageBox) { msgs.Add(((Label)f.GetType().GetField("lMessage", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f)).Text); f.Close(); return; }
+            };
+            t.Start();
+            try { dlg.GetType().GetMethod("btnOK_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dlg, new object[] { null, EventArgs.Empty }); }
+            finally { t.Stop(); t.Dispose(); }
+            return msgs;
+        }
+    }
+}
