@@ -27,6 +27,7 @@ namespace FENROVO
             uint m_FileSystemFlags = 0;
             StringBuilder m_FileSystemName = new StringBuilder(255);
 
+            try {
             GetVolumeInformation(
                 string.Format(@"{0}:\", pDrive),
                 m_VolumeName,
@@ -36,7 +37,17 @@ namespace FENROVO
                 ref m_FileSystemFlags,
                 m_FileSystemName,
                 m_FileSystemName.Capacity);
+            }
+            catch (EntryPointNotFoundException) {
+                // Under Mono on Linux kernel32 has no GetVolumeInformation: the serial is then the
+                // id of the root file system (statvfs f_fsid), the volume that stands for drive C.
+                byte[] vfs = new byte[256];
+                if (statvfs("/", vfs) == 0) this.volumeSerialNumber = (uint)BitConverter.ToUInt64(vfs, 64);
+            }
         }
+
+        [DllImport("libc")]
+        static extern int statvfs(string path, byte[] buf);
 
         public string sn
         {

@@ -194,5 +194,18 @@ namespace FENROVO
         }
         public void splitSet(object pName, SplitContainer pSplit, int pDistance) { set("split." + pName, pDistance); }
         #endregion layout of forms
+
+        #region members f uses
+        /// <summary>
+        /// Selects the page named pPage and keeps its name as the form's last tab.
+        /// </summary>
+        public void tabSet(object pName, TabControl pTabs, string pPage)
+        {
+            set("tab." + pName, pPage);
+            g.tabSelect(pTabs, pPage);
+        }
+        public bool opSync { get { return getB("opSync"); } set { set("opSync", value); } }
+        public bool isRollBack() { return getB("isRollBack"); }
+        #endregion members f uses
     }
 }

@@ -2774,7 +2774,7 @@ namespace FENROVO
 		}
 		#endregion string conversions
 		#region directories
-		public List<string> dirDirs(string pDir)
+		public List<string> dirDirs(string pDir, threadType pThread = threadType.other)
 		{
 			List<string> l = new List<string>();
 			try
@@ -2788,7 +2788,7 @@ namespace FENROVO
 			}
 			catch(Exception ex)
 			{
-				logIt(sysLogType.err, threadType.other, "g", "dirDris", ex.Message);
+				logIt(sysLogType.err, pThread, "g", "dirDris", ex.Message);
 			}
 			return l;
 		}
@@ -3508,7 +3508,7 @@ namespace FENROVO
 		/// A licence needs the dongle or a valid soft key; SmartLog Pro is licence modes 0 and 1.
 		/// </summary>
 		public bool licSLP { get { return kl != null && kl._licMode() < 2 && kl._isLicValid(cKeylok._typLic.team6SLP); } }
-		public string licText { get { return kl == null ? "" : kl._licModeStr(); } }
+		public string licText { get { return kl != null && kl._isLicValid(cKeylok._typLic.none) ? kl._licModeStr() : "No License"; } }
 		public void licMsgServerOrDesktopReq() { mb("This function requires a TEAM6 Desktop or Server License", "License"); }
 		public string windowsID { get { return System.Security.Principal.WindowsIdentity.GetCurrent().Name; } }
 		public bool isAdministrator
@@ -4065,5 +4065,27 @@ namespace FENROVO
 			}
 			return false;
 		}
+		#region members f uses
+		/// <summary>
+		/// The main form hands over its icon, which every form opened through formInit takes.
+		/// </summary>
+		public cG(bool pIsServer, Form pForm) : this(pIsServer)
+		{
+			this.appIcon = pForm.Icon;
+		}
+		public string g2 = "Group 2";
+		public bool autoBackup = false;
+		/// <summary>
+		/// Marker file written by a database restore; the next start completes the restore.
+		/// </summary>
+		public bool restore { get { return File.Exists(this.appPath + "restore"); } }
+		public string appPathAutoBackup { get { return this.appPath + @"AutoBackup\"; } }
+		public string appPathDesktop { get { return this.appPath + @"Desktop\"; } }
+		public string appPathInstall { get { return this.appPath + @"Install\"; } }
+		public string appPathNetStatusDisplay { get { return this.appPath + @"SD\"; } }
+		public string appPathUpdate { get { return this.appPath + @"Update\"; } }
+		public string windowsUserCurrent { get { return this.windowsID; } }
+		public List<cNIC> ipNICs() { return new cNICReader().getNics(); }
+		#endregion members f uses
 	}
 }
