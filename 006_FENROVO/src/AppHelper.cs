@@ -4087,5 +4087,9 @@ namespace FENROVO
 		public string windowsUserCurrent { get { return this.windowsID; } }
 		public List<cNIC> ipNICs() { return new cNICReader().getNics(); }
 		#endregion members f uses
+		#region smartlogs
+		public void licMsgServerReq() { mb("This function requires a TEAM6 Server License", "License"); }
+		public void cursorHand(UserControl pParent) { pParent.Cursor = Cursors.Hand; }
+		#endregion smartlogs
 	}
 }

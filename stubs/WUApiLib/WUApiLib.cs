@@ -1,11 +1,25 @@
-// Stand-in for WUApiLib, the COM interop of the Windows Update Agent (wuapi.dll), which cEnvironment
-// asks for the update history. There is no Windows Update service here: creating a session fails
-// as it does on Windows when the agent's COM class is not registered.
+// Stand-in for WUApiLib, the COM interop of the Windows Update Agent (a Windows service that is
+// not here). Only the members cEnvironment calls: creating a session fails as it does where the
+// service is disabled, so the caller follows its own error path.
 using System.Runtime.InteropServices;
 
 namespace WUApiLib
 {
-    public interface IUpdateSearcher { }
+    public class UpdateSession
+    {
+        public UpdateSession()
+        {
+            throw new COMException("Windows Update Agent is not available");
+        }
+
+        public IUpdateSearcher CreateUpdateSearcher() { return null; }
+
+        public IUpdateHistoryEntryCollection QueryHistory(string criteria, int startIndex, int count) { return null; }
+    }
+
+    public interface IUpdateSearcher
+    {
+    }
 
     public interface IUpdateHistoryEntry
     {
@@ -16,16 +30,5 @@ namespace WUApiLib
     {
         int Count { get; }
         IUpdateHistoryEntry this[int index] { get; }
-    }
-
-    public class UpdateSession
-    {
-        public UpdateSession()
-        {
-            throw new COMException("Class not registered (Windows Update Agent)", unchecked((int)0x80040154));
-        }
-
-        public IUpdateSearcher CreateUpdateSearcher() { return null; }
-        public IUpdateHistoryEntryCollection QueryHistory(string criteria, int startIndex, int count) { return null; }
     }
 }
