@@ -606,6 +606,8 @@ namespace FENROVO {
                 else {
                     g.kl.softKeySet(frm._newKey);
                     g.kl = new cKeylok(g);
+                    // The dialog only checks the key's form: the new key passes the same check.
+                    this.initLicense();
                 }
             }
         }
