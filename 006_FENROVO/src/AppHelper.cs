@@ -4068,6 +4068,26 @@ namespace FENROVO
 		#region smartlogs
 		public void licMsgServerReq() { mb("This function requires a TEAM6 Server License", "License"); }
 		public void cursorHand(UserControl pParent) { pParent.Cursor = Cursors.Hand; }
+		/// <summary>
+		/// With pAsIs the clicked cell's text is copied and shown as it stands, not split and sorted.
+		/// </summary>
+		public void copyShowData(DataGridView pDG, DataGridViewCellEventArgs pE, bool pAsIs)
+		{
+			if (!pAsIs)
+			{
+				copyShowData(pDG, pE);
+				return;
+			}
+			try
+			{
+				if (pE.RowIndex < 0)
+					return;
+				string s = pDG.Rows[pE.RowIndex].Cells[pE.ColumnIndex].Value.ToString();
+				Clipboard.SetText(s);
+				MessageBox.Show(s, "Copied to Clipboard");
+			}
+			catch { }
+		}
 		#endregion smartlogs
 	}
 }
