@@ -385,7 +385,7 @@ namespace FENROVO
         public bool save(string pFrom)
         {
             if (id == "")
-                id = (db.selInt("select max(id) from tsd_smartlog") + 1).ToString();
+                id = (Math.Max(db.selInt("select max(id) from tsd_smartlog"), 0) + 1).ToString();
             object[] v = {
                 g.toInt(id), ena, accode, acESDpass, acESDtest, adminbarcode, admincode, admintimeout, calexp, diaglogbarcode, diaglogcom, diaglognet,
                 dpena, dprh, dptemp, ESDoverride, footplate, footplatever, hours, hoursena, humiditylast, idlength, idstart, imagescanfile, imagescanset,
