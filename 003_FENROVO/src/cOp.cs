@@ -33,6 +33,7 @@ namespace FENROVO
 
         private enum parm { admin, cert, dept, eloc, email, ereq, ereqchoice, eret, estat, etdt, fn, g1, g2, idexp,
             keypad, ln, mgr, mn, periodic, pin, pinex, pinretries, pw, pwex, shift, smock, sms, smscarrier, uid, uid2 }
+        public enum TmcOpIdTypes { tcEmpID = 1, tcBadgeID = 2 }                         // the pID1or2 of the fetch constructor
 
         public string idOrig = "";
         public string id = "";
@@ -63,7 +64,7 @@ namespace FENROVO
         private bool opDSGGChange = false;
         #region constructors
         public cOp(ref cG pG, ref cDB pDB) { g = pG; db = pDB; }                                            // new record
-        public cOp(ref cG pG, ref cDB pDB, string pID, int pID1or2)                                         // fetch existing
+        public cOp(ref cG pG, ref cDB pDB, string pID, int pID1or2 = 1)                                       // fetch existing
             {
             g = pG; db = pDB;
             if (!get(pID, pID1or2)) { if (pID1or2 == 1) { id = pID; id2 = "U"; } else { id2 = pID; id = "U"; }; }

@@ -141,6 +141,17 @@ namespace FENROVO
         public int systemLogRetainDays { get { return getI("systemLogRetainDays", 30); } set { set("systemLogRetainDays", value); } }
         public int idLength { get { return getI("idLength", 8); } set { set("idLength", value); } }
         /// <summary>
+        /// Asks for the maximum badge ID length (up to the 50 characters tsd_op.id2 holds) and
+        /// stores it; false when cancelled.
+        /// </summary>
+        public bool idLengthEdit(IWin32Window pOwner)
+        {
+            dlgNumberEdit d = new dlgNumberEdit(ref g, "Max Badge Length", "Maximum badge ID length (1 to 50)", idLength, 1, 50);
+            if (d.ShowDialog(pOwner) != DialogResult.OK) return false;
+            idLength = d._val;
+            return true;
+        }
+        /// <summary>
         /// Read once from dt24Hour; clearing _timeFormat makes the next read take the pref again.
         /// </summary>
         public string timeFormat

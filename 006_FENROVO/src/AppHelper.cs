@@ -3557,7 +3557,7 @@ namespace FENROVO
 				logIt(sysLogType.sys, pThread, pProc, pEvent, pValues);
 		}
 		public void sLogDebug(object pProc, string pEvent, string pValues) { logIt(sysLogType.debug, threadType.debug, pProc, pEvent, pValues); }
-		public void FileError(string pFile, string pErr, string pLine, threadType pThread, object pProc)
+		public void FileError(string pFile, string pErr, int pLine, threadType pThread, object pProc)
 		{
 			logIt(sysLogType.err, pThread, pProc, "File:" + pFile, pErr + ",Line:" + pLine);
 		}
@@ -3893,9 +3893,9 @@ namespace FENROVO
 			foreach (DataGridViewColumn c in pDG.Columns)
 				c.HeaderText = colText(c.Name);
 		}
-		public void dgColHeaderText(DataGridView pDG, string pColName, string pText)
+		public void dgColHeaderText(DataGridView pDG, object pColName, object pText)
 		{
-			try { pDG.Columns[pColName].HeaderText = pText; }
+			try { pDG.Columns[pColName.ToString()].HeaderText = pText.ToString(); }
 			catch { }
 		}
 		public void colTextDG(ref DataGridView pDG) { dgColHeaderText(pDG); }
@@ -3973,7 +3973,7 @@ namespace FENROVO
 		}
 		public DataGridViewCell dgGetCell(DataGridViewRow pRow, string pColName) { return pRow.Cells[pColName]; }
 		public object dgGetValO(DataGridViewRow pRow, string pColName) { return pRow.Cells[pColName].Value; }
-		public string dgGetValS(DataGridViewRow pRow, string pColName) { return nvl(pRow.Cells[pColName].Value); }
+		public string dgGetValS(DataGridViewRow pRow, object pColName) { return nvl(pRow.Cells[pColName.ToString()].Value); }
 		public bool dgGetValB(DataGridViewRow pRow, string pColName) { return isTrue(pRow.Cells[pColName].Value); }
 		public bool dgColValueBool(DataGridViewRow pRow, string pColName) { return dgGetValB(pRow, pColName); }
 		public string dgColValueString(DataGridView pDG, int pRow, string pColName) { return dgGetValS(pDG.Rows[pRow], pColName); }
@@ -3985,7 +3985,7 @@ namespace FENROVO
 			object o = pRow.Cells[pColName].Value;
 			return (o is DateTime) ? (DateTime)o : dtFirst;
 		}
-		public void dgSetVal(DataGridViewRow pRow, string pColName, object pValue) { pRow.Cells[pColName].Value = pValue; }
+		public void dgSetVal(DataGridViewRow pRow, object pColName, object pValue) { pRow.Cells[pColName.ToString()].Value = pValue; }
 		/// <summary>
 		/// Sets pColName in every row whose pKeyCol cell reads pKey.
 		/// </summary>
