@@ -2,7 +2,7 @@ namespace DataSet
 {
     public class opEditDataTable : TypedTable<opEditRow>
     {
-        public opEditDataTable() : base("opEdit", "cbx:Boolean") { }
+        public opEditDataTable() : base("opEdit", "cbx:Boolean,leave,reqstr") { }
     }
 
     public class opEditRow : TypedRow
