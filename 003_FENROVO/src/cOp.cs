@@ -33,7 +33,6 @@ namespace FENROVO
 
         private enum parm { admin, cert, dept, eloc, email, ereq, ereqchoice, eret, estat, etdt, fn, g1, g2, idexp,
             keypad, ln, mgr, mn, periodic, pin, pinex, pinretries, pw, pwex, shift, smock, sms, smscarrier, uid, uid2 }
-        public enum TmcOpIdTypes { tcEmpID = 1, tcBadgeID = 2 }                         // the pID1or2 of the fetch constructor
 
         public string idOrig = "";
         public string id = "";

@@ -4079,10 +4079,8 @@ namespace FENROVO
 		/// Marker file written by a database restore; the next start completes the restore.
 		/// </summary>
 		public bool restore { get { return File.Exists(this.appPath + "restore"); } }
-		public string appPathAutoBackup { get { return this.appPath + @"AutoBackup\"; } }
 		public string appPathDesktop { get { return this.appPath + @"Desktop\"; } }
 		public string appPathInstall { get { return this.appPath + @"Install\"; } }
-		public string appPathNetStatusDisplay { get { return this.appPath + @"SD\"; } }
 		public string appPathUpdate { get { return this.appPath + @"Update\"; } }
 		public string windowsUserCurrent { get { return this.windowsID; } }
 		public List<cNIC> ipNICs() { return new cNICReader().getNics(); }
