@@ -184,6 +184,30 @@ namespace Tests.FENROVO.Logs
             }
         }
 
+        // Demo data from the debug menu's dialog fills the database: its operators are in the
+        // Operators tab and its ESD tests show in the ESD Test log.
+        [Fact]
+        public void DemoDataFillsTheOperatorsTabAndTheESDLog()
+        {
+            using (var env = new LogsEnv())
+            {
+                var dlg = new dlg_DemoData(ref env.g, ref env.db, ref env.p);
+                dlg.Show();
+                call(dlg, "btnCreateData_Click", null, EventArgs.Empty);
+                Assert.Equal(DialogResult.OK, dlg.DialogResult);
+
+                var ops = new ucOpEdit();
+                ops._init(ref env.g, ref env.db, ref env.p, dlg);
+                Assert.True(dg(ops).RowCount > 0);
+                Assert.Equal(new cOps(ref env.g, ref env.db).opIDs.Count, dg(ops).RowCount);
+                var uc = new ucLogESD(ref env.g, ref env.db, ref env.p, "ucLogESD");
+                set(uc, "dtStart", DateTime.Today.AddYears(-2));
+                set(uc, "dtEnd", DateTime.Now.AddYears(1));
+                call(uc, "refresh", false);
+                Assert.True(dg(uc).RowCount > 0);
+            }
+        }
+
         // Save As writes the rows of the grid, with the column titles, to the chosen file.
         [Fact]
         public void SaveAsWritesTheGridToTheFile()
