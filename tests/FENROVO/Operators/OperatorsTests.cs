@@ -21,7 +21,7 @@ namespace Tests.FENROVO.Operators
         public OperatorsTests()
         {
             Directory.CreateDirectory(dir);
-            g = new cG();
+            g = new cG(true);
             g.appPath = dir;
             g.appPathDB = dir;
             g.appPathLog = dir;
@@ -121,6 +121,117 @@ namespace Tests.FENROVO.Operators
             Assert.Equal("Duplicate ID2", Assert.Single(save(dupID2)));
             Assert.Equal("502", new cOp(ref g, ref db, "1002", 1).id2);
             Assert.Equal(2, new cOps(ref g, ref db).opIDs.Count);
+        }
+
+        // A pass the station sends (saved by cTXESD as the poll saves it) shows the operator as
+        // Pass on the Operator Status page; an operator with no test shows as Never Tested.
+        [Fact]
+        public void OperatorStatusShowsTheSavedESDTest()
+        {
+            Assert.Empty(save(newOp("1001", "501", "Abbott")));
+            Assert.Empty(save(newOp("1002", "502", "Cole")));
+            cSmartLog sl = new cSmartLog(ref g, ref db, ref p) { ip = "127.0.0.1", loc = "Line 1" };
+            Assert.True(sl.save());
+
+            cTXESD tx = new cTXESD(ref g, ref db, ref p);
+            tx.parseDemo("dt=" + DateTime.Now.AddMinutes(-5).ToString("yyMMddHHmmss") + ",id2=501,ip=127.0.0.1,ids=keypad,overall=PASS");
+            Assert.True(tx.save(), tx.err);
+
+            ucOpStatus uc = new ucOpStatus();
+            uc.CreateControl();
+            uc._init(ref g, ref db, ref p, "ucOpStatus");
+            Dictionary<string, string> status = new Dictionary<string, string>();
+            foreach (DataGridViewRow r in field<DataGridView>(uc, "dg").Rows)
+                status[g.dgGetValS(r, "opid")] = g.dgGetValS(r, "statusstr") + "@" + g.dgGetValS(r, "loc");
+            Assert.Equal("Pass@Line 1", status["1001"]);
+            Assert.Equal("Never Tested@", status["1002"]);
+            uc.Dispose();
+        }
+
+        /// <summary>
+        /// Clicks pButton on pOwner; the dialog T it opens is handed to pAct once shown.
+        /// </summary>
+        private void modal<T>(object pOwner, string pButton, Action<T> pAct) where T : Form
+        {
+            Timer t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f is T && f.Visible) { t.Stop(); pAct((T)f); return; }
+            };
+            t.Start();
+            try { click(pOwner, pButton); }
+            finally { t.Stop(); t.Dispose(); }
+        }
+        private static void click(object o, string pButton)
+        {
+            o.GetType().GetMethod(pButton, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// The Operators tab over Abbott (QA), Cole (Ship) and Baker (QA).
+        /// </summary>
+        private ucOpEdit opsTab(out DataGridView dg)
+        {
+            Assert.Empty(save(newOp("1001", "501", "Abbott")));
+            dlgOpEdit ship = newOp("1002", "502", "Cole");
+            field<ComboBox>(ship, "cbDept").Text = "Ship";
+            Assert.Empty(save(ship));
+            Assert.Empty(save(newOp("1003", "503", "Baker")));
+            Form parent = new Form();
+            ucOpEdit uc = new ucOpEdit();
+            parent.Controls.Add(uc);
+            parent.Show();
+            uc._init(ref g, ref db, ref p, parent);
+            dg = field<DataGridView>(uc, "dg");
+            return uc;
+        }
+        private string lastNames(DataGridView dg)
+        {
+            List<string> l = new List<string>();
+            foreach (DataGridViewRow r in dg.Rows) l.Add(g.dgGetValS(r, "ln"));
+            return string.Join(",", l);
+        }
+
+        // Sorted by last name at first; Sort set to descending reorders the grid and is kept.
+        [Fact]
+        public void OperatorsTabSorts()
+        {
+            ucOpEdit uc = opsTab(out DataGridView dg);
+            Assert.Equal("Abbott,Baker,Cole", lastNames(dg));
+            modal<dlgSort>(uc, "btnSort_Click", d => { field<ComboBox>(d, "ad1").SelectedIndex = 1; click(d, "btnApply_Click"); });
+            Assert.Equal("Cole,Baker,Abbott", lastNames(dg));
+            Assert.Equal("ln desc", p.sortGet("ucOpEdit"));
+            uc.FindForm().Dispose();
+        }
+
+        // A filter on the department leaves its operators only; Clear Filter shows all again.
+        [Fact]
+        public void OperatorsTabFilters()
+        {
+            ucOpEdit uc = opsTab(out DataGridView dg);
+            modal<dlgFilter>(uc, "btnFilter_Click", d =>
+            {
+                ComboBox col = field<ComboBox>(d, "cbCol1");
+                col.SelectedIndex = g.cbFind(col, dg.Columns["dept"].HeaderText);
+                ComboBox val = field<ComboBox>(d, "cbVal1");
+                val.SelectedIndex = g.cbFind(val, "Ship");
+                click(d, "btnFilter_Click");
+            });
+            Assert.Equal("Cole", lastNames(dg));
+            click(uc, "btnFilterClear_Click");
+            Assert.Equal("Abbott,Baker,Cole", lastNames(dg));
+            uc.FindForm().Dispose();
+        }
+
+        // Search moves to the next operator whose shown text holds the entry, in any case.
+        [Fact]
+        public void OperatorsTabSearches()
+        {
+            ucOpEdit uc = opsTab(out DataGridView dg);
+            modal<dlgSearch>(uc, "btnSearch_Click", d => { field<TextBox>(d, "tbSearch").Text = "BAKER"; click(d, "btnFind_Click"); });
+            Assert.Equal("Baker", g.dgGetValS(dg.CurrentRow, "ln"));
+            uc.FindForm().Dispose();
         }
     }
 }
