@@ -118,7 +118,7 @@ namespace FENROVO
 
         private void btnHist_Click(object sender, EventArgs e)
         {
-            try { new dlgProcessHistory(ref g, ref db, ref p, proc.pid).ShowDialog(this); }
+            try { new dlgProcessHistory(ref g, ref db, ref p, g.eiSToType(proc.pid)).ShowDialog(this); }
             catch { }
         }
     }
