@@ -20,9 +20,16 @@ namespace FENROVO
             {
                 // The running copy is counted too, so a count above one means another instance
                 // exists; no instance is started when two launch together and each sees the other.
-                if (allProcesses[i].ProcessName == "FENROVO")
+                // A process that ends while the list is read has no name left to read.
+                try
                 {
-                    noOfProcess++;
+                    if (allProcesses[i].ProcessName == "FENROVO")
+                    {
+                        noOfProcess++;
+                    }
+                }
+                catch (InvalidOperationException)
+                {
                 }
             }
 
