@@ -1367,7 +1367,7 @@ namespace FENROVO {
                 if (pPollinOn) {
                     List<cSmartLog> list = new cSmartLogs(ref this.g, ref this.db, ref this.p).slMacs();
                     if (list.Count > 0) {
-                        cARP arp = null;
+                        cARP arp = new cARP(ref this.g);
                         foreach (cSmartLog current in list) {
                             string text = arp.getIP(current.mac);
                             if (this.g.isIPValid(text)) {
