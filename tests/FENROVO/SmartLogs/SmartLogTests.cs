@@ -40,11 +40,19 @@ namespace Tests.FENROVO.SmartLogs
             Dispose();
         }
 
-        cSmartLogMonitor poll(cBWPoll.pollTypes pType)
+        void poll(cBWPoll.pollTypes pType)
         {
             cBWPoll bw = new cBWPoll(ref cg, ref db, ref p, pType);
             if (pType == cBWPoll.pollTypes.pollTX) bw.pollTXManual(); else bw.pollSyncManual();
-            return new cSmartLogMonitor(ref cg, ref db, ref p, new cSmartLog(ref cg, ref db, ref p, "1"));
+        }
+
+        // The tester's row on the System Monitor tab: its status and its transactions of today.
+        string shown()
+        {
+            ucSustemMonitorSmartLogs page = new ucSustemMonitorSmartLogs();
+            page._init(ref cg, ref db, ref p, "network");
+            DataGridViewRow r = ctl<DataGridView>(page, "dg").Rows[0];
+            return r.Cells["ip"].Value + " " + r.Cells["slstatusstr"].Value + " " + r.Cells["txtoday"].Value;
         }
 
         [Fact]
@@ -64,8 +72,8 @@ namespace Tests.FENROVO.SmartLogs
             app = Process.Start(psi);
             for (int i = 0; i < 100 && !(listening(908) && listening(909)); i++) Thread.Sleep(200);
 
-            cSmartLogMonitor slm = poll(cBWPoll.pollTypes.pollTX);
-            Assert.Equal("1", slm.status);
+            poll(cBWPoll.pollTypes.pollTX);
+            Assert.Equal("127.0.0.1 Online 1", shown());
             Assert.Equal("1001", db.sel("select opid from tsd_logesd"));
             Assert.Equal("2", db.sel("select pfoverall from tsd_logesd"));
             Assert.Empty(Directory.GetFiles(dir + "txs"));
@@ -80,7 +88,8 @@ namespace Tests.FENROVO.SmartLogs
         public void TesterNotRunningShowsOffline()
         {
             Assert.False(listening(908));
-            Assert.Equal("0", poll(cBWPoll.pollTypes.pollTX).status);
+            poll(cBWPoll.pollTypes.pollTX);
+            Assert.Equal("127.0.0.1 Offline 0", shown());
         }
 
         static bool listening(int pPort)
