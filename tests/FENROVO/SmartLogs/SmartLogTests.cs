@@ -75,7 +75,7 @@ namespace Tests.FENROVO.SmartLogs
             poll(cBWPoll.pollTypes.pollTX);
             Assert.Equal("127.0.0.1 Online 1", shown());
             Assert.Equal("1001", db.sel("select opid from tsd_logesd"));
-            Assert.Equal("2", db.sel("select pfoverall from tsd_logesd"));
+            Assert.Equal("2", db.sel("select pfoverall from tsd_logesd")); // a pass
             Assert.Empty(Directory.GetFiles(dir + "txs"));
 
             // The sync first reads the tester's time; only when it is within 5 s are the
