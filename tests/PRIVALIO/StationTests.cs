@@ -12,7 +12,8 @@ using Xunit;
 namespace Tests.PRIVALIO
 {
     // PRIVALIO.exe run as on the device, against the Xi tester/scanner stand-in, on 127.0.0.1.
-    // One class, so that the tests holding ports 909/908/2101/808 run one after another.
+    // One collection, so that the tests holding ports 909/908/2101/808 run one after another.
+    [Collection("PRIVALIO ports")]
     public class StationTests : Privalio
     {
         // Sends pCmd and reads the reply up to pEnd (or to the end, when the server closes).

@@ -12,7 +12,7 @@ namespace Tests.FENROVO.SmartLogs
 {
     // FENROVO polls a tester at 127.0.0.1: the project's PRIVALIO.exe, run from the temp folder of
     // Tests.PRIVALIO.Privalio. Same collection as the station test, as both hold ports 908/909.
-    [Collection("Test collection for Tests.PRIVALIO.StationTests")]
+    [Collection("PRIVALIO ports")]
     public class SmartLogTests : Tests.PRIVALIO.Privalio, IDisposable
     {
         cG cg = new cG();
