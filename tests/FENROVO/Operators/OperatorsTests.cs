@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using FENROVO;
@@ -38,26 +39,41 @@ namespace Tests.FENROVO.Operators
 
         private static T field<T>(object o, string name)
         {
-            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+            for (Type t = o.GetType(); ; t = t.BaseType)
+            {
+                FieldInfo fi = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic);
+                if (fi != null) return (T)fi.GetValue(o);
+            }
         }
 
         /// <summary>
-        /// Clicks Save on the operator dialog; message boxes it opens are closed and their text
-        /// returned.
+        /// Runs pAct; message boxes it opens are answered Yes and their text returned, a file
+        /// dialog it opens is given pFile and opened.
         /// </summary>
-        private List<string> save(dlgOpEdit dlg)
+        private List<string> answer(Action pAct, string pFile = null)
         {
             List<string> msgs = new List<string>();
             Timer t = new Timer { Interval = 50 };
             t.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms)
-                    if (f is dlgMessageBox) { msgs.Add(field<Label>(f, "lMessage").Text); f.Close(); return; }
+                {
+                    if (f is dlgMessageBox) { msgs.Add(field<Label>(f, "lMessage").Text); f.DialogResult = DialogResult.Yes; return; }
+                    if (!f.Visible || !(f.GetType().DeclaringType == typeof(CommonDialog))) continue;
+                    FileDialog fd = field<FileDialog>(f, "owner");
+                    field<ComboBox>(fd, "fileNameComboBox").Text = pFile;
+                    field<Button>(fd, "openSaveButton").PerformClick();
+                    return;
+                }
             };
             t.Start();
-            try { dlg.GetType().GetMethod("btnSave_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dlg, new object[] { null, EventArgs.Empty }); }
+            try { pAct(); }
             finally { t.Stop(); t.Dispose(); }
             return msgs;
+        }
+        private List<string> save(Form dlg, string pFile = null)
+        {
+            return answer(() => click(dlg, pFile == null ? "btnSave_Click" : "btnOpen_Click"), pFile);
         }
 
         private dlgOpEdit newOp(string id, string id2, string ln)
@@ -151,7 +167,7 @@ namespace Tests.FENROVO.Operators
         /// <summary>
         /// Clicks pButton on pOwner; the dialog T it opens is handed to pAct once shown.
         /// </summary>
-        private void modal<T>(object pOwner, string pButton, Action<T> pAct) where T : Form
+        private void modal<T>(object pOwner, string pButton, Action<T> pAct, EventArgs pE = null) where T : Form
         {
             Timer t = new Timer { Interval = 50 };
             t.Tick += (s, e) =>
@@ -160,12 +176,12 @@ namespace Tests.FENROVO.Operators
                     if (f is T && f.Visible) { t.Stop(); pAct((T)f); return; }
             };
             t.Start();
-            try { click(pOwner, pButton); }
+            try { click(pOwner, pButton, pE); }
             finally { t.Stop(); t.Dispose(); }
         }
-        private static void click(object o, string pButton)
+        private static void click(object o, string pButton, EventArgs pE = null)
         {
-            o.GetType().GetMethod(pButton, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, new object[] { null, EventArgs.Empty });
+            o.GetType().GetMethod(pButton, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, new object[] { null, pE ?? EventArgs.Empty });
         }
 
         /// <summary>
@@ -180,6 +196,7 @@ namespace Tests.FENROVO.Operators
             Assert.Empty(save(newOp("1003", "503", "Baker")));
             Form parent = new Form();
             ucOpEdit uc = new ucOpEdit();
+            uc._opUpdate += (s, e) => { };
             parent.Controls.Add(uc);
             parent.Show();
             uc._init(ref g, ref db, ref p, parent);
@@ -231,6 +248,40 @@ namespace Tests.FENROVO.Operators
             ucOpEdit uc = opsTab(out DataGridView dg);
             modal<dlgSearch>(uc, "btnSearch_Click", d => { field<TextBox>(d, "tbSearch").Text = "BAKER"; click(d, "btnFind_Click"); });
             Assert.Equal("Baker", g.dgGetValS(dg.CurrentRow, "ln"));
+            uc.FindForm().Dispose();
+        }
+
+        private DataGridViewRow row(DataGridView dg, string pID)
+        {
+            foreach (DataGridViewRow r in dg.Rows) if (g.dgGetValS(r, "id") == pID) return r;
+            return null;
+        }
+        private string file(string pText)
+        {
+            File.WriteAllText(dir + "import.txt", pText);
+            return dir + "import.txt";
+        }
+
+        // The ticked operators get the values ticked to update; the others and the unticked
+        // values stay as they were.
+        [Fact]
+        public void MultiUpdateChangesTheTickedOperators()
+        {
+            new cDepts(ref g, ref db).add("Pack");
+            ucOpEdit uc = opsTab(out DataGridView dg);
+            g.dgSetVal(row(dg, "1001"), "cbx", true);
+            g.dgSetVal(row(dg, "1003"), "cbx", true);
+            modal<dlgOpUpdateMulti>(uc, "btnMultiOperatorUpdate_Click", d =>
+            {
+                ucOpDefaults od = field<ucOpDefaults>(d, "od");
+                ComboBox dept = field<ComboBox>(od, "cbDept");
+                dept.SelectedIndex = dept.Items.IndexOf("Pack");
+                field<NumericUpDown>(od, "nudRetest").Value = 12;
+                field<CheckedListBox>(d, "clbUpdate").SetItemChecked(0, true);
+                Assert.Empty(save(d));
+            });
+            Assert.Equal("Pack,Ship,Pack", string.Join(",", new[] { "1001", "1002", "1003" }.Select(i => g.dgGetValS(row(dg, i), "dept"))));
+            Assert.Equal("4", new cOp(ref g, ref db, "1003", 1).retest);
             uc.FindForm().Dispose();
         }
     }
