@@ -284,5 +284,104 @@ namespace Tests.FENROVO.Operators
             Assert.Equal("4", new cOp(ref g, ref db, "1003", 1).retest);
             uc.FindForm().Dispose();
         }
+
+        // New Operator Defaults saved from the Operators tab are what the next new operator gets.
+        [Fact]
+        public void NewOperatorDefaultsGoToTheNextNewOperator()
+        {
+            new cDepts(ref g, ref db).add("Pack");
+            ucOpEdit uc = opsTab(out DataGridView dg);
+            modal<dlgOpDefaults>(uc, "btnNewOpDefaults_Click", d =>
+            {
+                ucOpDefaults od = field<ucOpDefaults>(d, "od");
+                ComboBox dept = field<ComboBox>(od, "cbDept");
+                dept.SelectedIndex = dept.Items.IndexOf("Pack");
+                field<NumericUpDown>(od, "nudCertDays").Value = 30;
+                Assert.Empty(save(d));
+            });
+            uc.FindForm().Dispose();
+            dlgOpEdit add = new dlgOpEdit(ref g, ref db, ref p);
+            Assert.Equal("Pack", field<ComboBox>(add, "cbDept").Text);
+            field<TextBox>(add, "tbID").Text = field<TextBox>(add, "tbID2").Text = "1004";
+            field<TextBox>(add, "tbFN").Text = field<TextBox>(add, "tbLN").Text = "Dunn";
+            Assert.Empty(save(add));
+            Assert.Equal(g.dt2359(DateTime.Now.AddDays(30)), new cOp(ref g, ref db, "1004", 1).cert);
+        }
+
+        // Admin > Operators: a changed new-operator default is saved once confirmed, with the ID
+        // login choice, and every SmartLog is set to it and to reload its ID table.
+        [Fact]
+        public void AdminOperatorSettingsAreSavedAndSentToTheSmartLogs()
+        {
+            cSmartLog sl = new cSmartLog(ref g, ref db, ref p) { ip = "127.0.0.1", loc = "Line 1", reload = false };
+            Assert.True(sl.save());
+            ucAdminOpertors uc = new ucAdminOpertors(ref g, ref db, ref p, "ucAdminOpertors");
+            int refreshed = 0;
+            uc._smartLogRefresh += (s, e) => refreshed++;
+            field<CheckBox>(uc, "cbxOpIDLogin").Checked = true;
+            ucOpDefaults od = field<ucOpDefaults>(uc, "opDefaults");
+            Assert.Contains("complete ID table reload", Assert.Single(answer(() => field<NumericUpDown>(od, "nudRetest").Value = 7)));
+            cOpDefaults opd = new cOpDefaults(ref g, ref db, ref p, cOpDefaults.defaultType.newOP);
+            Assert.Equal(7, opd.retest);
+            Assert.True(opd.opIDLogin);
+            sl = new cSmartLog(ref g, ref db, ref p, sl.id);
+            Assert.True(sl.loginid && sl.reload);
+            Assert.Equal(1, refreshed);
+            uc.Dispose();
+        }
+
+        // Change History lists the ticked operator's creation and changes; All Operators lists
+        // today's of every operator.
+        [Fact]
+        public void ChangeHistoryListsTheChanges()
+        {
+            ucOpEdit uc = opsTab(out DataGridView dg);
+            foreach (string id in new[] { "1001", "1002" })
+            {
+                dlgOpEdit edit = new dlgOpEdit(ref g, ref db, ref p, id, "fn");
+                field<TextBox>(edit, "tbFN").Text = "Zoe";
+                Assert.Empty(save(edit));
+            }
+            g.dgSetVal(row(dg, "1001"), "cbx", true);
+            // The row count (creations and edits), then the edits.
+            Func<Form, string> changes = d =>
+            {
+                List<DataGridViewRow> rows = field<DataGridView>(d, "dg").Rows.Cast<DataGridViewRow>().ToList();
+                return rows.Count + " " + string.Join(";", rows.Where(r => g.dgGetValS(r, "valold") != "")
+                    .Select(r => g.dgGetValS(r, "id") + ":" + g.dgGetValS(r, "valold") + ">" + g.dgGetValS(r, "valnew")).OrderBy(c => c));
+            };
+            string one = null, all = null;
+            Assert.Empty(answer(() =>
+            {
+                modal<dlgOpChangeHist>(uc, "btnHistOneOperator_Click", d => { one = changes(d); d.Close(); });
+                modal<dlgOpsChangeHist>(uc, "bntHistAllOperators_Click", d => { all = changes(d); d.Close(); });
+            }));
+            Assert.Equal("2 1001:Ann>Zoe", one);
+            Assert.Equal("5 1001:Ann>Zoe;1002:Ann>Zoe", all);
+            uc.FindForm().Dispose();
+        }
+
+        // The leave icon of an operator with no leave adds leave days; with leave, it lists them
+        // and deletes the ticked ones.
+        [Fact]
+        public void LeaveIsAddedListedAndDeleted()
+        {
+            new cLeaveTypes(ref g, ref db).add("Vacation");
+            ucOpEdit uc = opsTab(out DataGridView dg);
+            DataGridViewCellEventArgs cell = new DataGridViewCellEventArgs(dg.Columns["imgleave"].Index, row(dg, "1001").Index);
+            modal<dlgLeaveAdd>(uc, "dg_CellClick", d => { field<DateTimePicker>(d, "dtpEnd").Value = DateTime.Today.AddDays(2); Assert.Empty(save(d)); }, cell);
+            Assert.Equal(3, db.selInt("select count(*) from tsd_opleave where id = '1001' and typ = 'Vacation'"));
+            modal<dlgLeave>(uc, "dg_CellClick", d =>
+            {
+                DataGridView ldg = field<DataGridView>(d, "dg");
+                Assert.Equal(3, ldg.Rows.Count);
+                g.dgSetVal(ldg.Rows[0], "cbx", true);
+                Assert.Equal("Delete 1 record(s)?", Assert.Single(answer(() => click(d, "btnDelete_Click"))));
+                Assert.Equal(2, ldg.Rows.Count);
+                click(d, "toolStripButton1_Click");
+            }, cell);
+            Assert.Equal(2, db.selInt("select count(*) from tsd_opleave where id = '1001'"));
+            uc.FindForm().Dispose();
+        }
     }
 }
