@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -381,6 +382,74 @@ namespace Tests.FENROVO.Operators
                 click(d, "toolStripButton1_Click");
             }, cell);
             Assert.Equal(2, db.selInt("select count(*) from tsd_opleave where id = '1001'"));
+            uc.FindForm().Dispose();
+        }
+
+        // Import Operators updates an ID already present, adds a new one with the import
+        // defaults, and asks the host to close the tab.
+        [Fact]
+        public void ImportOperatorsAddsAndUpdates()
+        {
+            cOpDefaults opd = new cOpDefaults(ref g, ref db, ref p, cOpDefaults.defaultType.importOp);
+            opd.retest = 9;
+            opd.save();
+            ucOpEdit uc = opsTab(out DataGridView dg);
+            int closed = 0;
+            uc._close += (s, e) => closed++;
+            List<string> msgs = null;
+            modal<dlgOpImport>(uc, "btnImportOperators_Click", d => msgs = save(d, file("1002\t502\tAnn\tCole\t\tPack\n1004\t504\tDee\tEvans\t\tShip\tdee@x.example\n")));
+            Assert.Equal("2 Operator(s) imported", Assert.Single(msgs));
+            Assert.Equal("Pack", new cOp(ref g, ref db, "1002", 1).dept);
+            cOp op = new cOp(ref g, ref db, "1004", 1);
+            Assert.Equal("Evans, Dee|Ship|dee@x.example|9", op.lnf + "|" + op.dept + "|" + op.email + "|" + op.retest);
+            Assert.Equal(1, closed);
+            uc.FindForm().Dispose();
+        }
+
+        // Import Certifications sets the listed operators' expiry dates and stops at an unknown
+        // ID.
+        [Fact]
+        public void ImportCertificationsSetsTheExpiryDates()
+        {
+            ucOpEdit uc = opsTab(out DataGridView dg);
+            List<string> msgs = null;
+            modal<dlgOpImportCert>(uc, "btnImportCert_Click", d => msgs = save(d, file("1001\t2031/05/31\n9999\t2031/05/31\n1003\t2031/05/31\n")));
+            Assert.Equal("1 Certification date(s) imported\n\nLine 2: Unknown ID 9999", Assert.Single(msgs));
+            Assert.Equal(g.dt2359(new DateTime(2031, 5, 31)), new cOp(ref g, ref db, "1001", 1).cert);
+            Assert.Equal(g.dt2359(new DateTime(2031, 5, 31)), g.dgGetValDT(row(dg, "1001"), "cert"));
+            Assert.True(new cOp(ref g, ref db, "1003", 1).cert < new DateTime(2031, 1, 1));
+            uc.FindForm().Dispose();
+        }
+
+        // Import Leave Time saves each line's day and type (a new type joins the leave types),
+        // shows the leave icon, and stops at an unknown ID.
+        [Fact]
+        public void ImportLeaveTimeSavesTheDays()
+        {
+            ucOpEdit uc = opsTab(out DataGridView dg);
+            List<string> msgs = null;
+            modal<dlgOpImportLeave>(uc, "btnImportLeaveTime_Click", d => msgs = save(d, file("1001\t501\t2031/06/01 00:00:00\tVacation\n1003\t503\t2031/06/02 00:00:00\tSick\n9999\t599\t2031/06/03 00:00:00\tSick\n")));
+            Assert.Equal("2 Leave day(s) imported\n\nLine 3: Unknown ID: 9999", Assert.Single(msgs));
+            cOpLeave ol = new cOpLeave(ref g, ref db, "1001");
+            Assert.Equal(g.dt2359(new DateTime(2031, 6, 1)) + " Vacation", ol.dtLeaveAll[0].dt + " " + ol.dtLeaveAll[0].typ);
+            Assert.Contains("Sick", new cLeaveTypes(ref g, ref db).leaveTypes);
+            Assert.Same(field<Image>(uc, "imgLeaveSome"), row(dg, "1003").Cells["imgleave"].Value);
+            uc.FindForm().Dispose();
+        }
+
+        // Copy puts the ticked operators, not the others, on the clipboard.
+        [Fact]
+        public void CopyExportsTheTickedOperators()
+        {
+            ucOpEdit uc = opsTab(out DataGridView dg);
+            g.dgSetVal(row(dg, "1001"), "cbx", true);
+            g.dgSetVal(row(dg, "1003"), "cbx", true);
+            Clipboard.Clear();
+            modal<dlgDGCopy>(uc, "btnCopy_Click", d => click(d, "btnCopy_Click"));
+            string text = Clipboard.GetText();
+            Assert.Contains("Abbott", text);
+            Assert.Contains("Baker", text);
+            Assert.DoesNotContain("Cole", text);
             uc.FindForm().Dispose();
         }
     }
