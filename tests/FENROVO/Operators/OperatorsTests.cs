@@ -19,6 +19,9 @@ namespace Tests.FENROVO.Operators
         private cG g;
         private cDB db;
         private cPref p;
+        // Mono's file dialog keeps its last folder here; the import tests leave none behind.
+        private static readonly string mwfConfig = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".mono", "mwf_config");
+        private readonly bool mwfConfigKept = File.Exists(mwfConfig);
 
         public OperatorsTests()
         {
@@ -36,6 +39,7 @@ namespace Tests.FENROVO.Operators
         {
             db.disconnect();
             try { Directory.Delete(dir, true); } catch { }
+            if (!mwfConfigKept) try { File.Delete(mwfConfig); Directory.Delete(Path.GetDirectoryName(mwfConfig)); } catch { }
         }
 
         private static T field<T>(object o, string name)
