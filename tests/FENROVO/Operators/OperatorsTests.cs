@@ -64,7 +64,7 @@ namespace Tests.FENROVO.Operators
                 foreach (Form f in Application.OpenForms)
                 {
                     if (f is dlgMessageBox) { msgs.Add(field<Label>(f, "lMessage").Text); f.DialogResult = DialogResult.Yes; return; }
-                    if (!f.Visible || !(f.GetType().DeclaringType == typeof(CommonDialog))) continue;
+                    if (!f.Visible || f.GetType().DeclaringType != typeof(CommonDialog)) continue;
                     FileDialog fd = field<FileDialog>(f, "owner");
                     field<ComboBox>(fd, "fileNameComboBox").Text = pFile;
                     field<Button>(fd, "openSaveButton").PerformClick();
