@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using FENROVO;
@@ -17,6 +19,9 @@ namespace Tests.FENROVO.Operators
         private cG g;
         private cDB db;
         private cPref p;
+        // Mono's file dialog keeps its last folder here; the import tests leave none behind.
+        private static readonly string mwfConfig = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".mono", "mwf_config");
+        private readonly bool mwfConfigKept = File.Exists(mwfConfig);
 
         public OperatorsTests()
         {
@@ -34,30 +39,46 @@ namespace Tests.FENROVO.Operators
         {
             db.disconnect();
             try { Directory.Delete(dir, true); } catch { }
+            if (!mwfConfigKept) try { File.Delete(mwfConfig); Directory.Delete(Path.GetDirectoryName(mwfConfig)); } catch { }
         }
 
         private static T field<T>(object o, string name)
         {
-            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+            for (Type t = o.GetType(); ; t = t.BaseType)
+            {
+                FieldInfo fi = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic);
+                if (fi != null) return (T)fi.GetValue(o);
+            }
         }
 
         /// <summary>
-        /// Clicks Save on the operator dialog; message boxes it opens are closed and their text
-        /// returned.
+        /// Runs pAct; message boxes it opens are answered Yes and their text returned, a file
+        /// dialog it opens is given pFile and opened.
         /// </summary>
-        private List<string> save(dlgOpEdit dlg)
+        private List<string> answer(Action pAct, string pFile = null)
         {
             List<string> msgs = new List<string>();
             Timer t = new Timer { Interval = 50 };
             t.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms)
-                    if (f is dlgMessageBox) { msgs.Add(field<Label>(f, "lMessage").Text); f.Close(); return; }
+                {
+                    if (f is dlgMessageBox) { msgs.Add(field<Label>(f, "lMessage").Text); f.DialogResult = DialogResult.Yes; return; }
+                    if (!f.Visible || f.GetType().DeclaringType != typeof(CommonDialog)) continue;
+                    FileDialog fd = field<FileDialog>(f, "owner");
+                    field<ComboBox>(fd, "fileNameComboBox").Text = pFile;
+                    field<Button>(fd, "openSaveButton").PerformClick();
+                    return;
+                }
             };
             t.Start();
-            try { dlg.GetType().GetMethod("btnSave_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dlg, new object[] { null, EventArgs.Empty }); }
+            try { pAct(); }
             finally { t.Stop(); t.Dispose(); }
             return msgs;
+        }
+        private List<string> save(Form dlg, string pFile = null)
+        {
+            return answer(() => click(dlg, pFile == null ? "btnSave_Click" : "btnOpen_Click"), pFile);
         }
 
         private dlgOpEdit newOp(string id, string id2, string ln)
@@ -151,7 +172,7 @@ namespace Tests.FENROVO.Operators
         /// <summary>
         /// Clicks pButton on pOwner; the dialog T it opens is handed to pAct once shown.
         /// </summary>
-        private void modal<T>(object pOwner, string pButton, Action<T> pAct) where T : Form
+        private void modal<T>(object pOwner, string pButton, Action<T> pAct, EventArgs pE = null) where T : Form
         {
             Timer t = new Timer { Interval = 50 };
             t.Tick += (s, e) =>
@@ -160,12 +181,12 @@ namespace Tests.FENROVO.Operators
                     if (f is T && f.Visible) { t.Stop(); pAct((T)f); return; }
             };
             t.Start();
-            try { click(pOwner, pButton); }
+            try { click(pOwner, pButton, pE); }
             finally { t.Stop(); t.Dispose(); }
         }
-        private static void click(object o, string pButton)
+        private static void click(object o, string pButton, EventArgs pE = null)
         {
-            o.GetType().GetMethod(pButton, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, new object[] { null, EventArgs.Empty });
+            o.GetType().GetMethod(pButton, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, new object[] { null, pE ?? EventArgs.Empty });
         }
 
         /// <summary>
@@ -180,6 +201,7 @@ namespace Tests.FENROVO.Operators
             Assert.Empty(save(newOp("1003", "503", "Baker")));
             Form parent = new Form();
             ucOpEdit uc = new ucOpEdit();
+            uc._opUpdate += (s, e) => { };
             parent.Controls.Add(uc);
             parent.Show();
             uc._init(ref g, ref db, ref p, parent);
@@ -231,6 +253,207 @@ namespace Tests.FENROVO.Operators
             ucOpEdit uc = opsTab(out DataGridView dg);
             modal<dlgSearch>(uc, "btnSearch_Click", d => { field<TextBox>(d, "tbSearch").Text = "BAKER"; click(d, "btnFind_Click"); });
             Assert.Equal("Baker", g.dgGetValS(dg.CurrentRow, "ln"));
+            uc.FindForm().Dispose();
+        }
+
+        private DataGridViewRow row(DataGridView dg, string pID)
+        {
+            foreach (DataGridViewRow r in dg.Rows) if (g.dgGetValS(r, "id") == pID) return r;
+            return null;
+        }
+        private string file(string pText)
+        {
+            File.WriteAllText(dir + "import.txt", pText);
+            return dir + "import.txt";
+        }
+
+        // The ticked operators get the values ticked to update; the others and the unticked
+        // values stay as they were.
+        [Fact]
+        public void MultiUpdateChangesTheTickedOperators()
+        {
+            new cDepts(ref g, ref db).add("Pack");
+            ucOpEdit uc = opsTab(out DataGridView dg);
+            g.dgSetVal(row(dg, "1001"), "cbx", true);
+            g.dgSetVal(row(dg, "1003"), "cbx", true);
+            modal<dlgOpUpdateMulti>(uc, "btnMultiOperatorUpdate_Click", d =>
+            {
+                ucOpDefaults od = field<ucOpDefaults>(d, "od");
+                ComboBox dept = field<ComboBox>(od, "cbDept");
+                dept.SelectedIndex = dept.Items.IndexOf("Pack");
+                field<NumericUpDown>(od, "nudRetest").Value = 12;
+                field<CheckedListBox>(d, "clbUpdate").SetItemChecked(0, true);
+                Assert.Empty(save(d));
+            });
+            Assert.Equal("Pack,Ship,Pack", string.Join(",", new[] { "1001", "1002", "1003" }.Select(i => g.dgGetValS(row(dg, i), "dept"))));
+            Assert.Equal("4", new cOp(ref g, ref db, "1003", 1).retest);
+            uc.FindForm().Dispose();
+        }
+
+        // New Operator Defaults saved from the Operators tab are what the next new operator gets.
+        [Fact]
+        public void NewOperatorDefaultsGoToTheNextNewOperator()
+        {
+            new cDepts(ref g, ref db).add("Pack");
+            ucOpEdit uc = opsTab(out DataGridView dg);
+            modal<dlgOpDefaults>(uc, "btnNewOpDefaults_Click", d =>
+            {
+                ucOpDefaults od = field<ucOpDefaults>(d, "od");
+                ComboBox dept = field<ComboBox>(od, "cbDept");
+                dept.SelectedIndex = dept.Items.IndexOf("Pack");
+                field<NumericUpDown>(od, "nudCertDays").Value = 30;
+                Assert.Empty(save(d));
+            });
+            uc.FindForm().Dispose();
+            dlgOpEdit add = new dlgOpEdit(ref g, ref db, ref p);
+            Assert.Equal("Pack", field<ComboBox>(add, "cbDept").Text);
+            field<TextBox>(add, "tbID").Text = field<TextBox>(add, "tbID2").Text = "1004";
+            field<TextBox>(add, "tbFN").Text = field<TextBox>(add, "tbLN").Text = "Dunn";
+            Assert.Empty(save(add));
+            Assert.Equal(g.dt2359(DateTime.Now.AddDays(30)), new cOp(ref g, ref db, "1004", 1).cert);
+        }
+
+        // Admin > Operators: a changed new-operator default is saved once confirmed, with the ID
+        // login choice, and every SmartLog is set to it and to reload its ID table.
+        [Fact]
+        public void AdminOperatorSettingsAreSavedAndSentToTheSmartLogs()
+        {
+            cSmartLog sl = new cSmartLog(ref g, ref db, ref p) { ip = "127.0.0.1", loc = "Line 1", reload = false };
+            Assert.True(sl.save());
+            ucAdminOpertors uc = new ucAdminOpertors(ref g, ref db, ref p, "ucAdminOpertors");
+            int refreshed = 0;
+            uc._smartLogRefresh += (s, e) => refreshed++;
+            field<CheckBox>(uc, "cbxOpIDLogin").Checked = true;
+            ucOpDefaults od = field<ucOpDefaults>(uc, "opDefaults");
+            Assert.Contains("complete ID table reload", Assert.Single(answer(() => field<NumericUpDown>(od, "nudRetest").Value = 7)));
+            cOpDefaults opd = new cOpDefaults(ref g, ref db, ref p, cOpDefaults.defaultType.newOP);
+            Assert.Equal(7, opd.retest);
+            Assert.True(opd.opIDLogin);
+            sl = new cSmartLog(ref g, ref db, ref p, sl.id);
+            Assert.True(sl.loginid && sl.reload);
+            Assert.Equal(1, refreshed);
+            uc.Dispose();
+        }
+
+        // Change History lists the ticked operator's creation and changes; All Operators lists
+        // today's of every operator.
+        [Fact]
+        public void ChangeHistoryListsTheChanges()
+        {
+            ucOpEdit uc = opsTab(out DataGridView dg);
+            foreach (string id in new[] { "1001", "1002" })
+            {
+                dlgOpEdit edit = new dlgOpEdit(ref g, ref db, ref p, id, "fn");
+                field<TextBox>(edit, "tbFN").Text = "Zoe";
+                Assert.Empty(save(edit));
+            }
+            g.dgSetVal(row(dg, "1001"), "cbx", true);
+            // The row count (creations and edits), then the edits.
+            Func<Form, string> changes = d =>
+            {
+                List<DataGridViewRow> rows = field<DataGridView>(d, "dg").Rows.Cast<DataGridViewRow>().ToList();
+                return rows.Count + " " + string.Join(";", rows.Where(r => g.dgGetValS(r, "valold") != "")
+                    .Select(r => g.dgGetValS(r, "id") + ":" + g.dgGetValS(r, "valold") + ">" + g.dgGetValS(r, "valnew")).OrderBy(c => c));
+            };
+            string one = null, all = null;
+            Assert.Empty(answer(() =>
+            {
+                modal<dlgOpChangeHist>(uc, "btnHistOneOperator_Click", d => { one = changes(d); d.Close(); });
+                modal<dlgOpsChangeHist>(uc, "bntHistAllOperators_Click", d => { all = changes(d); d.Close(); });
+            }));
+            Assert.Equal("2 1001:Ann>Zoe", one);
+            Assert.Equal("5 1001:Ann>Zoe;1002:Ann>Zoe", all);
+            uc.FindForm().Dispose();
+        }
+
+        // The leave icon of an operator with no leave adds leave days; with leave, it lists them
+        // and deletes the ticked ones.
+        [Fact]
+        public void LeaveIsAddedListedAndDeleted()
+        {
+            new cLeaveTypes(ref g, ref db).add("Vacation");
+            ucOpEdit uc = opsTab(out DataGridView dg);
+            DataGridViewCellEventArgs cell = new DataGridViewCellEventArgs(dg.Columns["imgleave"].Index, row(dg, "1001").Index);
+            modal<dlgLeaveAdd>(uc, "dg_CellClick", d => { field<DateTimePicker>(d, "dtpEnd").Value = DateTime.Today.AddDays(2); Assert.Empty(save(d)); }, cell);
+            Assert.Equal(3, db.selInt("select count(*) from tsd_opleave where id = '1001' and typ = 'Vacation'"));
+            modal<dlgLeave>(uc, "dg_CellClick", d =>
+            {
+                DataGridView ldg = field<DataGridView>(d, "dg");
+                Assert.Equal(3, ldg.Rows.Count);
+                g.dgSetVal(ldg.Rows[0], "cbx", true);
+                Assert.Equal("Delete 1 record(s)?", Assert.Single(answer(() => click(d, "btnDelete_Click"))));
+                Assert.Equal(2, ldg.Rows.Count);
+                click(d, "toolStripButton1_Click");
+            }, cell);
+            Assert.Equal(2, db.selInt("select count(*) from tsd_opleave where id = '1001'"));
+            uc.FindForm().Dispose();
+        }
+
+        // Import Operators updates an ID already present, adds a new one with the import
+        // defaults, and asks the host to close the tab.
+        [Fact]
+        public void ImportOperatorsAddsAndUpdates()
+        {
+            cOpDefaults opd = new cOpDefaults(ref g, ref db, ref p, cOpDefaults.defaultType.importOp);
+            opd.retest = 9;
+            opd.save();
+            ucOpEdit uc = opsTab(out DataGridView dg);
+            int closed = 0;
+            uc._close += (s, e) => closed++;
+            List<string> msgs = null;
+            modal<dlgOpImport>(uc, "btnImportOperators_Click", d => msgs = save(d, file("1002\t502\tAnn\tCole\t\tPack\n1004\t504\tDee\tEvans\t\tShip\tdee@x.example\n")));
+            Assert.Equal("2 Operator(s) imported", Assert.Single(msgs));
+            Assert.Equal("Pack", new cOp(ref g, ref db, "1002", 1).dept);
+            cOp op = new cOp(ref g, ref db, "1004", 1);
+            Assert.Equal("Evans, Dee|Ship|dee@x.example|9", op.lnf + "|" + op.dept + "|" + op.email + "|" + op.retest);
+            Assert.Equal(1, closed);
+            uc.FindForm().Dispose();
+        }
+
+        // Import Certifications sets the listed operators' expiry dates and stops at an unknown
+        // ID.
+        [Fact]
+        public void ImportCertificationsSetsTheExpiryDates()
+        {
+            ucOpEdit uc = opsTab(out DataGridView dg);
+            List<string> msgs = null;
+            modal<dlgOpImportCert>(uc, "btnImportCert_Click", d => msgs = save(d, file("1001\t2031/05/31\n9999\t2031/05/31\n1003\t2031/05/31\n")));
+            Assert.Equal("1 Certification date(s) imported\n\nLine 2: Unknown ID 9999", Assert.Single(msgs));
+            Assert.Equal(g.dt2359(new DateTime(2031, 5, 31)), new cOp(ref g, ref db, "1001", 1).cert);
+            Assert.Equal(g.dt2359(new DateTime(2031, 5, 31)), g.dgGetValDT(row(dg, "1001"), "cert"));
+            Assert.True(new cOp(ref g, ref db, "1003", 1).cert < new DateTime(2031, 1, 1));
+            uc.FindForm().Dispose();
+        }
+
+        // Import Leave Time saves each line's day and type (a new type joins the leave types),
+        // shows the leave icon, and stops at an unknown ID.
+        [Fact]
+        public void ImportLeaveTimeSavesTheDays()
+        {
+            ucOpEdit uc = opsTab(out DataGridView dg);
+            List<string> msgs = null;
+            modal<dlgOpImportLeave>(uc, "btnImportLeaveTime_Click", d => msgs = save(d, file("1001\t501\t2031/06/01 00:00:00\tVacation\n1003\t503\t2031/06/02 00:00:00\tSick\n9999\t599\t2031/06/03 00:00:00\tSick\n")));
+            Assert.Equal("2 Leave day(s) imported\n\nLine 3: Unknown ID: 9999", Assert.Single(msgs));
+            cOpLeave ol = new cOpLeave(ref g, ref db, "1001");
+            Assert.Equal(g.dt2359(new DateTime(2031, 6, 1)) + " Vacation", ol.dtLeaveAll[0].dt + " " + ol.dtLeaveAll[0].typ);
+            Assert.Contains("Sick", new cLeaveTypes(ref g, ref db).leaveTypes);
+            Assert.Same(field<Image>(uc, "imgLeaveSome"), row(dg, "1003").Cells["imgleave"].Value);
+            uc.FindForm().Dispose();
+        }
+
+        // Copy puts the ticked operators, not the others, on the clipboard.
+        [Fact]
+        public void CopyExportsTheTickedOperators()
+        {
+            ucOpEdit uc = opsTab(out DataGridView dg);
+            g.dgSetVal(row(dg, "1001"), "cbx", true);
+            g.dgSetVal(row(dg, "1003"), "cbx", true);
+            Clipboard.Clear();
+            modal<dlgDGCopy>(uc, "btnCopy_Click", d => click(d, "btnCopy_Click"));
+            string text = Clipboard.GetText();
+            Assert.Contains("Abbott", text);
+            Assert.Contains("Baker", text);
+            Assert.DoesNotContain("Cole", text);
             uc.FindForm().Dispose();
         }
     }
