@@ -2801,9 +2801,10 @@ namespace FENROVO
 				return "";
 			if (pDir == "\\")
 				return "";
-			if (pDir.EndsWith("\\"))
+			// The platform's own separator counts too, so a folder on Mono is not given a backslash.
+			if (pDir.EndsWith("\\") || pDir.EndsWith(Path.DirectorySeparatorChar.ToString()))
 				return pDir;
-			return pDir + "\\";
+			return pDir + Path.DirectorySeparatorChar;
 		}
 		public bool dirExists(string pDir)
 		{

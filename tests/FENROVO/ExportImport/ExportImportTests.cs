@@ -1,0 +1,133 @@
+using System;
+using System.Data.Odbc;
+using System.IO;
+using System.Linq;
+using FENROVO;
+using Tests.FENROVO.Alerts;
+using Xunit;
+
+namespace Tests.FENROVO.ExportImport
+{
+    /// <summary>
+    /// Operators imported and the ESD log exported through text files and an ODBC DSN, by hand
+    /// (the pages' Process Now) and by the export/import worker on schedule.
+    /// </summary>
+    public class ExportImportTests : IDisposable
+    {
+        readonly T6App app = new T6App();
+        readonly OdbcDsn dsn = new OdbcDsn();
+
+        public void Dispose() { dsn.Dispose(); app.Dispose(); }
+
+        void odbc(string pSQL)
+        {
+            using (var cn = new OdbcConnection("Dsn=" + dsn.Name))
+            {
+                cn.Open();
+                using (var cmd = new OdbcCommand(pSQL, cn)) cmd.ExecuteNonQuery();
+            }
+        }
+
+        string odbcSel(string pSQL)
+        {
+            using (var cn = new OdbcConnection("Dsn=" + dsn.Name))
+            {
+                cn.Open();
+                using (var cmd = new OdbcCommand(pSQL, cn)) return Convert.ToString(cmd.ExecuteScalar());
+            }
+        }
+
+        void esdLogRow(int pTxID, string pOpID)
+        {
+            // a passed wrist test as a tester logs it
+            app.db.sqlExe("insert into tsd_logESD (txid, slid, ip, loc, dt, dtexp, opid, opid2, idsource, ln, fn, mn, dept, g1, g2, shift, req, smock, retest, periodic, cert, pfoverall, pfl, pfr, pfw1, pfw2, al, ar, aw1, aw2, temp, rh, raw, alert) values ("
+                + pTxID + ", 1, '127.0.0.1', 'Line 1', '" + DateTime.Now.AddMinutes(-5).ToString() + "', '" + DateTime.Now.AddDays(1).ToString() + "', '" + pOpID + "', 'B" + pOpID
+                + "', 'k', 'Lee', 'Ann', '', 'Assembly', '', '', 'Day', 'W', 'False', '4', 'False', '" + DateTime.Now.AddDays(300).ToString() + "', '2', '', '', '2', '', '', '', '0.9', '', '21', '40', '', '')");
+        }
+
+        [Fact]
+        public void OperatorsAreImportedFromAFile()
+        {
+            string dir = app.dir + "import/";
+            Directory.CreateDirectory(dir);
+            cNetImportOpFile oif = new cNetImportOpFile(ref app.g, ref app.db, ref app.p, cNetImportOpFile.importTypes.automaticOpImportFile);
+            oif.dir = dir; oif.fileName = "ops.txt"; oif.proc.ena = true;
+            oif.save(true);
+            File.WriteAllText(dir + "ops.txt", "A\t500\tB500\tBob\tSmith\t\tAssembly\tDay\t\t\tbob@t6.example\t2030/01/01\tFalse\tFalse\tW\t4\r\n");
+
+            int n = new cNetImportOpFile(ref app.g, ref app.db, ref app.p, cNetImportOpFile.importTypes.automaticOpImportFile).processManual();
+
+            Assert.Equal(1, n);
+            cOp op = new cOp(ref app.g, ref app.db, "500", 1);
+            Assert.Equal("Smith", op.ln);
+            Assert.Equal("bob@t6.example", op.email);
+        }
+
+        [Fact]
+        public void OperatorsAreImportedFromADSN()
+        {
+            cNetImportOpDB oid = new cNetImportOpDB(ref app.g, ref app.db, ref app.p);
+            oid.dsn = dsn.Name; oid.tableName = "oid"; oid.proc.ena = true;
+            oid.save(true);
+            odbc(oid.sqlCreateString);
+            odbc("insert into oid (Act, UserID, BadgeID, FirstName, LastName, MiddleName, Department, Shift, Group1, Group2, Email, CertExpireDate, Manager, Periodic, TestRequired, RetestHours) values ('A', '600', 'B600', 'Cy', 'Doe', '', 'Assembly', 'Day', '', '', 'cy@t6.example', '2030-01-01 00:00:00', 'False', 'False', 'W', '4')");
+
+            new cNetImportOpDB(ref app.g, ref app.db, ref app.p).processManual();
+
+            Assert.Equal("Doe", new cOp(ref app.g, ref app.db, "600", 1).ln);
+        }
+
+        [Fact]
+        public void ScheduledLogExportToAFileRunsByItself()
+        {
+            esdLogRow(1, "700");
+            esdLogRow(2, "701");
+            string dir = app.dir + "export/";
+            Directory.CreateDirectory(dir);
+            cNetExportESDLogFile lef = new cNetExportESDLogFile(ref app.g, ref app.db, ref app.p);
+            lef.dir = dir; lef.fileName = "log.txt"; lef.fileNameStatic = true; lef.proc.ena = true;
+            lef.schs.ena = true;
+            lef.save(true);
+            cSchedule s = new cSchedule(ref app.g, ref app.db);
+            s.eiType = cSchedule.schTyp.logExportFile; s.ena = true; s.dow = "1234567"; s.tod = "00:00"; s.dtlastproc = app.g.dtFirst;
+            s.save();
+
+            new cBWExportImport(ref app.g, ref app.db, ref app.p).cycle();
+
+            string text = string.Join("\n", Directory.GetFiles(app.dir, "*log.txt", SearchOption.AllDirectories).Select(File.ReadAllText));
+            Assert.Contains("700", text);
+            Assert.Contains("701", text);
+        }
+
+        [Fact]
+        public void LogIsExportedToADSN()
+        {
+            esdLogRow(1, "800");
+            esdLogRow(2, "801");
+            cNetExportESDLogDB led = new cNetExportESDLogDB(ref app.g, ref app.db, ref app.p);
+            led.dsn = dsn.Name; led.tableName = "led"; led.proc.ena = true;
+            led.save(true);
+            odbc(led.sqlCreateString);
+
+            new cNetExportESDLogDB(ref app.g, ref app.db, ref app.p).processManual();
+
+            Assert.Equal("2", odbcSel("select count(*) from led"));
+            Assert.Equal("1", odbcSel("select count(*) from led where ESD_IDUSER = '801'"));
+        }
+
+        [Fact]
+        public void MissingDSNIsReported()
+        {
+            cNetImportOpDB oid = new cNetImportOpDB(ref app.g, ref app.db, ref app.p);
+            oid.dsn = "NoSuchDSN"; oid.tableName = "oid"; oid.proc.ena = true;
+            oid.save(true);
+
+            int n = new cNetImportOpDB(ref app.g, ref app.db, ref app.p).processManual();
+
+            // the job is switched off and its status (Export / Import history) holds the driver manager's error
+            Assert.Equal(-1, n);
+            Assert.False(new cProc(ref app.g, ref app.db, cG.eiType.oid).ena);
+            Assert.Contains("Data source name not found", app.db.sel("select status from tsd_proc where pid = 'oid'"));
+        }
+    }
+}
