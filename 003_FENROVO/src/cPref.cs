@@ -141,6 +141,17 @@ namespace FENROVO
         public int systemLogRetainDays { get { return getI("systemLogRetainDays", 30); } set { set("systemLogRetainDays", value); } }
         public int idLength { get { return getI("idLength", 8); } set { set("idLength", value); } }
         /// <summary>
+        /// Asks for the maximum badge ID length (up to the 50 characters tsd_op.id2 holds) and
+        /// stores it; false when cancelled.
+        /// </summary>
+        public bool idLengthEdit(IWin32Window pOwner)
+        {
+            dlgNumberEdit d = new dlgNumberEdit(ref g, "Max Badge Length", "Maximum badge ID length (1 to 50)", idLength, 1, 50);
+            if (d.ShowDialog(pOwner) != DialogResult.OK) return false;
+            idLength = d._val;
+            return true;
+        }
+        /// <summary>
         /// Read once from dt24Hour; clearing _timeFormat makes the next read take the pref again.
         /// </summary>
         public string timeFormat
@@ -194,5 +205,18 @@ namespace FENROVO
         }
         public void splitSet(object pName, SplitContainer pSplit, int pDistance) { set("split." + pName, pDistance); }
         #endregion layout of forms
+
+        #region members f uses
+        /// <summary>
+        /// Selects the page named pPage and keeps its name as the form's last tab.
+        /// </summary>
+        public void tabSet(object pName, TabControl pTabs, string pPage)
+        {
+            set("tab." + pName, pPage);
+            g.tabSelect(pTabs, pPage);
+        }
+        public bool opSync { get { return getB("opSync"); } set { set("opSync", value); } }
+        public bool isRollBack() { return getB("isRollBack"); }
+        #endregion members f uses
     }
 }

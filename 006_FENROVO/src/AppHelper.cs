@@ -2774,7 +2774,7 @@ namespace FENROVO
 		}
 		#endregion string conversions
 		#region directories
-		public List<string> dirDirs(string pDir)
+		public List<string> dirDirs(string pDir, threadType pThread = threadType.other)
 		{
 			List<string> l = new List<string>();
 			try
@@ -2788,7 +2788,7 @@ namespace FENROVO
 			}
 			catch(Exception ex)
 			{
-				logIt(sysLogType.err, threadType.other, "g", "dirDris", ex.Message);
+				logIt(sysLogType.err, pThread, "g", "dirDris", ex.Message);
 			}
 			return l;
 		}
@@ -3509,7 +3509,7 @@ namespace FENROVO
 		/// A licence needs the dongle or a valid soft key; SmartLog Pro is licence modes 0 and 1.
 		/// </summary>
 		public bool licSLP { get { return kl != null && kl._licMode() < 2 && kl._isLicValid(cKeylok._typLic.team6SLP); } }
-		public string licText { get { return kl == null ? "" : kl._licModeStr(); } }
+		public string licText { get { return kl != null && kl._isLicValid(cKeylok._typLic.none) ? kl._licModeStr() : "No License"; } }
 		public void licMsgServerOrDesktopReq() { mb("This function requires a TEAM6 Desktop or Server License", "License"); }
 		public string windowsID { get { return System.Security.Principal.WindowsIdentity.GetCurrent().Name; } }
 		public bool isAdministrator
@@ -3558,7 +3558,7 @@ namespace FENROVO
 				logIt(sysLogType.sys, pThread, pProc, pEvent, pValues);
 		}
 		public void sLogDebug(object pProc, string pEvent, string pValues) { logIt(sysLogType.debug, threadType.debug, pProc, pEvent, pValues); }
-		public void FileError(string pFile, string pErr, string pLine, threadType pThread, object pProc)
+		public void FileError(string pFile, string pErr, int pLine, threadType pThread, object pProc)
 		{
 			logIt(sysLogType.err, pThread, pProc, "File:" + pFile, pErr + ",Line:" + pLine);
 		}
@@ -3894,9 +3894,9 @@ namespace FENROVO
 			foreach (DataGridViewColumn c in pDG.Columns)
 				c.HeaderText = colText(c.Name);
 		}
-		public void dgColHeaderText(DataGridView pDG, string pColName, string pText)
+		public void dgColHeaderText(DataGridView pDG, object pColName, object pText)
 		{
-			try { pDG.Columns[pColName].HeaderText = pText; }
+			try { pDG.Columns[pColName.ToString()].HeaderText = pText.ToString(); }
 			catch { }
 		}
 		public void colTextDG(ref DataGridView pDG) { dgColHeaderText(pDG); }
@@ -3974,7 +3974,7 @@ namespace FENROVO
 		}
 		public DataGridViewCell dgGetCell(DataGridViewRow pRow, string pColName) { return pRow.Cells[pColName]; }
 		public object dgGetValO(DataGridViewRow pRow, string pColName) { return pRow.Cells[pColName].Value; }
-		public string dgGetValS(DataGridViewRow pRow, string pColName) { return nvl(pRow.Cells[pColName].Value); }
+		public string dgGetValS(DataGridViewRow pRow, object pColName) { return nvl(pRow.Cells[pColName.ToString()].Value); }
 		public bool dgGetValB(DataGridViewRow pRow, string pColName) { return isTrue(pRow.Cells[pColName].Value); }
 		public bool dgColValueBool(DataGridViewRow pRow, string pColName) { return dgGetValB(pRow, pColName); }
 		public string dgColValueString(DataGridView pDG, int pRow, string pColName) { return dgGetValS(pDG.Rows[pRow], pColName); }
@@ -3986,7 +3986,7 @@ namespace FENROVO
 			object o = pRow.Cells[pColName].Value;
 			return (o is DateTime) ? (DateTime)o : dtFirst;
 		}
-		public void dgSetVal(DataGridViewRow pRow, string pColName, object pValue) { pRow.Cells[pColName].Value = pValue; }
+		public void dgSetVal(DataGridViewRow pRow, object pColName, object pValue) { pRow.Cells[pColName.ToString()].Value = pValue; }
 		/// <summary>
 		/// Sets pColName in every row whose pKeyCol cell reads pKey.
 		/// </summary>
@@ -4066,9 +4066,59 @@ namespace FENROVO
 			}
 			return false;
 		}
+		#region members f uses
+		/// <summary>
+		/// The main form hands over its icon, which every form opened through formInit takes.
+		/// </summary>
+		public cG(bool pIsServer, Form pForm) : this(pIsServer)
+		{
+			this.appIcon = pForm.Icon;
+		}
+		public string g2 = "Group 2";
+		public bool autoBackup = false;
+		/// <summary>
+		/// Marker file written by a database restore; the next start completes the restore.
+		/// </summary>
+		public bool restore { get { return File.Exists(this.appPath + "restore"); } }
+		public string appPathAutoBackup { get { return this.appPath + @"AutoBackup\"; } }
+		public string appPathDesktop { get { return this.appPath + @"Desktop\"; } }
+		public string appPathInstall { get { return this.appPath + @"Install\"; } }
+		public string appPathNetStatusDisplay { get { return this.appPath + @"SD\"; } }
+		public string appPathUpdate { get { return this.appPath + @"Update\"; } }
+		public string windowsUserCurrent { get { return this.windowsID; } }
+		public List<cNIC> ipNICs() { return new cNICReader().getNics(); }
+		#endregion members f uses
 		#region smartlogs
 		public void licMsgServerReq() { mb("This function requires a TEAM6 Server License", "License"); }
 		public void cursorHand(UserControl pParent) { pParent.Cursor = Cursors.Hand; }
+		/// <summary>
+		/// With pAsIs the clicked cell's text is copied and shown as it stands, not split and sorted.
+		/// </summary>
+		public void copyShowData(DataGridView pDG, DataGridViewCellEventArgs pE, bool pAsIs)
+		{
+			if (!pAsIs)
+			{
+				copyShowData(pDG, pE);
+				return;
+			}
+			try
+			{
+				if (pE.RowIndex < 0)
+					return;
+				string s = pDG.Rows[pE.RowIndex].Cells[pE.ColumnIndex].Value.ToString();
+				Clipboard.SetText(s);
+				MessageBox.Show(s, "Copied to Clipboard");
+			}
+			catch { }
+		}
 		#endregion smartlogs
+		#region logs
+		public DialogResult mb(string pMessage, dlgMessageBox.icon pIcon) { return mb(pMessage, "", pIcon); }
+		#endregion logs
+		#region admin
+		public string appPathAutoBackup { get { return this.appPath + @"AutoBackup\"; } }
+		public string appPathNetStatusDisplay { get { return this.appPath + @"RSD\"; } }
+		public object dgGetValO(DataGridViewRow pRow, int pCol) { return pRow.Cells[pCol].Value; }
+		#endregion admin
 	}
 }
