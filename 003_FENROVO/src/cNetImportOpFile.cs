@@ -395,7 +395,7 @@ namespace FENROVO
                         if (!importLine(l))
                         {
                             opCountError++;
-                            g.FileError(f, err, line.ToString(), isManual ? cG.threadType.manual : cG.threadType.auto, prefString);
+                            g.FileError(f, err, line, isManual ? cG.threadType.manual : cG.threadType.auto, prefString);
                             proc.status = "Error in line " + line.ToString() + ", " + err; proc.save(isManual);
                             logErr(prefString, proc.status);
                             proc.status = "Import file renamed to: " + f + ".err"; proc.save(isManual);

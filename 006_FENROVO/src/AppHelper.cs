@@ -2801,10 +2801,9 @@ namespace FENROVO
 				return "";
 			if (pDir == "\\")
 				return "";
-			// The platform's own separator counts too, so a folder on Mono is not given a backslash.
-			if (pDir.EndsWith("\\") || pDir.EndsWith(Path.DirectorySeparatorChar.ToString()))
+			if (pDir.EndsWith("\\"))
 				return pDir;
-			return pDir + Path.DirectorySeparatorChar;
+			return pDir + "\\";
 		}
 		public bool dirExists(string pDir)
 		{
@@ -4116,8 +4115,6 @@ namespace FENROVO
 		public DialogResult mb(string pMessage, dlgMessageBox.icon pIcon) { return mb(pMessage, "", pIcon); }
 		#endregion logs
 		#region admin
-		public string appPathAutoBackup { get { return this.appPath + @"AutoBackup\"; } }
-		public string appPathNetStatusDisplay { get { return this.appPath + @"RSD\"; } }
 		public object dgGetValO(DataGridViewRow pRow, int pCol) { return pRow.Cells[pCol].Value; }
 		#endregion admin
 	}

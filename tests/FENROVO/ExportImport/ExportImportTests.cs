@@ -48,7 +48,7 @@ namespace Tests.FENROVO.ExportImport
         [Fact]
         public void OperatorsAreImportedFromAFile()
         {
-            string dir = app.dir + "import/";
+            string dir = app.g.dirFix(app.dir + "import");
             Directory.CreateDirectory(dir);
             cNetImportOpFile oif = new cNetImportOpFile(ref app.g, ref app.db, ref app.p, cNetImportOpFile.importTypes.automaticOpImportFile);
             oif.dir = dir; oif.fileName = "ops.txt"; oif.proc.ena = true;
@@ -82,7 +82,7 @@ namespace Tests.FENROVO.ExportImport
         {
             esdLogRow(1, "700");
             esdLogRow(2, "701");
-            string dir = app.dir + "export/";
+            string dir = app.g.dirFix(app.dir + "export");
             Directory.CreateDirectory(dir);
             cNetExportESDLogFile lef = new cNetExportESDLogFile(ref app.g, ref app.db, ref app.p);
             lef.dir = dir; lef.fileName = "log.txt"; lef.fileNameStatic = true; lef.proc.ena = true;
