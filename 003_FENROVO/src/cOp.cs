@@ -61,6 +61,8 @@ namespace FENROVO
         public string syncid = "";
         public List<string> mgrDept = new List<string>();
         private bool opDSGGChange = false;
+        // How an imported time clock record names its operator: by ID (id) or by badge ID (id2), as cOp(pID, pID1or2) takes it.
+        public enum TmcOpIdTypes { tcEmpID = 1, tcBadgeID = 2 }
         #region constructors
         public cOp(ref cG pG, ref cDB pDB) { g = pG; db = pDB; }                                            // new record
         public cOp(ref cG pG, ref cDB pDB, string pID, int pID1or2 = 1)                                       // fetch existing

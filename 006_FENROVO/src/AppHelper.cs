@@ -4113,6 +4113,8 @@ namespace FENROVO
 		public DialogResult mb(string pMessage, dlgMessageBox.icon pIcon) { return mb(pMessage, "", pIcon); }
 		#endregion logs
 		#region admin
+		public string appPathAutoBackup { get { return this.appPath + @"AutoBackup\"; } }
+		public string appPathNetStatusDisplay { get { return this.appPath + @"RSD\"; } }
 		public object dgGetValO(DataGridViewRow pRow, int pCol) { return pRow.Cells[pCol].Value; }
 		#endregion admin
 	}
