@@ -109,6 +109,8 @@ namespace FENROVO
             ops += job("Enroll", () => { var o = new cNetAppOpEnroll(ref g, ref db, ref p); return o.proc.ena ? o.process() : 0; });
             job("Remote Status", () => { var o = new cNetAppOpStatus(ref g, ref db, ref p); return o.proc.ena ? o.process() : 0; });
             job("Web Status", () => { var o = new cNetWebOpStatus(ref g, ref db, ref p); return o.proc.ena ? o.process() : 0; });
+            job("Web Test Log", () => { var o = new cNetWebTestLog(ref g, ref db, ref p); return o.proc.ena ? o.process() : 0; });
+            job("Remote Status Display", () => { var o = new cNetAppOpStatusDisplay(ref g, ref db, ref p); return o.proc.ena ? o.process() : 0; });
             if (ops > 0 && _opUpdate != null) _opUpdate(this, new EventArgs());
 
             if (p.alertEna)
