@@ -147,7 +147,7 @@ namespace FENROVO
         }
         /// <summary>
         /// Replaces null elements of the caller's array with "" in place. Strings, and types whose
-        /// name contains "TEAM", are quoted, and an empty one becomes NULL. Bools and dates are
+        /// name contains "FENROVO" (the project's own enums), are quoted, and an empty one becomes NULL. Bools and dates are
         /// quoted using ToString(). Any other type is inserted unquoted.
         /// </summary>
         public string values(object[] pS)
@@ -157,7 +157,7 @@ namespace FENROVO
             {
                 if (pS[i] == null) pS[i] = "";
                 string sType = pS[i].GetType().ToString();
-                if (sType.Contains("String") || sType.Contains("TEAM"))
+                if (sType.Contains("String") || sType.Contains("FENROVO"))
                 {
                     //is there a nvl?  then null
                     if (g.nvl(pS[i]) == "") { ret = ret.TrimEnd('\'') + "NULL" + (i < pS.Length - 1 ? ",'" : ""); }
