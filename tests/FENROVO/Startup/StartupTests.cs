@@ -35,17 +35,19 @@ namespace Tests.FENROVO.Startup
             Directory.Delete(dir, true);
         }
 
-        static T field<T>(f main, string name)
+        internal static T field<T>(f main, string name)
         {
             return (T)typeof(f).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main);
         }
 
-        // Starts as Program.Run does, on an STA thread. Each dialog is cancelled and noted; once the
-        // main window has loaded, its tabs are noted and it is closed.
-        static List<string> start(out List<string> tabs)
+        // Starts as Program.Run does, on an STA thread. Each dialog is noted and cancelled (unless
+        // pAnswer takes it); once the main window has loaded, pLoaded runs on it, then its tabs are
+        // noted and it is closed.
+        internal static List<string> start(out List<string> tabs, Action<f> pLoaded = null, Func<Form, bool> pAnswer = null)
         {
             var seen = new List<string>();
             var loaded = new List<string>();
+            bool busy = false;
             var t = new Thread(() =>
             {
                 f main = null;
@@ -56,7 +58,15 @@ namespace Tests.FENROVO.Startup
                     if (d != null)
                     {
                         seen.Add(d.GetType().Name);
-                        d.DialogResult = DialogResult.Cancel;
+                        if (pAnswer == null || !pAnswer(d)) d.DialogResult = DialogResult.Cancel;
+                    }
+                    else if (busy) { }
+                    else if (main != null && field<bool>(main, "isLoaded") && pLoaded != null)
+                    {
+                        Action<f> run = pLoaded;
+                        pLoaded = null;
+                        busy = true;
+                        main.BeginInvoke((MethodInvoker)delegate { try { run(main); } finally { busy = false; } });
                     }
                     else if (main != null && field<bool>(main, "isLoaded"))
                     {
