@@ -67,5 +67,40 @@ namespace Tests.FENROVO.Debug
             });
             Assert.Equal(new[] { false, false, true }, opened);
         }
+
+        // In demo mode the status bar's DEMO (kept shown after the start in debug mode only) makes
+        // demonstration data; the open Operators tab shows the new operators.
+        [Fact]
+        public void DemoMakesDemoDataTheOperatorsTabShows()
+        {
+            File.WriteAllText(app + "demo", "");
+            File.WriteAllText(app + "debug", "");
+            bool shown = false;
+            int rows = -1, ops = 0;
+            var msgs = new List<string>();
+            List<string> tabs;
+            start(out tabs, main =>
+            {
+                shown = field<ToolStripStatusLabel>(main, "lAppDemo").Available;
+                field<TabControl>(main, "tabsMain").SelectedTab = field<TabPage>(main, "tpOp");
+                call(main, "dbNewDemoData", EventArgs.Empty);
+                rows = field<ucOpEdit>(main, "pageOpEdit").Controls.Find("dg", true).Cast<DataGridView>().Single().RowCount;
+                cG g = field<cG>(main, "g");
+                cDB db = field<cDB>(main, "db");
+                ops = new cOps(ref g, ref db).opIDs.Count;
+            }, d =>
+            {
+                if (d is dlgMessageBox) msgs.Add(d.Controls.Find("lMessage", true)[0].Text);
+                if (!(d is dlg_DemoData)) return false;
+                // Operators only: the demo SmartLogs would have addresses off this machine.
+                foreach (CheckBox c in d.Controls.Find("cbxOp", true)[0].Parent.Controls.OfType<CheckBox>()) c.Checked = c.Name == "cbxOp";
+                typeof(dlg_DemoData).GetMethod("btnCreateData_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(d, new object[] { null, EventArgs.Empty });
+                return true;
+            });
+            Assert.True(shown);
+            Assert.Equal(new[] { "Demonstration Data Creation Complete" }, msgs);
+            Assert.True(ops > 0);
+            Assert.Equal(ops, rows);
+        }
     }
 }
