@@ -103,4 +103,46 @@ namespace Tests.FENROVO.Debug
             Assert.Equal(ops, rows);
         }
     }
+
+    public class FactoryTests
+    {
+        static ucSmartLogs smartLogsTab(T6App app)
+        {
+            var uc = new ucSmartLogs();
+            uc._init(ref app.g, ref app.db, ref app.p, "127.0.0.1");
+            return uc;
+        }
+
+        static ToolStripItem item(ucSmartLogs uc, string name)
+        {
+            return (ToolStripItem)typeof(ucSmartLogs).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(uc);
+        }
+
+        // The factory file in the application folder shows the SmartLogs tab's Factory menu, whose
+        // Setup opens the factory setup dialog.
+        [Fact]
+        public void InFactoryModeTheSmartLogsTabsFactorySetupOpensTheSetupDialog()
+        {
+            using (var app = new T6App())
+            {
+                Assert.False(item(smartLogsTab(app), "btnFactory").Available);
+                File.WriteAllText(app.dir + "factory", "");
+                ucSmartLogs uc = smartLogsTab(app);
+                Assert.True(item(uc, "btnFactory").Available);
+                string seen = null;
+                var t = new Timer { Interval = 50 };
+                t.Tick += delegate
+                {
+                    Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Modal && x.Visible);
+                    if (d == null) return;
+                    seen = d.GetType().Name;
+                    d.DialogResult = DialogResult.Cancel;
+                };
+                t.Start();
+                item(uc, "btnFactorySetup").PerformClick();
+                t.Dispose();
+                Assert.Equal("dlg_FactorySetup", seen);
+            }
+        }
+    }
 }
