@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 using FENROVO;
@@ -101,6 +103,42 @@ namespace Tests.FENROVO.Debug
             Assert.Equal(new[] { "Demonstration Data Creation Complete" }, msgs);
             Assert.True(ops > 0);
             Assert.Equal(ops, rows);
+        }
+
+        // In dev and debug mode the status bar's DEV sends the operators to the first SmartLog
+        // (a listener of the test's at 127.0.0.2, off the testers' 127.0.0.1) and hides.
+        [Fact]
+        public void DevUploadsTheOperatorsToTheFirstSmartLogAndHides()
+        {
+            File.WriteAllText(app + "dev", "");
+            File.WriteAllText(app + "debug", "");
+            var tester = new TcpListener(IPAddress.Parse("127.0.0.2"), 909);
+            tester.Start();
+            var shown = new List<bool>();
+            string asked = null;
+            List<string> tabs;
+            try
+            {
+                start(out tabs, main =>
+                {
+                    cG g = field<cG>(main, "g");
+                    cDB db = field<cDB>(main, "db");
+                    cPref p = field<cPref>(main, "p");
+                    new cSmartLog(ref g, ref db, ref p) { ip = "127.0.0.2" }.save();
+                    var read = System.Threading.Tasks.Task.Run(() =>
+                    {
+                        using (TcpClient c = tester.AcceptTcpClient())
+                            return new StreamReader(c.GetStream()).ReadLine();
+                    });
+                    shown.Add(field<ToolStripStatusLabel>(main, "lAppDev").Available);
+                    call(main, "lAppDev_Click", EventArgs.Empty);
+                    shown.Add(field<ToolStripStatusLabel>(main, "lAppDev").Available);
+                    asked = read.Result;
+                });
+            }
+            finally { tester.Stop(); }
+            Assert.Equal(new[] { true, false }, shown);
+            Assert.Equal("verslp\u0004", asked);
         }
     }
 
