@@ -13,28 +13,8 @@ namespace Tests.FENROVO.Admin
     /// Admin tab jobs on a database made as a first start makes it. Folders are named with the
     /// strings the program itself builds (it appends '\'), so they hold without MONO_IOMAP too.
     /// </summary>
-    public class AdminTests : IDisposable
+    public class AdminTests : T6App
     {
-        private readonly string dir = Path.Combine(Path.GetTempPath(), "fenrovo-admin-" + Guid.NewGuid().ToString("N")) + "/";
-        private cG g = new cG();
-        private cDB db;
-        private cPref p;
-
-        public AdminTests()
-        {
-            Directory.CreateDirectory(dir);
-            g.appPath = g.appPathDB = g.appPathLog = dir;
-            db = new cDB(ref g, false);
-            p = new cPref(ref g, ref db);
-            new cDBUpdate(ref g, ref db, ref p).process();
-        }
-
-        public void Dispose()
-        {
-            db.disconnect();
-            try { Directory.Delete(dir, true); } catch { }
-        }
-
         private void op(string id, string ln, string dept)
         {
             cOp o = new cOp(ref g, ref db) { id = id, id2 = id, ln = ln, fn = "Ann", dept = dept };

@@ -9,33 +9,11 @@ namespace Tests.FENROVO.DB
 {
     // Through cDB on the SQL Server Compact stand-in, with the database made by cDBUpdate as at a
     // first start.
-    public class DBTests : IDisposable
+    public class DBTests : T6App
     {
-        readonly string dir = Path.Combine(Path.GetTempPath(), "fenrovodb-" + Guid.NewGuid().ToString("N")) + "/";
-        cG g = new cG();
-        cDB db;
-
         public DBTests()
         {
-            g.appPathDB = dir;
-            g.appPathLog = dir + "log/";
-            Directory.CreateDirectory(g.appPathLog);
-            db = start();
-        }
-
-        public void Dispose()
-        {
-            db.disconnect();
-            Directory.Delete(dir, true);
-        }
-
-        cDB start()
-        {
-            cDB d = new cDB(ref g, false);
-            d._error += delegate { };
-            cPref p = null;
-            new cDBUpdate(ref g, ref d, ref p).process();
-            return d;
+            db._error += delegate { };
         }
 
         [Fact]
@@ -53,7 +31,7 @@ namespace Tests.FENROVO.DB
             Assert.Equal(1, db.rowCount);
             db.disconnect();
 
-            db = start();
+            start();
             Assert.Equal("Smith", db.sel("select ln from tsd_op where id = '17'"));
             Assert.Equal(2, db.selInt("select count(*) from tsd_dbupdate"));
         }

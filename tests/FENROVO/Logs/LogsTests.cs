@@ -12,32 +12,6 @@ using Xunit;
 
 namespace Tests.FENROVO.Logs
 {
-    /// <summary>
-    /// A cG, database and preferences in a temporary folder, with the schema of cDB.createSQL.
-    /// </summary>
-    public sealed class LogsEnv : IDisposable
-    {
-        public cG g = new cG();
-        public cDB db;
-        public cPref p;
-        public string dir = Path.Combine(Path.GetTempPath(), "fenrovo-logs-" + Guid.NewGuid().ToString("N")) + "/";
-
-        public LogsEnv()
-        {
-            Directory.CreateDirectory(dir);
-            g.appPath = g.appPathDB = g.appPathLog = dir;
-            db = new cDB(ref g, false);
-            p = new cPref(ref g, ref db);
-            new cDBUpdate(ref g, ref db, ref p).process();
-        }
-
-        public void Dispose()
-        {
-            db.disconnect();
-            Directory.Delete(dir, true);
-        }
-    }
-
     public class LogsTests
     {
         const BindingFlags own = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
@@ -55,7 +29,7 @@ namespace Tests.FENROVO.Logs
         static DataGridView dg(object page) { return (DataGridView)field(page, "dg").GetValue(page); }
 
         // A tester transaction line as polling hands it to cTXESD, saved by cTXESD.
-        static void saveTX(LogsEnv env, DateTime dt, string id, string ln, string pf = "P")
+        static void saveTX(T6App env, DateTime dt, string id, string ln, string pf = "P")
         {
             var tx = new cTXESD(ref env.g, ref env.db, ref env.p);
             tx.parse("dt=" + dt.ToString("yyyyMMddHHmmss") + ",id1=" + id + ",ln=" + ln + ",fn=Ann,dept=QA,slid=7,ip=127.0.0.1,slloc=Line 1,pfoverall=" + pf + ",e1=" + pf);
@@ -67,7 +41,7 @@ namespace Tests.FENROVO.Logs
         [Fact]
         public void ESDLogShowsTheTransactionsInsideTheRange()
         {
-            using (var env = new LogsEnv())
+            using (var env = new T6App())
             {
                 saveTX(env, DateTime.Today.AddDays(-2).AddHours(9), "1001", "Ames");
                 saveTX(env, DateTime.Today.AddDays(-20), "1002", "Bell");
@@ -85,7 +59,7 @@ namespace Tests.FENROVO.Logs
         [Fact]
         public void OperatorPassFailPctCountsTheTestsInsideTheRange()
         {
-            using (var env = new LogsEnv())
+            using (var env = new T6App())
             {
                 DateTime d = DateTime.Today.AddDays(-1);
                 saveTX(env, d.AddHours(8), "1001", "Ames");
@@ -110,7 +84,7 @@ namespace Tests.FENROVO.Logs
         [Fact]
         public void PurgeDeletesOnlyLogFilesOlderThanTheRetainDays()
         {
-            using (var env = new LogsEnv())
+            using (var env = new T6App())
             {
                 env.p.systemLogRetainDays = 7;
                 string old = env.dir + "20-01-01.log", recent = env.dir + "20-01-02.log";
@@ -148,7 +122,7 @@ namespace Tests.FENROVO.Logs
                 {
                     try { new TcpClient("127.0.0.1", port).Close(); break; } catch { System.Threading.Thread.Sleep(100); }
                 }
-                using (var env = new LogsEnv())
+                using (var env = new T6App())
                 {
                     var es = new cEmailServer(ref env.g, ref env.p) { server = "127.0.0.1", port = port, from = "team@example.com" };
                     es.save();
@@ -189,7 +163,7 @@ namespace Tests.FENROVO.Logs
         [Fact]
         public void DemoDataFillsTheOperatorsTabAndTheESDLog()
         {
-            using (var env = new LogsEnv())
+            using (var env = new T6App())
             {
                 var dlg = new dlg_DemoData(ref env.g, ref env.db, ref env.p);
                 dlg.Show();
@@ -212,7 +186,7 @@ namespace Tests.FENROVO.Logs
         [Fact]
         public void SaveAsWritesTheGridToTheFile()
         {
-            using (var env = new LogsEnv())
+            using (var env = new T6App())
             using (var form = new Form())
             {
                 DataTable dt = new DataTable();

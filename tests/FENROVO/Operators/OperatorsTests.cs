@@ -11,30 +11,9 @@ namespace Tests.FENROVO.Operators
     /// <summary>
     /// Operators tab and Operator Status page, on a fresh database made as a first start makes it.
     /// </summary>
-    public class OperatorsTests : IDisposable
+    public class OperatorsTests : T6App
     {
-        private readonly string dir = Path.Combine(Path.GetTempPath(), "fenrovo-ops-" + Guid.NewGuid().ToString("N")) + "/";
-        private cG g;
-        private cDB db;
-        private cPref p;
-
-        public OperatorsTests()
-        {
-            Directory.CreateDirectory(dir);
-            g = new cG(true);
-            g.appPath = dir;
-            g.appPathDB = dir;
-            g.appPathLog = dir;
-            db = new cDB(ref g, false);
-            p = new cPref(ref g, ref db);
-            new cDBUpdate(ref g, ref db, ref p).process();
-        }
-
-        public void Dispose()
-        {
-            db.disconnect();
-            try { Directory.Delete(dir, true); } catch { }
-        }
+        public OperatorsTests() : base(new cG(true)) { }
 
         private static T field<T>(object o, string name)
         {

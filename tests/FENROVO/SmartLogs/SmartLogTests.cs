@@ -15,17 +15,16 @@ namespace Tests.FENROVO.SmartLogs
     [Collection("PRIVALIO ports")]
     public class SmartLogTests : Tests.PRIVALIO.Privalio, IDisposable
     {
-        cG cg = new cG();
+        T6App fen;
+        cG cg;
         cDB db;
         cPref p;
         Process app;
 
         public SmartLogTests()
         {
-            cg.appPath = cg.appPathDB = cg.appPathLog = Directory.CreateDirectory(dir + "fenrovo").FullName + "/";
-            db = new cDB(ref cg, false);
-            p = new cPref(ref cg, ref db);
-            new cDBUpdate(ref cg, ref db, ref p).process();
+            fen = new T6App(new cG(), dir + "fenrovo/");
+            cg = fen.g; db = fen.db; p = fen.p;
             // Added on the SmartLogs tab.
             dlgSmartLogEdit d = new dlgSmartLogEdit(ref cg, ref db, ref p, null, false);
             ctl<TextBox>(d, "tbIP").Text = "127.0.0.1";
@@ -36,7 +35,7 @@ namespace Tests.FENROVO.SmartLogs
         void IDisposable.Dispose()
         {
             if (app != null && !app.HasExited) { app.Kill(); app.WaitForExit(); }
-            db.disconnect();
+            fen.Dispose();
             Dispose();
         }
 
