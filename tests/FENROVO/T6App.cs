@@ -36,7 +36,7 @@ namespace Tests.FENROVO
             new cDBUpdate(ref g, ref db, ref p).process();
         }
 
-        public void Dispose()
+        public virtual void Dispose()
         {
             db.disconnect();
             try { Directory.Delete(dir, true); } catch { }
