@@ -44,7 +44,6 @@ namespace FENROVO
         {
             if (!isLoaded) return;
             p.set(cPref.gps.dt24Hour, rb24.Checked);
-            p._timeFormat = "";
             if (_timeFormatChange != null) _timeFormatChange(this, e);
         }
 
