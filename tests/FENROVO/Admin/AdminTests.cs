@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using FENROVO;
@@ -10,8 +9,9 @@ using Xunit;
 namespace Tests.FENROVO.Admin
 {
     /// <summary>
-    /// Admin tab jobs on a database made as a first start makes it. Folders are named with the
-    /// strings the program itself builds (it appends '\'), so they hold without MONO_IOMAP too.
+    /// Admin tab jobs on a database made as a first start makes it. Folders and files are named
+    /// with the strings the program itself builds (it appends '\'), so they hold with or without
+    /// MONO_IOMAP.
     /// </summary>
     public class AdminTests : IDisposable
     {
@@ -48,11 +48,6 @@ namespace Tests.FENROVO.Admin
             return d;
         }
 
-        private string file(string pattern)
-        {
-            return Directory.GetFiles(dir, pattern, SearchOption.AllDirectories).Single();
-        }
-
         // Backup to the scheduled folder: the copy is a database holding the data as it was.
         [Fact]
         public void BackupCopiesTheDatabaseToTheScheduledFolder()
@@ -63,7 +58,7 @@ namespace Tests.FENROVO.Admin
             cAutoBackup ab = new cAutoBackup(ref g, ref db, ref p);
             Assert.True(ab.process(true), ab.logBackup);
             Assert.True(new cOp(ref g, ref db, "1001", 1).delete());
-            cDB b = new cDB(ref g, db.conString.Replace(dir + db.dbFile, file("*FENROVO.sdf.*.backup")));
+            cDB b = new cDB(ref g, db.conString.Replace(dir + db.dbFile, ab.logBackup.Trim()));
             Assert.Equal("Abbott", b.sel("select ln from tsd_op where id = '1001'"));
             b.disconnect();
         }
@@ -98,11 +93,11 @@ namespace Tests.FENROVO.Admin
             op("1002", "Baker", "QA");
             cNetWebOpStatus ws = new cNetWebOpStatus(ref g, ref db, ref p);
             ws.proc.ena = true;
-            ws.dirNet = newDir("web");
+            string web = ws.dirNet = newDir("web");
             Assert.True(ws.save(true));
 
             Assert.Equal(1, new cNetWebOpStatus(ref g, ref db, ref p).processManual());
-            string page = File.ReadAllText(file("*team6_ESD_status_ordered_by_name.htm"));
+            string page = File.ReadAllText(web + "\\team6_ESD_status_ordered_by_name.htm");
             Assert.Contains("Abbott, Ann", page);
             Assert.Contains("Baker, Ann", page);
         }
@@ -117,14 +112,14 @@ namespace Tests.FENROVO.Admin
             File.WriteAllText(rs + "TEAM6OperatorStatusApplication.pdf", "help");
             cNetAppOpStatus s = new cNetAppOpStatus(ref g, ref db, ref p);
             s.proc.ena = true;
-            s.dirNet = newDir("share");
+            string share = s.dirNet = newDir("share");
             s.save();
 
             s = new cNetAppOpStatus(ref g, ref db, ref p);
             Assert.Equal(0, s.processManual());
             Assert.Equal("Filters Reloaded,Options Reloaded,ESD Test Log Reloaded ( 0 transactions ),", s.proc.status);
-            Assert.Contains("d=Assembly", new cCipher()._dec(File.ReadAllText(file("*FENROVO_RemoteStatus.fltr"))));
-            Assert.Equal("app", File.ReadAllText(file("*share*FENROVO_RemoteStatus.exe")));
+            Assert.Contains("d=Assembly", new cCipher()._dec(File.ReadAllText(share + "FENROVO_RemoteStatus.fltr")));
+            Assert.Equal("app", File.ReadAllText(share + "FENROVO_RemoteStatus.exe"));
         }
 
         // Admin password: a wrong one is refused with a message, the right one opens.
