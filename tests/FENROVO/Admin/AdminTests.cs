@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
+using System.Runtime.Serialization;
 using System.Windows.Forms;
 using FENROVO;
 using Xunit;
@@ -48,19 +49,32 @@ namespace Tests.FENROVO.Admin
             return d;
         }
 
-        // Backup to the scheduled folder: the copy is a database holding the data as it was.
+        // Backup to the scheduled folder, then a restore staged as the Backup/Restore page stages
+        // it (marker, copy, flag) and applied by f at the next start.
         [Fact]
-        public void BackupCopiesTheDatabaseToTheScheduledFolder()
+        public void BackupIsMadeAndRestoredAtTheNextStart()
         {
             op("1001", "Abbott", "QA");
             cSchedule sch = new cSchedule(ref g, ref db) { eiType = cSchedule.schTyp.backup, tod = "00:00", dow = "1234567", vals = dir + "bak", ena = true };
             Assert.True(sch.save());
             cAutoBackup ab = new cAutoBackup(ref g, ref db, ref p);
             Assert.True(ab.process(true), ab.logBackup);
+            string bak = ab.logBackup.Trim();
             Assert.True(new cOp(ref g, ref db, "1001", 1).delete());
-            cDB b = new cDB(ref g, db.conString.Replace(dir + db.dbFile, ab.logBackup.Trim()));
-            Assert.Equal("Abbott", b.sel("select ln from tsd_op where id = '1001'"));
-            b.disconnect();
+            Assert.True(new cOp(ref g, ref db, "1001", 1).isUnknown);
+
+            string stamp = Path.GetFileName(bak).Split('.')[2];
+            File.WriteAllText(g.appPathDB + stamp + ".restoredate", stamp);
+            File.Copy(bak, g.appPathDB + "FENROVO.sdf.restore");
+            File.WriteAllText(g.appPath + "restore", "restore");
+            db.disconnect();
+            f main = (f)FormatterServices.GetUninitializedObject(typeof(f));
+            typeof(f).GetField("g", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, g);
+            Assert.True((bool)typeof(f).GetMethod("restoreDB", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, null));
+
+            Assert.Equal(stamp, typeof(f).GetField("dtRestore", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main));
+            Assert.False(File.Exists(g.appPathDB + "FENROVO.sdf.restore"));
+            Assert.Equal("Abbott", new cOp(ref g, ref db, "1001", 1).ln);
         }
 
         // A new department and shift; the operator moved into both is listed under each, and a
