@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Linq;
 using System.Reflection;
+using System.Runtime.Serialization;
 using System.Windows.Forms;
 using FENROVO;
 using Xunit;
@@ -10,8 +10,9 @@ using Xunit;
 namespace Tests.FENROVO.Admin
 {
     /// <summary>
-    /// Admin tab jobs on a database made as a first start makes it. Folders are named with the
-    /// strings the program itself builds (it appends '\'), so they hold without MONO_IOMAP too.
+    /// Admin tab jobs on a database made as a first start makes it. Folders and files are named
+    /// with the strings the program itself builds (it appends '\'), so they hold with or without
+    /// MONO_IOMAP.
     /// </summary>
     public class AdminTests : T6App
     {
@@ -28,24 +29,32 @@ namespace Tests.FENROVO.Admin
             return d;
         }
 
-        private string file(string pattern)
-        {
-            return Directory.GetFiles(dir, pattern, SearchOption.AllDirectories).Single();
-        }
-
-        // Backup to the scheduled folder: the copy is a database holding the data as it was.
+        // Backup to the scheduled folder, then a restore staged as the Backup/Restore page stages
+        // it (marker, copy, flag) and applied by f at the next start.
         [Fact]
-        public void BackupCopiesTheDatabaseToTheScheduledFolder()
+        public void BackupIsMadeAndRestoredAtTheNextStart()
         {
             op("1001", "Abbott", "QA");
             cSchedule sch = new cSchedule(ref g, ref db) { eiType = cSchedule.schTyp.backup, tod = "00:00", dow = "1234567", vals = dir + "bak", ena = true };
             Assert.True(sch.save());
             cAutoBackup ab = new cAutoBackup(ref g, ref db, ref p);
             Assert.True(ab.process(true), ab.logBackup);
+            string bak = ab.logBackup.Trim();
             Assert.True(new cOp(ref g, ref db, "1001", 1).delete());
-            cDB b = new cDB(ref g, db.conString.Replace(dir + db.dbFile, file("*FENROVO.sdf.*.backup")));
-            Assert.Equal("Abbott", b.sel("select ln from tsd_op where id = '1001'"));
-            b.disconnect();
+            Assert.True(new cOp(ref g, ref db, "1001", 1).isUnknown);
+
+            string stamp = Path.GetFileName(bak).Split('.')[2];
+            File.WriteAllText(g.appPathDB + stamp + ".restoredate", stamp);
+            File.Copy(bak, g.appPathDB + "FENROVO.sdf.restore");
+            File.WriteAllText(g.appPath + "restore", "restore");
+            db.disconnect();
+            f main = (f)FormatterServices.GetUninitializedObject(typeof(f));
+            typeof(f).GetField("g", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, g);
+            Assert.True((bool)typeof(f).GetMethod("restoreDB", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, null));
+
+            Assert.Equal(stamp, typeof(f).GetField("dtRestore", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main));
+            Assert.False(File.Exists(g.appPathDB + "FENROVO.sdf.restore"));
+            Assert.Equal("Abbott", new cOp(ref g, ref db, "1001", 1).ln);
         }
 
         // A new department and shift; the operator moved into both is listed under each, and a
@@ -78,11 +87,11 @@ namespace Tests.FENROVO.Admin
             op("1002", "Baker", "QA");
             cNetWebOpStatus ws = new cNetWebOpStatus(ref g, ref db, ref p);
             ws.proc.ena = true;
-            ws.dirNet = newDir("web");
+            string web = ws.dirNet = newDir("web");
             Assert.True(ws.save(true));
 
             Assert.Equal(1, new cNetWebOpStatus(ref g, ref db, ref p).processManual());
-            string page = File.ReadAllText(file("*team6_ESD_status_ordered_by_name.htm"));
+            string page = File.ReadAllText(web + "\\team6_ESD_status_ordered_by_name.htm");
             Assert.Contains("Abbott, Ann", page);
             Assert.Contains("Baker, Ann", page);
         }
@@ -97,14 +106,14 @@ namespace Tests.FENROVO.Admin
             File.WriteAllText(rs + "TEAM6OperatorStatusApplication.pdf", "help");
             cNetAppOpStatus s = new cNetAppOpStatus(ref g, ref db, ref p);
             s.proc.ena = true;
-            s.dirNet = newDir("share");
+            string share = s.dirNet = newDir("share");
             s.save();
 
             s = new cNetAppOpStatus(ref g, ref db, ref p);
             Assert.Equal(0, s.processManual());
             Assert.Equal("Filters Reloaded,Options Reloaded,ESD Test Log Reloaded ( 0 transactions ),", s.proc.status);
-            Assert.Contains("d=Assembly", new cCipher()._dec(File.ReadAllText(file("*FENROVO_RemoteStatus.fltr"))));
-            Assert.Equal("app", File.ReadAllText(file("*share*FENROVO_RemoteStatus.exe")));
+            Assert.Contains("d=Assembly", new cCipher()._dec(File.ReadAllText(share + "FENROVO_RemoteStatus.fltr")));
+            Assert.Equal("app", File.ReadAllText(share + "FENROVO_RemoteStatus.exe"));
         }
 
         // Admin password: a wrong one is refused with a message, the right one opens.
