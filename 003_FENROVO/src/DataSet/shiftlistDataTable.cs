@@ -2,7 +2,7 @@ namespace DataSet
 {
     public class shiftlistDataTable : TypedTable<shiftlistRow>
     {
-        public shiftlistDataTable() : base("shiftlist", "name,ts,te,teci,dow") { }
+        public shiftlistDataTable() : base("shiftlist", "cbx:Boolean,name,ts,te,teci,dow,dowstr") { }
     }
 
     public class shiftlistRow : TypedRow
