@@ -3,7 +3,6 @@ using System.Data.Odbc;
 using System.IO;
 using System.Linq;
 using FENROVO;
-using Tests.FENROVO.Alerts;
 using Xunit;
 
 namespace Tests.FENROVO.ExportImport

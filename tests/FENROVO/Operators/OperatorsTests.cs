@@ -13,32 +13,17 @@ namespace Tests.FENROVO.Operators
     /// <summary>
     /// Operators tab and Operator Status page, on a fresh database made as a first start makes it.
     /// </summary>
-    public class OperatorsTests : IDisposable
+    public class OperatorsTests : T6App
     {
-        private readonly string dir = Path.Combine(Path.GetTempPath(), "fenrovo-ops-" + Guid.NewGuid().ToString("N")) + "/";
-        private cG g;
-        private cDB db;
-        private cPref p;
         // Mono's file dialog keeps its last folder here; the import tests leave none behind.
         private static readonly string mwfConfig = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".mono", "mwf_config");
         private readonly bool mwfConfigKept = File.Exists(mwfConfig);
 
-        public OperatorsTests()
-        {
-            Directory.CreateDirectory(dir);
-            g = new cG(true);
-            g.appPath = dir;
-            g.appPathDB = dir;
-            g.appPathLog = dir;
-            db = new cDB(ref g, false);
-            p = new cPref(ref g, ref db);
-            new cDBUpdate(ref g, ref db, ref p).process();
-        }
+        public OperatorsTests() : base(new cG(true)) { }
 
-        public void Dispose()
+        public override void Dispose()
         {
-            db.disconnect();
-            try { Directory.Delete(dir, true); } catch { }
+            base.Dispose();
             if (!mwfConfigKept) try { File.Delete(mwfConfig); Directory.Delete(Path.GetDirectoryName(mwfConfig)); } catch { }
         }
 
