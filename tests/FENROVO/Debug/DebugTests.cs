@@ -7,7 +7,6 @@ using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 using FENROVO;
-using Tests.FENROVO.Alerts;
 using Xunit;
 using static Tests.FENROVO.Startup.StartupTests;
 
