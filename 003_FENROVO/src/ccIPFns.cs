@@ -44,10 +44,13 @@ namespace FENROVO
             {
                 sock = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
                 lock (socks) socks.Add(sock);
-                IAsyncResult ar = sock.BeginConnect(new IPEndPoint(IPAddress.Parse(pIP), pPort), null, null);
-                if (!ar.AsyncWaitHandle.WaitOne(pTimeoutMs) || !sock.Connected)
+                // Connects without blocking and waits for it here: an asynchronous connect completes
+                // on the thread pool, which busy workers can hold up past the timeout.
+                sock.Blocking = false;
+                try { sock.Connect(new IPEndPoint(IPAddress.Parse(pIP), pPort)); } catch (SocketException) { }
+                if (!sock.Poll(pTimeoutMs * 1000, SelectMode.SelectWrite) || !sock.Connected)
                     return false;
-                sock.EndConnect(ar);
+                sock.Blocking = true;
                 sock.Send(pB);
                 byte[] b = new byte[8192];
                 List<byte> rcv = new List<byte>();

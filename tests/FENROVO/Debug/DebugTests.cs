@@ -5,6 +5,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using FENROVO;
 using Xunit;
@@ -105,12 +106,15 @@ namespace Tests.FENROVO.Debug
         }
 
         // In dev and debug mode the status bar's DEV sends the operators to the first SmartLog
-        // (a listener of the test's at 127.0.0.2, off the testers' 127.0.0.1) and hides.
+        // (a listener of the test's at 127.0.0.2, off the testers' 127.0.0.1) and hides; so too
+        // while the thread pool's workers are all busy (as with polling and the other tests).
         [Fact]
         public void DevUploadsTheOperatorsToTheFirstSmartLogAndHides()
         {
             File.WriteAllText(app + "dev", "");
             File.WriteAllText(app + "debug", "");
+            var busy = new ManualResetEvent(false);
+            for (int i = 0; i < 64; i++) ThreadPool.QueueUserWorkItem(_ => busy.WaitOne());
             var tester = new TcpListener(IPAddress.Parse("127.0.0.2"), 909);
             tester.Start();
             var shown = new List<bool>();
@@ -124,18 +128,20 @@ namespace Tests.FENROVO.Debug
                     cDB db = field<cDB>(main, "db");
                     cPref p = field<cPref>(main, "p");
                     new cSmartLog(ref g, ref db, ref p) { ip = "127.0.0.2" }.save();
-                    var read = System.Threading.Tasks.Task.Run(() =>
-                    {
-                        using (TcpClient c = tester.AcceptTcpClient())
-                            return new StreamReader(c.GetStream()).ReadLine();
-                    });
                     shown.Add(field<ToolStripStatusLabel>(main, "lAppDev").Available);
                     call(main, "lAppDev_Click", EventArgs.Empty);
                     shown.Add(field<ToolStripStatusLabel>(main, "lAppDev").Available);
-                    asked = read.Result;
+                    // The request waits in the listener's queue; no answer comes, so the upload stops.
+                    if (tester.Pending())
+                        using (TcpClient c = tester.AcceptTcpClient())
+                            asked = new StreamReader(c.GetStream()).ReadLine();
                 });
             }
-            finally { tester.Stop(); }
+            finally
+            {
+                tester.Stop();
+                busy.Set();
+            }
             Assert.Equal(new[] { true, false }, shown);
             Assert.Equal("verslp\u0004", asked);
         }
@@ -167,7 +173,7 @@ namespace Tests.FENROVO.Debug
                 ucSmartLogs uc = smartLogsTab(app);
                 Assert.True(item(uc, "btnFactory").Available);
                 string seen = null;
-                var t = new Timer { Interval = 50 };
+                var t = new System.Windows.Forms.Timer { Interval = 50 };
                 t.Tick += delegate
                 {
                     Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Modal && x.Visible);
