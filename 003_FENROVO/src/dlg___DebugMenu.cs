@@ -283,8 +283,8 @@ namespace FENROVO
 
         private void btnDBG_Click(object sender, EventArgs e)
         {
-            // debug20 is the marker file name for DBG mode, which also refreshes the admin view.
-            fileEnaDis("debug20", btnDBG);
+            // debug is the marker file name for DBG mode (g.appDebug), which also refreshes the admin view.
+            fileEnaDis("debug", btnDBG);
             _updateDev(this, e);
             _updateAdmin(this, e);
         }

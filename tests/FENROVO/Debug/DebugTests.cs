@@ -70,6 +70,27 @@ namespace Tests.FENROVO.Debug
             Assert.Equal(new[] { false, false, true }, opened);
         }
 
+        // The debug menu's Demo and DBG switches turn demo mode (DEMO shows on the status bar) and
+        // debug mode on.
+        [Fact]
+        public void TheDebugMenusModeSwitchesTurnDemoAndDebugModeOn()
+        {
+            Directory.CreateDirectory(@"C:\_dev");
+            var on = new List<bool>();
+            List<string> tabs;
+            start(out tabs, main =>
+            {
+                call(main, "lText_Click", EventArgs.Empty);
+                dlg___DebugMenu menu = Application.OpenForms.OfType<dlg___DebugMenu>().Single();
+                cG g = field<cG>(main, "g");
+                foreach (string b in new[] { "btnDemo", "btnDBG" })
+                    ((ToolStripMenuItem)typeof(dlg___DebugMenu).GetField(b, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(menu)).PerformClick();
+                on.AddRange(new[] { g.appDemo, field<ToolStripStatusLabel>(main, "lAppDemo").Available, g.appDebug });
+                menu.Close();
+            });
+            Assert.Equal(new[] { true, true, true }, on);
+        }
+
         // In demo mode the status bar's DEMO (kept shown after the start in debug mode only) makes
         // demonstration data; the open Operators tab shows the new operators.
         [Fact]
