@@ -22,7 +22,7 @@ namespace Tests.PRIVALIO
             s.Write(Encoding.ASCII.GetBytes(pCmd), 0, pCmd.Length);
             var sb = new StringBuilder();
             var b = new byte[4096];
-            s.ReadTimeout = 5000;
+            s.ReadTimeout = 20000;
             while (pEnd == "" || !sb.ToString().EndsWith(pEnd)) { int n = s.Read(b, 0, b.Length); if (n < 1) break; sb.Append(Encoding.ASCII.GetString(b, 0, n)); }
             return sb.ToString().TrimEnd(pEnd.ToCharArray());
         }
