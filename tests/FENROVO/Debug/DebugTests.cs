@@ -1,0 +1,212 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using FENROVO;
+using Xunit;
+using static Tests.FENROVO.Startup.StartupTests;
+
+namespace Tests.FENROVO.Debug
+{
+    // f started behind the licence check (the test's dongle) in a temp working folder, where its
+    // Windows paths are file names: @"C:\Program Files\FENROVO\dev" is the dev mode file,
+    // @"C:\_dev" the developer's folder.
+    [Collection("FENROVO start")]
+    public class DebugTests : IDisposable
+    {
+        readonly string dir = Path.Combine(Path.GetTempPath(), "fenrovo-debug-" + Guid.NewGuid().ToString("N"));
+        readonly string cwd = Environment.CurrentDirectory;
+        const string app = @"C:\Program Files\FENROVO\";
+
+        public DebugTests()
+        {
+            Directory.CreateDirectory(dir);
+            Environment.CurrentDirectory = dir;
+            keylok._testPresent("T1", 8, 0);
+        }
+
+        public void Dispose()
+        {
+            Environment.CurrentDirectory = cwd;
+            typeof(keylok).GetField("present", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, false);
+            Directory.Delete(dir, true);
+        }
+
+        static bool debugMenuOpen()
+        {
+            Form d = Application.OpenForms.OfType<dlg___DebugMenu>().FirstOrDefault();
+            d?.Close();
+            return d != null;
+        }
+
+        static void call(f main, string pHandler, EventArgs e)
+        {
+            typeof(f).GetMethod(pHandler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { null, e });
+        }
+
+        // In dev mode the tilde key opens it only under a debugger; a click on the title text only
+        // where the developer's folder is.
+        [Fact]
+        public void TheDebugMenuOpensFromTheTitleWhereTheDevFolderIs()
+        {
+            File.WriteAllText(app + "dev", "");
+            var opened = new List<bool>();
+            List<string> tabs;
+            start(out tabs, main =>
+            {
+                call(main, "Form1_KeyDown", new KeyEventArgs(Keys.Oemtilde));
+                opened.Add(debugMenuOpen());
+                call(main, "lText_Click", EventArgs.Empty);
+                opened.Add(debugMenuOpen());
+                Directory.CreateDirectory(@"C:\_dev");
+                call(main, "lText_Click", EventArgs.Empty);
+                opened.Add(debugMenuOpen());
+            });
+            Assert.Equal(new[] { false, false, true }, opened);
+        }
+
+        // The debug menu's Demo and DBG switches turn demo mode (DEMO shows on the status bar) and
+        // debug mode on.
+        [Fact]
+        public void TheDebugMenusModeSwitchesTurnDemoAndDebugModeOn()
+        {
+            Directory.CreateDirectory(@"C:\_dev");
+            var on = new List<bool>();
+            List<string> tabs;
+            start(out tabs, main =>
+            {
+                call(main, "lText_Click", EventArgs.Empty);
+                dlg___DebugMenu menu = Application.OpenForms.OfType<dlg___DebugMenu>().Single();
+                cG g = field<cG>(main, "g");
+                foreach (string b in new[] { "btnDemo", "btnDBG" })
+                    ((ToolStripMenuItem)typeof(dlg___DebugMenu).GetField(b, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(menu)).PerformClick();
+                on.AddRange(new[] { g.appDemo, field<ToolStripStatusLabel>(main, "lAppDemo").Available, g.appDebug });
+                menu.Close();
+            });
+            Assert.Equal(new[] { true, true, true }, on);
+        }
+
+        // In demo mode the status bar's DEMO (kept shown after the start in debug mode only) makes
+        // demonstration data; the open Operators tab shows the new operators.
+        [Fact]
+        public void DemoMakesDemoDataTheOperatorsTabShows()
+        {
+            File.WriteAllText(app + "demo", "");
+            File.WriteAllText(app + "debug", "");
+            bool shown = false;
+            int rows = -1, ops = 0;
+            var msgs = new List<string>();
+            List<string> tabs;
+            start(out tabs, main =>
+            {
+                shown = field<ToolStripStatusLabel>(main, "lAppDemo").Available;
+                field<TabControl>(main, "tabsMain").SelectedTab = field<TabPage>(main, "tpOp");
+                call(main, "dbNewDemoData", EventArgs.Empty);
+                rows = field<ucOpEdit>(main, "pageOpEdit").Controls.Find("dg", true).Cast<DataGridView>().Single().RowCount;
+                cG g = field<cG>(main, "g");
+                cDB db = field<cDB>(main, "db");
+                ops = new cOps(ref g, ref db).opIDs.Count;
+            }, d =>
+            {
+                if (d is dlgMessageBox) msgs.Add(d.Controls.Find("lMessage", true)[0].Text);
+                if (!(d is dlg_DemoData)) return false;
+                // Operators only: the demo SmartLogs would have addresses off this machine.
+                foreach (CheckBox c in d.Controls.Find("cbxOp", true)[0].Parent.Controls.OfType<CheckBox>()) c.Checked = c.Name == "cbxOp";
+                typeof(dlg_DemoData).GetMethod("btnCreateData_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(d, new object[] { null, EventArgs.Empty });
+                return true;
+            });
+            Assert.True(shown);
+            Assert.Equal(new[] { "Demonstration Data Creation Complete" }, msgs);
+            Assert.True(ops > 0);
+            Assert.Equal(ops, rows);
+        }
+
+        // In dev and debug mode the status bar's DEV sends the operators to the first SmartLog
+        // (a listener of the test's at 127.0.0.2, off the testers' 127.0.0.1) and hides; so too
+        // while the thread pool's workers are all busy (as with polling and the other tests).
+        [Fact]
+        public void DevUploadsTheOperatorsToTheFirstSmartLogAndHides()
+        {
+            File.WriteAllText(app + "dev", "");
+            File.WriteAllText(app + "debug", "");
+            var busy = new ManualResetEvent(false);
+            for (int i = 0; i < 64; i++) ThreadPool.QueueUserWorkItem(_ => busy.WaitOne());
+            var tester = new TcpListener(IPAddress.Parse("127.0.0.2"), 909);
+            tester.Start();
+            var shown = new List<bool>();
+            string asked = null;
+            List<string> tabs;
+            try
+            {
+                start(out tabs, main =>
+                {
+                    cG g = field<cG>(main, "g");
+                    cDB db = field<cDB>(main, "db");
+                    cPref p = field<cPref>(main, "p");
+                    new cSmartLog(ref g, ref db, ref p) { ip = "127.0.0.2" }.save();
+                    shown.Add(field<ToolStripStatusLabel>(main, "lAppDev").Available);
+                    call(main, "lAppDev_Click", EventArgs.Empty);
+                    shown.Add(field<ToolStripStatusLabel>(main, "lAppDev").Available);
+                    // The request waits in the listener's queue; no answer comes, so the upload stops.
+                    if (tester.Pending())
+                        using (TcpClient c = tester.AcceptTcpClient())
+                            asked = new StreamReader(c.GetStream()).ReadLine();
+                });
+            }
+            finally
+            {
+                tester.Stop();
+                busy.Set();
+            }
+            Assert.Equal(new[] { true, false }, shown);
+            Assert.Equal("verslp\u0004", asked);
+        }
+    }
+
+    public class FactoryTests
+    {
+        static ucSmartLogs smartLogsTab(T6App app)
+        {
+            var uc = new ucSmartLogs();
+            uc._init(ref app.g, ref app.db, ref app.p, "127.0.0.1");
+            return uc;
+        }
+
+        static ToolStripItem item(ucSmartLogs uc, string name)
+        {
+            return (ToolStripItem)typeof(ucSmartLogs).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(uc);
+        }
+
+        // The factory file in the application folder shows the SmartLogs tab's Factory menu, whose
+        // Setup opens the factory setup dialog.
+        [Fact]
+        public void InFactoryModeTheSmartLogsTabsFactorySetupOpensTheSetupDialog()
+        {
+            using (var app = new T6App())
+            {
+                Assert.False(item(smartLogsTab(app), "btnFactory").Available);
+                File.WriteAllText(app.dir + "factory", "");
+                ucSmartLogs uc = smartLogsTab(app);
+                Assert.True(item(uc, "btnFactory").Available);
+                string seen = null;
+                var t = new System.Windows.Forms.Timer { Interval = 50 };
+                t.Tick += delegate
+                {
+                    Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Modal && x.Visible);
+                    if (d == null) return;
+                    seen = d.GetType().Name;
+                    d.DialogResult = DialogResult.Cancel;
+                };
+                t.Start();
+                item(uc, "btnFactorySetup").PerformClick();
+                t.Dispose();
+                Assert.Equal("dlg_FactorySetup", seen);
+            }
+        }
+    }
+}
