@@ -2,8 +2,8 @@ namespace DataSet
 {
     public class EIcolsDataTable : TypedTable<EIcolsRow>
     {
-        public EIcolsDataTable() : base("EIcols", "eiinc:Boolean,eireqcol,eicoltext,eicol,eidatatype,einull") { }
-        public EIcolsRow AddEIcolsRow(bool eiinc, string eireqcol, string eicoltext, string eicol, string eidatatype, string einull) { return AddRow(eiinc, eireqcol, eicoltext, eicol, eidatatype, einull); }
+        public EIcolsDataTable() : base("EIcols", "eiinc:Boolean,eireqcol,eivalue,eicol,eidatatype,einullable") { }
+        public EIcolsRow AddEIcolsRow(bool eiinc, string eireqcol, string eivalue, string eicol, string eidatatype, string einullable) { return AddRow(eiinc, eireqcol, eivalue, eicol, eidatatype, einullable); }
     }
 
     public class EIcolsRow : TypedRow

@@ -2,7 +2,7 @@ namespace DataSet
 {
     public class deptlistDataTable : TypedTable<deptlistRow>
     {
-        public deptlistDataTable() : base("deptlist", "name") { }
+        public deptlistDataTable() : base("deptlist", "cbx:Boolean,name") { }
     }
 
     public class deptlistRow : TypedRow

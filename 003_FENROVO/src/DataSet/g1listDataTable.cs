@@ -2,7 +2,7 @@ namespace DataSet
 {
     public class g1listDataTable : TypedTable<g1listRow>
     {
-        public g1listDataTable() : base("g1list", "name") { }
+        public g1listDataTable() : base("g1list", "cbx:Boolean,name") { }
     }
 
     public class g1listRow : TypedRow

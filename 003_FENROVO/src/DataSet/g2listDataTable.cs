@@ -2,7 +2,7 @@ namespace DataSet
 {
     public class g2listDataTable : TypedTable<g2listRow>
     {
-        public g2listDataTable() : base("g2list", "name") { }
+        public g2listDataTable() : base("g2list", "cbx:Boolean,name") { }
     }
 
     public class g2listRow : TypedRow
