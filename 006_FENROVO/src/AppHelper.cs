@@ -2001,17 +2001,17 @@ namespace FENROVO
 			pCBX.BringToFront();
 		}
 		/// <summary>
-		/// Counts checked rows in the "cbx" column. It returns 0 when no column name contains
-		/// "cbx", so grids without checkboxes count as nothing selected.
+		/// Counts the rows whose pCol column is true. It returns 0 when no column name contains
+		/// pCol, so grids without checkboxes count as nothing selected.
 		/// </summary>
 		public int dgColCount(DataGridView pDG, string pCol)
 		{
-			if (dgColNames(pDG, ",").ToLower().Contains("cbx") == false)
+			if (dgColNames(pDG, ",").ToLower().Contains(pCol) == false)
 				return 0;
 			int iRet = 0;
 			foreach (DataGridViewRow r in pDG.Rows)
 			{
-				iRet += isTrue(r.Cells["cbx"].Value) ? 1 : 0;
+				iRet += isTrue(r.Cells[pCol].Value) ? 1 : 0;
 			}
 			return iRet;
 		}
