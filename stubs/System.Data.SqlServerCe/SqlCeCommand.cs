@@ -3,8 +3,9 @@
 // would. The SQL is passed on as written, except that column types in "create table" and
 // "alter table" get SQL CE's compare rules: text columns compare case-insensitively (CeText) and
 // datetime columns compare as dates (CeDate). Results come back with SQL CE's types: datetime
-// columns as DateTime (read from the machine-culture text the code pastes), integer results such as
-// count() and max() as Int32. DateTime parameters are stored as that same text.
+// columns and max()/min() of them as DateTime (read from the machine-culture text the code pastes),
+// integer results such as count() and max() as Int32. DateTime parameters are stored as that same text.
+using System.Collections.Generic;
 using System.Data.Common;
 using System.Text.RegularExpressions;
 using Mono.Data.Sqlite;
@@ -68,16 +69,36 @@ namespace System.Data.SqlServerCe
 
         protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior) { return Run(Load).CreateDataReader(); }
 
+        private static readonly Regex minMax = new Regex(@"\b(?:max|min)\s*\(\s*(?:\w+\.)?(\w+)\s*\)(?:\s+as\s+(\w+))?", RegexOptions.IgnoreCase);
+
+        // The result columns that are max() or min() of a datetime column (by their alias or, without
+        // one, the expression as written, as SQLite names them): SQL CE gives these as DateTime.
+        private static List<string> DateAggregates(SqliteCommand c)
+        {
+            List<string> l = new List<string>();
+            MatchCollection ms = minMax.Matches(c.CommandText);
+            if (ms.Count == 0) return l;
+            string schema;
+            using (SqliteCommand s = new SqliteCommand("select group_concat(sql) from sqlite_master where type = 'table'", c.Connection))
+                schema = Convert.ToString(s.ExecuteScalar());
+            foreach (Match m in ms)
+                if (Regex.IsMatch(schema, @"\b" + m.Groups[1].Value + @"\s+datetime\b", RegexOptions.IgnoreCase))
+                    l.Add(m.Groups[2].Success ? m.Groups[2].Value : m.Value);
+            return l;
+        }
+
         // Reads the whole result while the connection is held, with SQL CE's types.
         private static DataTable Load(SqliteCommand c)
         {
             DataTable t = new DataTable();
+            List<string> dates = DateAggregates(c);
             using (SqliteDataReader r = c.ExecuteReader())
             {
                 for (int i = 0; i < r.FieldCount; i++)
                 {
                     Type ty = r.GetFieldType(i);
                     if (ty == typeof(long)) ty = typeof(int);
+                    else if (ty == typeof(string) && dates.Contains(r.GetName(i))) ty = typeof(DateTime);
                     else if (ty == null || ty == typeof(DBNull)) ty = typeof(object);
                     string name = r.GetName(i);
                     t.Columns.Add(t.Columns.Contains(name) ? name + i : name, ty);
