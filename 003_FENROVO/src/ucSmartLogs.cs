@@ -203,19 +203,20 @@ namespace FENROVO
 		}
 
         /// <summary>
-        /// Rows get a 30-pixel minimum height before auto-sizing, so taller multi-line hours cells
-        /// can still grow.
+        /// Rows get a 30-pixel minimum height after auto-sizing, so taller multi-line hours cells
+        /// still grow (Mono's auto-size keeps neither the minimum height nor the cell padding, and
+        /// its 20-pixel rows left no room for the text).
         /// </summary>
         private void rowHeight ()
         {
             g.dgRowPad(dg);
-            foreach (DataGridViewRow r in dg.Rows)
-            {
-                r.Height = 30;
-                r.MinimumHeight = 30;
-            }
             dg.Columns["hours"].DefaultCellStyle.Padding = new Padding(5, 1, 3, 1);
             dg.AutoResizeRows();
+            foreach (DataGridViewRow r in dg.Rows)
+            {
+                r.Height = Math.Max(r.Height, 30);
+                r.MinimumHeight = 30;
+            }
         }
 
         /// <summary>
@@ -1582,9 +1583,10 @@ namespace FENROVO
                 return;
             }
             // The first displayed cell is saved and restored because the row update and row
-            // resizing can move the view.
-            int y = dg.FirstDisplayedCell.RowIndex;
-            int x = dg.FirstDisplayedCell.ColumnIndex;
+            // resizing can move the view (read from the first displayed row and column: Mono's
+            // FirstDisplayedCell stays null until it is set).
+            int y = dg.FirstDisplayedScrollingRowIndex;
+            int x = dg.FirstDisplayedScrollingColumnIndex;
             cSmartLog sl = new cSmartLog(ref g, ref db, ref p, id);
             foreach (DataGridViewRow r in dg.Rows)
                 if (g.dgGetValS(r, "id") == id)
@@ -1594,8 +1596,7 @@ namespace FENROVO
 			
 			dg.FirstDisplayedCell = dg.Rows[y].Cells[x];
 			showMACLoc();
-			dg.Columns["hours"].DefaultCellStyle.Padding = new Padding (5, 1, 3, 1);
-			dg.AutoResizeRows();
+			rowHeight();
 			g.cursorArrow(this);
 		}
 

@@ -170,10 +170,12 @@ namespace FENROVO
             }
             catch (Exception) { }
 
-            // This runs even if the try body threw part way.
+            // This runs even if the try body threw part way. Mono's auto-size leaves out the cell
+            // padding, and its 20-pixel rows left no room for the text: rows keep 30 pixels.
             g.dgRowPadding(dg, new Padding(5), true);
             dg.AutoResizeColumns();
             dg.AutoResizeRows();
+            foreach (DataGridViewRow r in dg.Rows) r.Height = Math.Max(r.Height, 30);
             g.dgColWidth(dg, "txtoday", 80, true);
             g.dgColWidth(dg, "txcountmeter", 80, true);
             dtcolwidth();
