@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace FENROVO
 {
-    /// <summary>Reloads all operator IDs on each listed SmartLog now and lists the result per SmartLog.</summary>
+    /// <summary>Lists the SmartLogs, those of pIDs ticked; Upload reloads all operator IDs on each ticked SmartLog now and shows the result beside it.</summary>
     public class dlgSmartLogUploadIDs : Form
     {
         public dlgSmartLogUploadIDs(ref cG g, ref cDB db, ref cPref p, List<string> pIDs)
@@ -11,22 +11,27 @@ namespace FENROVO
             cG gg = g; cDB d = db; cPref pp = p;
             Text = "Upload IDs";
             StartPosition = FormStartPosition.CenterParent;
-            ListBox lb = new ListBox { Dock = DockStyle.Fill };
+            CheckedListBox lb = new CheckedListBox { Dock = DockStyle.Fill, CheckOnClick = true };
             Button ok = new Button { Text = "Upload", Dock = DockStyle.Bottom };
+            cSmartLogs sls = new cSmartLogs(ref gg, ref d, ref pp);
+            foreach (cSmartLog sl in sls.sls)
+                lb.Items.Add(sl.loc + " (" + sl.ip + ")", pIDs != null && pIDs.Contains(sl.id));
             ok.Click += (s, e) =>
             {
                 Cursor = Cursors.WaitCursor;
-                cSmartLogs sls = new cSmartLogs(ref gg, ref d, ref pp, false);
                 List<cOp> ops = new cOps(ref gg, ref d).ops();
-                foreach (string id in pIDs)
+                for (int i = 0; i < lb.Items.Count; i++)
                 {
-                    cSmartLog sl = new cSmartLog(ref gg, ref d, ref pp, id);
-                    lb.Items.Add(sl.loc + " (" + sl.ip + "): " + (sls.opsUpload(id, ops, true) ? "OK" : sls.err));
+                    if (!lb.GetItemChecked(i)) continue;
+                    cSmartLog sl = sls.sls[i];
+                    lb.Items[i] = sl.loc + " (" + sl.ip + "): " + (sls.opsUpload(sl.id, ops, true) ? "OK" : sls.err);
+                    lb.SetItemChecked(i, true);
                 }
                 Cursor = Cursors.Default;
             };
             Controls.Add(lb);
             Controls.Add(ok);
+            Controls.Add(new Button { Text = "Close", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK });
             ClientSize = new System.Drawing.Size(320, 200);
         }
     }
