@@ -441,5 +441,38 @@ namespace Tests.FENROVO.Operators
             Assert.DoesNotContain("Cole", text);
             uc.FindForm().Dispose();
         }
+
+        // Operator Status, Filter: with a department, a shift or a group ticked under Group
+        // Filters, Get Filtered Status leaves the operators of that one only.
+        [Fact]
+        public void OperatorStatusFilterNarrowsByDepartmentShiftAndGroup()
+        {
+            foreach (string[] o in new[] { new[] { "1001", "QA", "Day", "Line A" }, new[] { "1002", "Ship", "Night", "Line B" }, new[] { "1003", "QA", "Night", "Line B" } })
+            {
+                new cDepts(ref g, ref db).add(o[1]);
+                new cShifts(ref g, ref db).add(o[2]);
+                new cGroup1s(ref g, ref db).add(o[3]);
+                Assert.True(new cOp(ref g, ref db) { id = o[0], id2 = "5" + o[0], ln = "Lee", fn = "Ann", dept = o[1], shift = o[2], g1 = o[3], req = "1" }.save());
+            }
+            ucOpStatus uc = new ucOpStatus();
+            uc.CreateControl();
+            uc._init(ref g, ref db, ref p, "ucOpStatus");
+            Func<string, string, string> filter = (pGrid, pName) =>
+            {
+                modal<dlgOpStatusFilter>(uc, "btnFilter_Click", d =>
+                {
+                    foreach (string grid in new[] { "dgFDept", "dgFShift", "dgFG1" })
+                        foreach (DataGridViewRow r in field<DataGridView>(d, grid).Rows)
+                            if (g.dgCbxRowChecked(r) != (grid == pGrid && g.dgGetValS(r, "name") == pName))
+                                click(d, grid + "_CellClick", new DataGridViewCellEventArgs(0, r.Index));
+                    click(d, "btnGet_Click");
+                });
+                return string.Join(",", field<DataGridView>(uc, "dg").Rows.Cast<DataGridViewRow>().Select(r => g.dgGetValS(r, "opid")).OrderBy(i => i));
+            };
+            Assert.Equal("1001,1003", filter("dgFDept", "QA"));
+            Assert.Equal("1002,1003", filter("dgFShift", "Night"));
+            Assert.Equal("1001", filter("dgFG1", "Line A"));
+            uc.Dispose();
+        }
     }
 }
