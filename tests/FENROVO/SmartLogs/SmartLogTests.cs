@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
@@ -58,18 +59,7 @@ namespace Tests.FENROVO.SmartLogs
         public void TesterRunningIsPolledItsTransactionsLandInTheESDLogOperatorsUploadAfterItsTimeIsRead()
         {
             wristTest("1001", "71");
-            foreach (string id in new[] { "1001", "1002" })
-            {
-                cOp op = new cOp(ref cg, ref db) { id = id, id2 = "7" + id[3], ln = "Lee", fn = "Ann", dept = "QA", req = "1" };
-                Assert.True(op.save());
-            }
-            foreach (string f in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory).Where(f => f.EndsWith(".dll") || f.EndsWith("PRIVALIO.exe")))
-                File.Copy(f, dir + Path.GetFileName(f));
-            ProcessStartInfo psi = new ProcessStartInfo("mono", "PRIVALIO.exe") { WorkingDirectory = dir, UseShellExecute = false };
-            psi.EnvironmentVariables["PRIVALIO_NETIP"] = "127.0.0.1";
-            psi.EnvironmentVariables["STANDIN_LOG"] = dir + "standin.log";
-            app = Process.Start(psi);
-            for (int i = 0; i < 100 && !(listening(908) && listening(909)); i++) Thread.Sleep(200);
+            startTester();
 
             poll(cBWPoll.pollTypes.pollTX);
             Assert.Equal("127.0.0.1 Online 1", shown());
@@ -89,6 +79,99 @@ namespace Tests.FENROVO.SmartLogs
             Assert.False(listening(908));
             poll(cBWPoll.pollTypes.pollTX);
             Assert.Equal("127.0.0.1 Offline 0", shown());
+        }
+
+        // Operators 1001 and 1002, and the tester running: the project's PRIVALIO.exe, run from
+        // the temp folder.
+        void startTester()
+        {
+            foreach (string id in new[] { "1001", "1002" })
+            {
+                cOp op = new cOp(ref cg, ref db) { id = id, id2 = "7" + id[3], ln = "Lee", fn = "Ann", dept = "QA", req = "1" };
+                Assert.True(op.save());
+            }
+            foreach (string f in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory).Where(f => f.EndsWith(".dll") || f.EndsWith("PRIVALIO.exe")))
+                File.Copy(f, dir + Path.GetFileName(f));
+            ProcessStartInfo psi = new ProcessStartInfo("mono", "PRIVALIO.exe") { WorkingDirectory = dir, UseShellExecute = false };
+            psi.EnvironmentVariables["PRIVALIO_NETIP"] = "127.0.0.1";
+            psi.EnvironmentVariables["STANDIN_LOG"] = dir + "standin.log";
+            app = Process.Start(psi);
+            for (int i = 0; i < 100 && !(listening(908) && listening(909)); i++) Thread.Sleep(200);
+        }
+
+        // The SmartLogs tab with its tester ticked.
+        ucSmartLogs smartLogsTab(out DataGridView dg)
+        {
+            ucSmartLogs page = new ucSmartLogs();
+            page._w8Update += (o, e) => { };
+            page._init(ref cg, ref db, ref p, "127.0.0.1");
+            dg = ctl<DataGridView>(page, "dg");
+            call(page, "dg_CellClick", new DataGridViewCellEventArgs(dg.Columns["cbx"].Index, 0));
+            return page;
+        }
+        static void call(object o, string pHandler, EventArgs e)
+        {
+            o.GetType().GetMethod(pHandler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, new object[] { null, e });
+        }
+        // Clicks pClick on o; the dialog it opens is handed to pAct once shown.
+        static void modal(object o, string pClick, Action<Form> pAct)
+        {
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible);
+                if (d != null) { t.Stop(); pAct(d); }
+            };
+            t.Start();
+            try { call(o, pClick, EventArgs.Empty); }
+            finally { t.Dispose(); }
+        }
+
+        // The SmartLogs tab counts the tester enabled; ticked, it is the one Edit opens (the new
+        // location shows in its row) and the one ticked for Update Software. Both SmartLogs grids
+        // show its name, IP and state in rows tall enough for their text.
+        [Fact]
+        public void SmartLogsTabTicksTheTesterForEditAndSoftwareUpdate()
+        {
+            ucSmartLogs page = smartLogsTab(out DataGridView dg);
+            Assert.Equal("SmartLogs - 1 Enabled, 0 Disabled", ctl<ToolStripMenuItem>(page, "lSummary").Text);
+            modal(page, "btnEditSmartLog_Click", d => { ctl<TextBox>(d, "tbLoc").Text = "Line 2"; click(d, "btnOK_Click"); });
+            DataGridViewRow r = dg.Rows[0];
+            Assert.Equal("Line 2 127.0.0.1 True", r.Cells["loc"].Value + " " + r.Cells["ip"].Value + " " + r.Cells["ena"].Value);
+            Assert.True(r.Height >= 30);
+            string ticked = null;
+            modal(page, "btnUpdateSmartLogs_Click", d =>
+            {
+                ticked = ctl<ToolStripLabel>(d, "lStatus").Text + " " + cg.dgCbxRowChecked(ctl<DataGridView>(d, "dg").Rows[0]);
+                d.DialogResult = DialogResult.Cancel;
+            });
+            Assert.Equal("1 Selected SmartLogs True", ticked);
+
+            ucSustemMonitorSmartLogs monitor = new ucSustemMonitorSmartLogs();
+            monitor._init(ref cg, ref db, ref p, "127.0.0.1");
+            monitor._shown();
+            r = ctl<DataGridView>(monitor, "dg").Rows[0];
+            Assert.Equal("Line 2 127.0.0.1 Offline", r.Cells["loc"].Value + " " + r.Cells["ip"].Value + " " + r.Cells["slstatusstr"].Value);
+            Assert.True(r.Height >= 30);
+        }
+
+        // Upload IDs lists the tester ticked on the SmartLogs tab; Upload sends it the operators.
+        [Fact]
+        public void UploadIDsSendsTheOperatorsToTheTickedTester()
+        {
+            startTester();
+            ucSmartLogs page = smartLogsTab(out DataGridView dg);
+            string shown = null;
+            modal(page, "btnIDUpload_Click", d =>
+            {
+                CheckedListBox lb = d.Controls.OfType<CheckedListBox>().First();
+                lb.SetItemChecked(0, true);
+                d.Controls.OfType<Button>().First(b => b.Text == "Upload").PerformClick();
+                shown = lb.Items[0].ToString();
+                d.DialogResult = DialogResult.OK;
+            });
+            Assert.Equal(" (127.0.0.1): OK", shown);
+            Assert.Equal(new[] { "71.tid", "72.tid" }, Directory.GetFiles(g.appPathUsers).Select(Path.GetFileName).OrderBy(f => f));
         }
 
         static bool listening(int pPort)
