@@ -210,5 +210,47 @@ namespace Tests.FENROVO.Logs
                 Assert.Contains("Bell,Line 2", lines);
             }
         }
+    
+
+        // Leave Time lists the operator on leave with the leave days inside the range, not those
+        // after it.
+        [Fact]
+        public void LeaveTimeListsTheLeaveDaysInTheRange()
+        {
+            using (var env = new T6App())
+            {
+                Assert.True(new cOp(ref env.g, ref env.db) { id = "1001", id2 = "71", ln = "Ames", fn = "Ann", dept = "QA", req = "1" }.save());
+                cOpLeave ol = new cOpLeave(ref env.g, ref env.db, "1001");
+                DateTime d = DateTime.Today.AddDays(2);
+                foreach (int i in new[] { 0, 1, 9 }) Assert.True(ol.save(env.g.dt2359(d.AddDays(i)), "Vacation"));
+                var uc = new ucLogLeave(ref env.g, ref env.db, ref env.p, "ucLogLeave");
+                set(uc, "dtStart", d);
+                set(uc, "dtEnd", env.g.dt2359(d.AddDays(3)));
+                call(uc, "refresh");
+
+                Assert.Equal(1, dg(uc).RowCount);
+                Assert.Equal(env.g.dateStamp(d) + " Vacation\n" + env.g.dateStamp(d.AddDays(1)) + " Vacation", dg(uc).Rows[0].Cells["leavedts"].Value);
+            }
+        }
+
+        // Operator Compliance shows the operator's last pass in the range as a date: SQL CE gives
+        // max() of a datetime column as DateTime.
+        [Fact]
+        public void OperatorComplianceShowsTheLastPassAsADate()
+        {
+            using (var env = new T6App())
+            {
+                DateTime d = DateTime.Today.AddDays(-1);
+                Assert.True(new cOp(ref env.g, ref env.db) { id = "1001", id2 = "71", ln = "Ames", fn = "Ann", dept = "QA", req = "1" }.save());
+                saveTX(env, d.AddHours(8), "1001", "Ames");
+                saveTX(env, d.AddHours(9), "1001", "Ames");
+                var uc = new ucLogOpCompliance(ref env.g, ref env.db, ref env.p, "ucLogOpCompliance");
+                set(uc, "dtStart", d);
+                set(uc, "dtEnd", env.g.dt2359(d));
+                call(uc, "refresh");
+
+                Assert.Equal(d.AddHours(9), dg(uc).Rows[0].Cells["dtlast"].Value);
+            }
+        }
     }
 }
