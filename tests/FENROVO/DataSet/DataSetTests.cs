@@ -1,4 +1,7 @@
 using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using DataSet;
 using FENROVO;
 using Xunit;
@@ -32,6 +35,41 @@ namespace Tests.FENROVO.DataSet
                 app.db.getDA(sql).Fill(l);
                 Assert.True(l[0].IscertNull());
                 Assert.False(l[0].IsdtexpNull());
+            }
+        }
+    
+
+        // TEAM5 Export lists the data it can export, each ticked, with the code and SQL columns
+        // its code hides; a click on a row unticks it.
+        [Fact]
+        public void TEAM5ExportListsTheDataToExportTicked()
+        {
+            using (T6App app = new T6App())
+            using (dlgTEAM5Export d = new dlgTEAM5Export(ref app.g, ref app.db, ref app.p, ""))
+            {
+                d.Show();
+                Application.DoEvents();
+                DataGridView dg = (DataGridView)typeof(dlgTEAM5Export).GetField("dg", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(d);
+                Assert.Equal("Operators True,ESD Transactions True,SmartLogs True", string.Join(",", dg.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["exp"].Value + " " + app.g.dgCbxRowChecked(r))));
+                Assert.False(dg.Columns["code"].Visible || dg.Columns["sql"].Visible);
+                typeof(dlgTEAM5Export).GetMethod("dg_CellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(d, new object[] { null, new DataGridViewCellEventArgs(dg.Columns["exp"].Index, 0) });
+                Assert.False(app.g.dgCbxRowChecked(dg.Rows[0]));
+            }
+        }
+    
+
+        // The operator import file's settings show whether each column is included, required, its
+        // text and data type; the column name and nullable columns stay hidden.
+        [Fact]
+        public void ImportFileSettingsHideTheInnerColumns()
+        {
+            using (T6App app = new T6App())
+            using (DataGridView grid = new DataGridView { DataSource = new cNetImportOpFile(ref app.g, ref app.db, ref app.p, cNetImportOpFile.importTypes.automaticOpImportFile).dtGet() })
+            using (dlgEIFile d = new dlgEIFile(ref app.g, ref app.db, ref app.p, grid, "Operator Import File Format", cG.eiType.oif, ""))
+            {
+                d.Show();
+                Application.DoEvents();
+                Assert.Equal("eiinc,eireqcol,eivalue,eidatatype", string.Join(",", grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.Name)));
             }
         }
     }
