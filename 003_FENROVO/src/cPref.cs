@@ -125,6 +125,7 @@ namespace FENROVO
         public bool autoStart { get { return getB("autoStart"); } set { set("autoStart", value); } }
         public bool autoShutdown { get { return getB(gps.autoshutdown); } set { set(gps.autoshutdown, value); } }
         public bool OSM { get { return getB("OSM"); } set { set("OSM", value); } }
+        public bool time24Hour { get { return getB("time24Hour", true); } set { set("time24Hour", value); } }
         public pollStartEnum pollStart
         {
             get
@@ -152,13 +153,13 @@ namespace FENROVO
             return true;
         }
         /// <summary>
-        /// Read once from dt24Hour; clearing _timeFormat makes the next read take the pref again.
+        /// Read once from time24Hour; clearing _timeFormat makes the next read take the pref again.
         /// </summary>
         public string timeFormat
         {
             get
             {
-                if (_timeFormat == "") _timeFormat = getB(gps.dt24Hour, true) ? "HH:mm:ss" : "hh:mm:ss tt";
+                if (_timeFormat == "") _timeFormat = time24Hour ? "HH:mm:ss" : "hh:mm:ss tt";
                 return _timeFormat;
             }
         }
@@ -171,9 +172,9 @@ namespace FENROVO
         /// </summary>
         public void appDefaults()
         {
-            foreach (gps n in new gps[] { gps.group1, gps.group2, gps.dt24Hour })
+            foreach (gps n in new gps[] { gps.group1, gps.group2 })
             {
-                if (get(n, null) == null) set(n, n == gps.group1 ? g1 : n == gps.group2 ? g2 : (object)true);
+                if (get(n, null) == null) set(n, n == gps.group1 ? g1 : g2);
             }
         }
         #endregion named preferences

@@ -4,7 +4,7 @@ namespace FENROVO
 {
     /// <summary>
     /// Settings shared by all SmartLogs and FENROVO: the temperature scale (tempScale, which f
-    /// hands to every SmartLog) and the 24-hour clock (dt24Hour, which cPref.timeFormat reads).
+    /// hands to every SmartLog) and the 24-hour clock (time24Hour, which cPref.timeFormat reads).
     /// _tempScaleChange and _timeFormatChange tell the caller which of them OK changed.
     /// </summary>
     public class dlgSmartLogGlobal : Form
@@ -19,7 +19,7 @@ namespace FENROVO
             FormBorderStyle = FormBorderStyle.FixedDialog;
             StartPosition = FormStartPosition.CenterParent;
             MinimizeBox = MaximizeBox = false;
-            bool c = p.get(cPref.gps.tempScale, "F") == "C", h24 = p.getB(cPref.gps.dt24Hour, true);
+            bool c = p.get(cPref.gps.tempScale, "F") == "C", h24 = p.time24Hour;
             CheckBox cbxC = new CheckBox { Text = "Temperature in Celsius", Checked = c, AutoSize = true, Left = 10, Top = 10 };
             CheckBox cbx24 = new CheckBox { Text = "24-hour time", Checked = h24, AutoSize = true, Left = 10, Top = 40 };
             Button ok = new Button { Text = "OK", DialogResult = DialogResult.OK };
@@ -31,7 +31,7 @@ namespace FENROVO
                 _tempScaleChange = cbxC.Checked != c;
                 _timeFormatChange = cbx24.Checked != h24;
                 p.set(cPref.gps.tempScale, cbxC.Checked ? "C" : "F");
-                p.set(cPref.gps.dt24Hour, cbx24.Checked);
+                p.time24Hour = cbx24.Checked;
             };
             Controls.AddRange(new Control[] { cbxC, cbx24, ok, cancel });
             AcceptButton = ok;

@@ -43,7 +43,7 @@ namespace FENROVO
         private void rbTime_Click(object sender, EventArgs e)
         {
             if (!isLoaded) return;
-            p.set(cPref.gps.dt24Hour, rb24.Checked);
+            p.time24Hour = rb24.Checked;
             if (_timeFormatChange != null) _timeFormatChange(this, e);
         }
 

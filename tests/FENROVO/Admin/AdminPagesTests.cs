@@ -1,0 +1,70 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Windows.Forms;
+using FENROVO;
+using Xunit;
+
+namespace Tests.FENROVO.Admin
+{
+    /// <summary>
+    /// Admin pages as the Admin tab shows them, on a database made as a first start makes it.
+    /// </summary>
+    public class AdminPagesTests : T6App
+    {
+        private const BindingFlags all = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+
+        private static T field<T>(object o, string name) { return (T)o.GetType().GetField(name, all).GetValue(o); }
+        private static void call(object o, string name, params object[] args) { o.GetType().GetMethod(name, all).Invoke(o, args.Length == 0 ? null : args); }
+
+        /// <summary>
+        /// Sets the page's named radio button or check box to pChecked and raises its click, as a click does.
+        /// </summary>
+        private static void click(UserControl page, string name, string handler, bool pChecked = true)
+        {
+            object b = page.GetType().GetField(name, all).GetValue(page);
+            b.GetType().GetProperty("Checked").SetValue(b, pChecked);
+            call(page, handler, b, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// f as far as its status-bar clock and its daily job need it: its timers set as a start
+        /// sets them (unless given), then one tick of its clock timer, whose clock shows pFormat.
+        /// </summary>
+        private f tick(string pFormat, f main = null)
+        {
+            if (main == null)
+            {
+                main = (f)FormatterServices.GetUninitializedObject(typeof(f));
+                foreach (KeyValuePair<string, object> v in new Dictionary<string, object> { { "g", g }, { "db", db }, { "p", p }, { "lTod", new ToolStripStatusLabel() }, { "lDebug", new ToolStripStatusLabel() }, { "dtStartup", DateTime.Now }, { "dt15Minute", DateTime.MaxValue } })
+                    typeof(f).GetField(v.Key, all).SetValue(main, v.Value);
+                call(main, "initTimers");
+            }
+            call(main, "timerTOD_Tick", null, EventArgs.Empty);
+            Assert.Equal(field<DateTime>(main, "dtNow").ToString("dddd, dd - MMM - yyyy " + pFormat), field<ToolStripStatusLabel>(main, "lTod").Text);
+            return main;
+        }
+
+        // Program Preferences: 12 Hour and 24 Hour each show on f's status-bar clock, the choice
+        // holds after a restart, and f's daily job (due time kept under dt24Hour) runs once a day.
+        [Fact]
+        public void ClockFormatHoldsAfterARestartAndTheDailyJobRunsOnce()
+        {
+            ucAdminProgramPreferences page = new ucAdminProgramPreferences(ref g, ref p, "pageProgramPreferences");
+            page._timeFormatChange += (s, e) => p._timeFormat = "";   // as ucAdmin passes it on
+            page._init();
+            click(page, "rb12", "rbTime_Click");
+            f main = tick("hh:mm:ss tt");
+            DateTime due = p.getDT(cPref.gps.dt24Hour);
+            Assert.True(due > DateTime.Now.AddHours(23));
+            click(page, "rb24", "rbTime_Click");
+            tick("HH:mm:ss", main);
+
+            db.disconnect();
+            start();
+            tick("HH:mm:ss");
+            Assert.Equal(due, p.getDT(cPref.gps.dt24Hour));
+        }
+    }
+}
