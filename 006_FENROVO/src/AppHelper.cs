@@ -3985,7 +3985,11 @@ namespace FENROVO
 			object o = pRow.Cells[pColName].Value;
 			return (o is DateTime) ? (DateTime)o : dtFirst;
 		}
-		public void dgSetVal(DataGridViewRow pRow, object pColName, object pValue) { pRow.Cells[pColName.ToString()].Value = pValue; }
+		/// <summary>
+		/// The new-entry row of a bound grid holds no item: as on Windows, no item takes the value
+		/// there (Mono's cell write throws for want of one).
+		/// </summary>
+		public void dgSetVal(DataGridViewRow pRow, object pColName, object pValue) { if (!pRow.IsNewRow || pRow.DataGridView.DataSource == null) pRow.Cells[pColName.ToString()].Value = pValue; }
 		/// <summary>
 		/// Sets pColName in every row whose pKeyCol cell reads pKey.
 		/// </summary>

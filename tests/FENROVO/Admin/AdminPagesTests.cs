@@ -29,6 +29,28 @@ namespace Tests.FENROVO.Admin
         }
 
         /// <summary>
+        /// Runs pAct; a name dialog it opens gets pName and Save, a message box is noted and closed.
+        /// </summary>
+        private static List<string> answered(Action pAct, string pName = "")
+        {
+            List<string> msgs = new List<string>();
+            Timer t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form d in Application.OpenForms)
+                {
+                    FieldInfo tb = d.GetType().GetField("tbVal", all) ?? d.GetType().GetField("tbName", all);
+                    if (d is dlgMessageBox) { msgs.Add(field<Label>(d, "lMessage").Text); d.Close(); return; }
+                    if (d.Visible && tb != null) { ((TextBox)tb.GetValue(d)).Text = pName; call(d, "btnSave_Click", d, EventArgs.Empty); return; }
+                }
+            };
+            t.Start();
+            try { pAct(); }
+            finally { t.Stop(); t.Dispose(); }
+            return msgs;
+        }
+
+        /// <summary>
         /// f as far as its status-bar clock and its daily job need it: its timers set as a start
         /// sets them (unless given), then one tick of its clock timer, whose clock shows pFormat.
         /// </summary>
@@ -65,6 +87,29 @@ namespace Tests.FENROVO.Admin
             start();
             tick("HH:mm:ss");
             Assert.Equal(due, p.getDT(cPref.gps.dt24Hour));
+        }
+
+        // Departments, Group 1, Group 2 and Shifts open and add through their New dialogs
+        // without an error; the new entry is listed (the Admin tab shows the page again after an add).
+        [Fact]
+        public void DepartmentsGroupsAndShiftsOpenAndAdd()
+        {
+            using (Form parent = new Form())
+            {
+                parent.Show();
+                foreach (UserControl page in new UserControl[] { new ucAdminDepts(ref g, ref db, ref p, "pageDept"), new ucAdminGroup1s(ref g, ref db, ref p, "pageGroup1"), new ucAdminGroup2s(ref g, ref db, ref p, "pageGroup2"), new ucAdminShifts(ref g, ref db, ref p, "pageShifts") })
+                {
+                    parent.Controls.Add(page);
+                    page.GetType().GetEvent("_opUpdate").AddEventHandler(page, (EventHandler)((s, e) => call(page, "_init")));
+                    Assert.Empty(answered(() => call(page, "_init")));
+                    Assert.Empty(answered(() => call(page, "btnNew_Click", null, EventArgs.Empty), "Night"));
+
+                    DataGridView dg = field<DataGridView>(page, page is ucAdminDepts ? "dgDept" : page is ucAdminShifts ? "dgShift" : "dgTypes");
+                    List<string> names = new List<string>();
+                    foreach (DataGridViewRow r in dg.Rows) names.Add(g.dgGetValS(r, "name"));
+                    Assert.Equal(new List<string> { "Night" }, names);
+                }
+            }
         }
     }
 }
