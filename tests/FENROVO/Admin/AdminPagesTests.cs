@@ -4,6 +4,7 @@ using System.Reflection;
 using System.Runtime.Serialization;
 using System.Windows.Forms;
 using FENROVO;
+using Microsoft.Win32;
 using Xunit;
 
 namespace Tests.FENROVO.Admin
@@ -109,6 +110,30 @@ namespace Tests.FENROVO.Admin
                     foreach (DataGridViewRow r in dg.Rows) names.Add(g.dgGetValS(r, "name"));
                     Assert.Equal(new List<string> { "Night" }, names);
                 }
+            }
+        }
+
+        // Auto Start: on writes FENROVO_Autostart's path to the Run key that Windows has (made
+        // first, as the README's start makes it in Mono's registry); off empties it.
+        [Fact]
+        public void AutoStartWritesAndClearsTheRunEntry()
+        {
+            const string run = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Run";
+            Registry.LocalMachine.CreateSubKey(run).Close();
+            try
+            {
+                ucAdminAutoStartShutdown page = new ucAdminAutoStartShutdown(ref g, ref db, ref p, "pageAutoShutdown");
+                Assert.Empty(answered(() => click(page, "cbxAutoStart", "cbxAutoStart_Click", true)));
+                Assert.Equal(g.appPath + "FENROVO_Autostart.exe", Registry.LocalMachine.OpenSubKey(run).GetValue("TEAM6"));
+                Assert.True(p.autoStart);
+
+                Assert.Empty(answered(() => click(page, "cbxAutoStart", "cbxAutoStart_Click", false)));
+                Assert.Equal("", Registry.LocalMachine.OpenSubKey(run).GetValue("TEAM6"));
+                Assert.False(p.autoStart);
+            }
+            finally
+            {
+                using (RegistryKey k = Registry.LocalMachine.OpenSubKey(run, true)) k.DeleteValue("TEAM6", false);
             }
         }
     }
