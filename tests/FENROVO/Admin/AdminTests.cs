@@ -134,6 +134,26 @@ namespace Tests.FENROVO.Admin
             Assert.Equal(DialogResult.OK, dlg.DialogResult);
         }
 
+        // The Admin tab as f joins it (its events hooked first, then _init): every page is made,
+        // System Information's among them, whose start reads the memory figures through WMI.
+        [Fact]
+        public void AdminTabMakesEveryPage()
+        {
+            ucAdmin admin = new ucAdmin();
+            EventHandler none = (s, e) => { };
+            admin._startupTimeReset += none; admin._opUpdate += none; admin._groupNameChange += none; admin._smartLogRefresh += none;
+            admin._close += none; admin._timeFormatChange += none; admin._tempScaleChange += none; admin._osmStart += none; admin._osmStop += none;
+            try
+            {
+                admin._init(ref g, ref db, ref p);
+                Control.ControlCollection pages = ((Panel)typeof(ucAdmin).GetField("pnlUCs", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(admin)).Controls;
+                foreach (FieldInfo page in typeof(ucAdmin).GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
+                    if (page.Name.StartsWith("page")) Assert.True(pages.Contains((Control)page.GetValue(admin)), page.Name);
+                Assert.True(admin.isLoaded);
+            }
+            finally { admin.Dispose(); }
+        }
+
         /// <summary>
         /// Clicks OK; message boxes it opens are closed and their text returned.
         /// </summary>
