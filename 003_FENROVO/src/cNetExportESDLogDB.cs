@@ -296,7 +296,7 @@ dt.AddEIcolsRow(ESD_GROUP2, db.n, g.colTextnonl(iOS), iOS, db.colVC50, db.nl);
                 txCnt = 0; txMax=0;
 
                 sql = "";
-                dupCnt = g.toInt(p.get(cPref.gps.netESDLogExportDBLastTXID));
+                dupCnt = g.toInt(p.get(proc.pid + ".txLast"));
                 oldCnt = db.selInt("select max(txid) from tsd_logESD");
                 if (dupCnt == oldCnt)
                 {

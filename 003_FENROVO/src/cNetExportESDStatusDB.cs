@@ -292,7 +292,7 @@ namespace FENROVO
                 // to send still counts as a run.
                 p.set(proc.pid + "." + cPref.gps.dtlast, g.dtToS(dtNow));
                 // With no stored value this starts from 0, so the first run scans the whole log.
-                txLast = g.toInt(p.get(cPref.gps.lastNetESDStatusExportDBTXID));
+                txLast = g.toInt(p.get(proc.pid + ".txLast"));
                 txMax = db.selInt("select max(txid) from tsd_logESD");
                 // Nothing has been logged since the last export, so this returns 0 without saving
                 // proc or running any export.
@@ -378,7 +378,7 @@ namespace FENROVO
                 }
                 // The txid stored here is what the next run compares against, so new rows are only
                 // picked up when this key is advanced.
-                p.set(proc.pid + ".txLast", this.txMax);
+                p.set(proc.pid + ".txLast", txMax);
                 proc.reccnt = s.Count;
                 proc.status = (isManual ? "Manual: " : "Automatic: ") + s.Count.ToString() + " Operator ESD Status Exported to Database: " + this.dsn;
                 proc.save(isManual);

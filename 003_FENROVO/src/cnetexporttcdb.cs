@@ -152,9 +152,7 @@ namespace FENROVO {
             get();
             proc.timeSpanStart();
             string s = "";
-            // The skip check reads lastNetTCExportDBTXID, but a run stores its progress under
-            // pid.txLast, so this key is not advanced here.
-            int tcTXLast = g.toInt(p.get(cPref.gps.lastNetTCExportDBTXID));
+            int tcTXLast = g.toInt(p.get(proc.pid + ".txLast"));
             int tcTXCur = db.selInt("select max(txid) from tsd_logtc"); 
             if (tcTXLast == tcTXCur) { return exit0(); }            
             var logackTC = new DataSet.txAcTcDataTable();

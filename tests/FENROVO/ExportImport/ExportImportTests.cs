@@ -114,6 +114,32 @@ namespace Tests.FENROVO.ExportImport
             Assert.Equal("1", odbcSel("select count(*) from led where ESD_IDUSER = '801'"));
         }
 
+        // Export Now to a DSN sends the rows logged since the last run of the same job: none
+        // when nothing new was logged, the two new ones after two more tests.
+        [Fact]
+        public void DatabaseExportsContinueAfterTheLastRowSent()
+        {
+            cNetExportESDLogDB led = new cNetExportESDLogDB(ref app.g, ref app.db, ref app.p) { dsn = dsn.Name, tableName = "led" };
+            cNetExportESDStatusDB sed = new cNetExportESDStatusDB(ref app.g, ref app.db, ref app.p) { dsn = dsn.Name, tableName = "sed" };
+            cNetExportTCDB ted = new cNetExportTCDB(ref app.g, ref app.db, ref app.p) { dsn = dsn.Name, tableName = "ted" };
+            led.save(true); sed.save(true); ted.save(true);
+            odbc(led.sqlCreateString); odbc(sed.sqlCreateString); odbc(ted.sqlCreateString);
+            Func<string> exportNow = () => new cNetExportESDLogDB(ref app.g, ref app.db, ref app.p).processManual() + ","
+                + new cNetExportESDStatusDB(ref app.g, ref app.db, ref app.p).processManual() + ","
+                + new cNetExportTCDB(ref app.g, ref app.db, ref app.p).processManual();
+            Action<int> tests = i =>
+            {
+                esdLogRow(i, "80" + i);
+                app.db.sqlExe("insert into tsd_logtc (txid, slid, ip, loc, dt, code, opid, opid2) " + app.db.values(i, 1, "127.0.0.1", "Door", DateTime.Now, "I", "80" + i, "B80" + i));
+            };
+            tests(1); tests(2);
+            Assert.Equal("2,2,2", exportNow());
+            Assert.Equal("0,0,0", exportNow());
+            tests(3); tests(4);
+            Assert.Equal("2,2,2", exportNow());
+            Assert.Equal("4", odbcSel("select count(*) from ted"));
+        }
+
         [Fact]
         public void MissingDSNIsReported()
         {
