@@ -57,9 +57,9 @@ namespace FENROVO
             if (!colsInit)
             {
                 g.dgInit(dg);
-                g.colTextDG(ref dg);
                 colsInit = true;
             }
+            g.colTextDG(ref dg);
             g.dgColsVisibleSet(dg, g.dgColNames(dg, ","), false);
             g.dgColsVisibleSet(dg, "lnf,opid,opid2,statusstr,dt,dtexp,loc,dept,shift,g1,g2,req,cert", true);
             g.dgFillLastVisibleCol(dg);

@@ -441,5 +441,18 @@ namespace Tests.FENROVO.Operators
             Assert.DoesNotContain("Cole", text);
             uc.FindForm().Dispose();
         }
+
+        // Refresh keeps the shown column headers.
+        [Fact]
+        public void OperatorStatusHeadersStayAfterRefresh()
+        {
+            ucOpStatus uc = new ucOpStatus();
+            uc.CreateControl();
+            uc._init(ref g, ref db, ref p, "ucOpStatus");
+            click(uc, "btnRefresh_Click");
+            Assert.Equal(g.colText("opid"), field<DataGridView>(uc, "dg").Columns["opid"].HeaderText);
+            Assert.NotEqual("opid", g.colText("opid"));
+            uc.Dispose();
+        }
     }
 }
