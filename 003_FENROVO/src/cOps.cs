@@ -48,8 +48,8 @@ namespace FENROVO
             cOpDefaults ods = null;
             foreach (string l in g.FileReadAllLines(pFile, pThread, this))
             {
-                if (l.Trim() == "") continue;
                 line++;
+                if (l.Trim() == "") continue;
                 string[] v = l.Split('\t');
                 if (v.Length < 6) { err = "Line " + line + ": " + v.Length + " columns, 6 or more required"; break; }
                 cOp op = new cOp(ref g, ref db, v[0].Trim(), 1);

@@ -454,5 +454,17 @@ namespace Tests.FENROVO.Operators
             Assert.NotEqual("opid", g.colText("opid"));
             uc.Dispose();
         }
+
+        // An import error names the line of the file, blank lines counted.
+        [Fact]
+        public void ImportErrorNamesTheFileLine()
+        {
+            ucOpEdit uc = opsTab(out DataGridView dg);
+            uc._close += (s, e) => { };
+            List<string> msgs = null;
+            modal<dlgOpImport>(uc, "btnImportOperators_Click", d => msgs = save(d, file("1002\t502\tAnn\tCole\t\tPack\n\n1004\t504\tDee\n")));
+            Assert.EndsWith("Line 3: 3 columns, 6 or more required", Assert.Single(msgs));
+            uc.FindForm().Dispose();
+        }
     }
 }
