@@ -466,5 +466,16 @@ namespace Tests.FENROVO.Operators
             Assert.EndsWith("Line 3: 3 columns, 6 or more required", Assert.Single(msgs));
             uc.FindForm().Dispose();
         }
+
+        // The operator found is ticked, as a chosen operator shows in the grid.
+        [Fact]
+        public void SearchTicksTheFoundOperator()
+        {
+            ucOpEdit uc = opsTab(out DataGridView dg);
+            modal<dlgSearch>(uc, "btnSearch_Click", d => { field<TextBox>(d, "tbSearch").Text = "cole"; click(d, "btnFind_Click"); });
+            Assert.True(g.dgGetValB(row(dg, "1002"), "cbx"));
+            Assert.Equal(1, g.dgCBXCount(dg));
+            uc.FindForm().Dispose();
+        }
     }
 }
