@@ -304,8 +304,7 @@ namespace FENROVO
                 err = g.trimEnd(err, ", ");
                 return false;
                 }
-            ln = g.sqlapostrophe(ln); fn = g.sqlapostrophe(fn); mn = g.sqlapostrophe(mn);
-            dept = g.sqlapostrophe(dept); email = g.lcTrim(email);
+            email = g.lcTrim(email);
                 cert = g.dt2359(cert); if(cert <= g.dtFirst) { cert = new DateTime(); }
                 pinexp = g.dt2359(pinexp); if (pinexp <= g.dtFirst) { pinexp = new DateTime(); }
                 idexp = g.dt2359(idexp); if (idexp <= g.dtFirst) { idexp = new DateTime(); }

@@ -477,5 +477,16 @@ namespace Tests.FENROVO.Operators
             Assert.Equal(1, g.dgCBXCount(dg));
             uc.FindForm().Dispose();
         }
+
+        // A name with an apostrophe is stored as typed, and saving it again changes nothing.
+        [Fact]
+        public void ApostropheNameStaysAsSaved()
+        {
+            Assert.Empty(save(newOp("1001", "501", "O'Neil")));
+            Assert.Empty(save(new dlgOpEdit(ref g, ref db, ref p, "1001", "ln")));
+            Assert.Empty(save(new dlgOpEdit(ref g, ref db, ref p, "1001", "ln")));
+            Assert.Equal("O'Neil", new cOp(ref g, ref db, "1001", 1).ln);
+            Assert.Equal(0, db.selInt("select count(*) from tsd_oph where id = '1001' and property <> 'Create Date'"));
+        }
     }
 }
