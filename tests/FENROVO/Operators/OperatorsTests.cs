@@ -441,5 +441,52 @@ namespace Tests.FENROVO.Operators
             Assert.DoesNotContain("Cole", text);
             uc.FindForm().Dispose();
         }
+
+        // Refresh keeps the shown column headers.
+        [Fact]
+        public void OperatorStatusHeadersStayAfterRefresh()
+        {
+            ucOpStatus uc = new ucOpStatus();
+            uc.CreateControl();
+            uc._init(ref g, ref db, ref p, "ucOpStatus");
+            click(uc, "btnRefresh_Click");
+            Assert.Equal(g.colText("opid"), field<DataGridView>(uc, "dg").Columns["opid"].HeaderText);
+            Assert.NotEqual("opid", g.colText("opid"));
+            uc.Dispose();
+        }
+
+        // An import error names the line of the file, blank lines counted.
+        [Fact]
+        public void ImportErrorNamesTheFileLine()
+        {
+            ucOpEdit uc = opsTab(out DataGridView dg);
+            uc._close += (s, e) => { };
+            List<string> msgs = null;
+            modal<dlgOpImport>(uc, "btnImportOperators_Click", d => msgs = save(d, file("1002\t502\tAnn\tCole\t\tPack\n\n1004\t504\tDee\n")));
+            Assert.EndsWith("Line 3: 3 columns, 6 or more required", Assert.Single(msgs));
+            uc.FindForm().Dispose();
+        }
+
+        // The operator found is ticked, as a chosen operator shows in the grid.
+        [Fact]
+        public void SearchTicksTheFoundOperator()
+        {
+            ucOpEdit uc = opsTab(out DataGridView dg);
+            modal<dlgSearch>(uc, "btnSearch_Click", d => { field<TextBox>(d, "tbSearch").Text = "cole"; click(d, "btnFind_Click"); });
+            Assert.True(g.dgGetValB(row(dg, "1002"), "cbx"));
+            Assert.Equal(1, g.dgCBXCount(dg));
+            uc.FindForm().Dispose();
+        }
+
+        // A name with an apostrophe is stored as typed, and saving it again changes nothing.
+        [Fact]
+        public void ApostropheNameStaysAsSaved()
+        {
+            Assert.Empty(save(newOp("1001", "501", "O'Neil")));
+            Assert.Empty(save(new dlgOpEdit(ref g, ref db, ref p, "1001", "ln")));
+            Assert.Empty(save(new dlgOpEdit(ref g, ref db, ref p, "1001", "ln")));
+            Assert.Equal("O'Neil", new cOp(ref g, ref db, "1001", 1).ln);
+            Assert.Equal(0, db.selInt("select count(*) from tsd_oph where id = '1001' and property <> 'Create Date'"));
+        }
     }
 }
