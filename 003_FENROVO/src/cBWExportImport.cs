@@ -115,13 +115,13 @@ namespace FENROVO
 
             if (p.alertEna)
             {
-                job("Alert DB Size", () => new cAlertDBSize(ref g, ref db, ref p).process());
-                job("Alert Cert Expiring", () => new cAlertOpESDCertExpiring(ref g, ref db, ref p).process());
-                job("Alert Failed Without Retest", () => new cAlertOpFailedWithoutRetest(ref g, ref db, ref p).process());
-                job("Alert Max Consecutive Fails", () => new cAlertOpMaxConsecutiveFails(ref g, ref db, ref p).process());
-                job("Alert No ESD Test After Clock In", () => new cAlertOpNoESDTestAfterClockIn(ref g, ref db, ref p).process());
-                job("Alert SmartLog Calibration", () => new cAlertSLCalibration(ref g, ref db, ref p).process());
-                job("Alert SmartLog High Fail Pct", () => new cAlertSLHighFailPct(ref g, ref db, ref p).process());
+                job("Alert DB Size", () => { var o = new cAlertDBSize(ref g, ref db, ref p); return o.alert.enabled ? o.process() : 0; });
+                job("Alert Cert Expiring", () => { var o = new cAlertOpESDCertExpiring(ref g, ref db, ref p); return o.alert.enabled ? o.process() : 0; });
+                job("Alert Failed Without Retest", () => { var o = new cAlertOpFailedWithoutRetest(ref g, ref db, ref p); return o.alert.enabled ? o.process() : 0; });
+                job("Alert Max Consecutive Fails", () => { var o = new cAlertOpMaxConsecutiveFails(ref g, ref db, ref p); return o.alert.enabled ? o.process() : 0; });
+                job("Alert No ESD Test After Clock In", () => { var o = new cAlertOpNoESDTestAfterClockIn(ref g, ref db, ref p); return o.alert.enabled ? o.process() : 0; });
+                job("Alert SmartLog Calibration", () => { var o = new cAlertSLCalibration(ref g, ref db, ref p); return o.alert.enabled ? o.process() : 0; });
+                job("Alert SmartLog High Fail Pct", () => { var o = new cAlertSLHighFailPct(ref g, ref db, ref p); return o.alert.enabled ? o.process() : 0; });
             }
             job("Scheduled Reports", () => { var o = new cScheduledReports(ref g, ref db, ref p); return o.proc.ena ? o.process(p.getB(cG.bwLog.verbose)) : 0; });
         }
