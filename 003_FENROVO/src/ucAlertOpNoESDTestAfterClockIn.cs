@@ -37,7 +37,7 @@ namespace FENROVO
         public void _shown()
         {
             g.tsInit(ts);
-            g.dgDockFillResize(dg);
+            dg.ResumeLayout();
         }
         CheckBox cbx(string pName) { return (CheckBox)flp.Controls[pName]; }
         public void _update()

@@ -36,7 +36,7 @@ namespace FENROVO
         public void _shown()
         {
             g.tsInit(ts);
-            g.dgDockFillResize(dg);
+            dg.ResumeLayout();
         }
         public void _update()
         {
@@ -76,6 +76,7 @@ namespace FENROVO
             dlgEmailListSelect dlg = new dlgEmailListSelect(ref g, ref db, sys.alert.emaillists, true);
             if (dlg.ShowDialog(this) != DialogResult.OK) return false;
             sys.alert.emaillists = dlg._emailLists;
+            sys.alert.enabled = cbxEnable.Checked;
             sys.alert.save();
             _update();
             return true;
