@@ -30,10 +30,10 @@ namespace FENROVO
         private bool isManual = false;
         private bool sendAlert = false;
         /// <summary>
-        /// size is int but the product is long because the multiplier literal is long, so size 3
+        /// size is int; the multiplier literal is long (L), so the product is long and size 3
         /// gives 3,000,000,000 without overflow.
         /// </summary>
-        private long gbLimit { get { return size * 1000000000; } }
+        private long gbLimit { get { return size * 1000000000L; } }
 
         private cEmailServer es;
         private cEmailMessage em;
