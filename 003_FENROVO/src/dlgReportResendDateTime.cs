@@ -29,7 +29,7 @@ namespace FENROVO
             g.cursorWait(this);
             bool ok = sr.processManual(id, dtp.Value, p.getB(cG.bwLog.verbose));
             g.cursorArrow(this);
-            if (!ok || sr._errors != "") { g.mb("Error:\r\n" + sr._errors, "Report Not Sent"); return; }
+            if (!ok || sr._errors != "") { g.mb("Error:\r\n" + (sr._errors != "" ? sr._errors : sr.proc.status), "Report Not Sent"); return; }
             g.mb("Report Sent", "Resend Report");
             DialogResult = DialogResult.OK;
             Close();
