@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using FENROVO;
 using Xunit;
 
@@ -36,10 +38,11 @@ namespace Tests.FENROVO.Alerts
             return l.id;
         }
 
-        void op(string pID, string pEmail, DateTime pCert)
+        void op(string pID, string pEmail, DateTime pCert, string pSMS = "")
         {
             cOp o = new cOp(ref app.g, ref app.db);
             o.id = pID; o.id2 = "B" + pID; o.fn = "Ann"; o.ln = "Lee" + pID; o.email = pEmail; o.cert = pCert; o.req = "W"; o.dept = "Assembly";
+            o.sms = pSMS; o.smscarrier = pSMS == "" ? "" : "Nowhere Mobile";
             Assert.True(o.save(), o.err);
             // the operator has been on file since yesterday, so today's reports include them
             app.db.sqlExe("update tsd_op set cdt = '" + DateTime.Now.AddDays(-1).ToString() + "'");
@@ -63,6 +66,102 @@ namespace Tests.FENROVO.Alerts
 
             Assert.Contains(smtp.Messages, m => m.Contains("mgr@t6.example") && m.Contains("Certification Expires"));
             Assert.Equal(1, app.db.selInt("select count(*) from tsd_alertlog where typ = 'OpESDCertExpiring'"));
+        }
+
+        [Fact]
+        public void OnlyEnabledAlertsRunAndEachSendsOnceAtItsTime()
+        {
+            // an operator clocked in two minutes ago and has not tested since
+            op("400", "", DateTime.Now.AddDays(100));
+            cTXTC tc = new cTXTC(ref app.g, ref app.db, ref app.p) { op = new cOp(ref app.g, ref app.db, "400", 1), code = "I", dt = DateTime.Now.AddMinutes(-2) };
+            Assert.True(tc.save(), tc.err);
+            cAlertOpNoESDTestAfterClockIn a = new cAlertOpNoESDTestAfterClockIn(ref app.g, ref app.db, ref app.p);
+            a.emailList = true;
+            a.alert.emaillists = new List<string> { list("mgr@t6.example") };
+            a.save();
+            app.p.alertEna = true;
+
+            cycle();
+            Assert.Empty(smtp.Messages);
+            Assert.Equal(0, app.db.selInt("select count(*) from tsd_alertlog"));
+
+            a.alert.enabled = true;
+            a.save();
+            cycle();
+            cycle();
+            Assert.Single(smtp.Messages);
+        }
+
+        [Fact]
+        public void DBSizeLimitOf3GBIsNotExceededByASmallDatabase()
+        {
+            cAlertDBSize a = new cAlertDBSize(ref app.g, ref app.db, ref app.p);
+            a.size = 3;
+            a.alert.enabled = true;
+            a.alert.emaillists = new List<string> { list("mgr@t6.example") };
+            a.save();
+            app.p.alertEna = true;
+
+            cycle();
+
+            Assert.Empty(smtp.Messages);
+            Assert.Equal(1, app.db.selInt("select count(*) from tsd_alertlog where recipients = 'No Alert Sent'"));
+        }
+
+        [Fact]
+        public void ClockInAndSystemPagesLayTheirGridBelowTheirSettings()
+        {
+            page(new ucAlertOpNoESDTestAfterClockIn(ref app.g, ref app.db, ref app.p, "clockin"), u => u._shown());
+            page(new ucAlertSystem(ref app.g, ref app.db, ref app.p, "system"), u => u._shown());
+        }
+
+        static void page<T>(T pPage, Action<T> pShown) where T : UserControl
+        {
+            using (Form f = new Form { Size = new System.Drawing.Size(800, 600) })
+            {
+                pPage.Dock = DockStyle.Fill;
+                f.Controls.Add(pPage);
+                f.Show();
+                pShown(pPage);
+                Assert.True(pPage.Controls["dg"].Top >= pPage.Controls["ts"].Bottom, pPage.Name);
+            }
+        }
+
+        [Fact]
+        public void SystemAlertStaysEnabledWhenItsFirstListIsPicked()
+        {
+            list("mgr@t6.example");
+            ucAlertSystem uc = new ucAlertSystem(ref app.g, ref app.db, ref app.p, "system");
+            CheckBox enable = (CheckBox)uc.Controls["cbxEnable"];
+            enable.Checked = true;
+            // the list dialog that enabling opens: the list is ticked and OK clicked
+            answering(() => invoke(uc, "control_Click", EventArgs.Empty, enable), f =>
+            {
+                if (!(f is dlgEmailListSelect)) return false;
+                invoke(f, "dg_CellClick", new DataGridViewCellEventArgs(0, 0));
+                invoke(f, "btnOK_Click", EventArgs.Empty);
+                return true;
+            });
+
+            Assert.True(enable.Checked);
+            Assert.True(new cAlertSystem(ref app.g, ref app.db, ref app.p).alert.enabled);
+        }
+
+        static void invoke(object pO, string pMethod, EventArgs pE, object pSender = null)
+        {
+            pO.GetType().GetMethod(pMethod, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pO, new[] { pSender, pE });
+        }
+
+        /// <summary>
+        /// Runs pAct; the forms it opens are handed to pAnswer until pAnswer takes one.
+        /// </summary>
+        static void answering(Action pAct, Func<Form, bool> pAnswer)
+        {
+            Timer t = new Timer { Interval = 50 };
+            t.Tick += (s, e) => { foreach (Form f in Application.OpenForms) if (pAnswer(f)) return; };
+            t.Start();
+            try { pAct(); }
+            finally { t.Stop(); t.Dispose(); }
         }
 
         cSchedule report(string pVals, string pElists)
@@ -110,6 +209,29 @@ namespace Tests.FENROVO.Alerts
 
             Assert.Contains("Invalid Address: not-an-address", sr._errors);
             Assert.Empty(smtp.Messages);
+        }
+
+        [Fact]
+        public void ResendShowsTheErrorTheReportRunRecorded()
+        {
+            // the operator's carrier has no gateway, so the text goes to a bare number the mail
+            // client refuses
+            op("500", "", DateTime.Now.AddDays(100), "5551234");
+            cSchedule s = report("name=Texts,formatTextTab=True,recpOpsSMS=True,NeverTested=True", "");
+            dlgReportResendDateTime dlg = new dlgReportResendDateTime(ref app.g, ref app.db, ref app.p, s.id);
+            List<string> msgs = new List<string>();
+            answering(() => invoke(dlg, "btnSend_Click", EventArgs.Empty), f =>
+            {
+                if (!(f is dlgMessageBox)) return false;
+                msgs.Add(f.Controls.Find("lMessage", true)[0].Text);
+                f.Close();
+                return true;
+            });
+            dlg.Dispose();
+
+            string recorded = app.db.sel("select status from tsd_proc where pid = 'rptOS'");
+            Assert.NotEqual("", recorded);
+            Assert.Equal("Error:\r\n" + recorded, msgs.Single());
         }
     }
 }
