@@ -27,6 +27,15 @@ namespace Tests.FENROVO
         }
 
         /// <summary>
+        /// An application folder written as the program writes its own (C:\Program Files\FENROVO\),
+        /// ending in '\': through the Windows path stand-in (stubs/winpath) a real folder.
+        /// </summary>
+        public static T6App windowsFolder()
+        {
+            return new T6App(new cG(), Path.Combine(Path.GetTempPath(), "t6app" + Guid.NewGuid().ToString("N")) + "\\");
+        }
+
+        /// <summary>
         /// Opens the database as the program starts (again, after a disconnect).
         /// </summary>
         public void start()

@@ -2,6 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Windows.Forms;
 using FENROVO;
 using Xunit;
 
@@ -78,6 +82,37 @@ namespace Tests.FENROVO.DB
             File.WriteAllText(dir + "FENROVO.sdf", new string('x', 4096));
             Assert.False(db.repair(db.conString));
             Assert.Contains("not a database", db.err);
+        }
+
+        // A backup to the folder picked on the Backup/Restore page (which appends '\') lands inside
+        // that folder; staged for restore as the page stages it, the next start restores it, reports
+        // the backup's own date and leaves no restore file in the program's db folder.
+        [Fact]
+        public void BackupToAPickedFolderLandsInsideItAndItsRestoreReportsItsDate()
+        {
+            using (T6App app = windowsFolder())
+            using (var t = new Timer { Interval = 50 })
+            {
+                string picked = dir + "picked";
+                Directory.CreateDirectory(picked);
+                app.p.set("manualbackup", picked);
+                t.Tick += delegate { foreach (Form d in Application.OpenForms) if (d.Modal) { d.DialogResult = DialogResult.OK; return; } };
+                t.Start();
+                var page = new ucAdminBackupRestore(ref app.g, ref app.db, ref app.p, "pageBackupRestore");
+                typeof(ucAdminBackupRestore).GetMethod("btnBackup_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, new object[] { null, EventArgs.Empty });
+                string bak = Directory.GetFiles(picked, "FENROVO.sdf.*.backup").Single();
+
+                string stamp = Path.GetFileName(bak).Split('.')[2];
+                File.WriteAllText(app.g.appPathDB + stamp + ".restoredate", stamp);
+                File.Copy(bak, app.g.appPathDB + "FENROVO.sdf.restore");
+                app.db.disconnect();
+                f main = (f)FormatterServices.GetUninitializedObject(typeof(f));
+                typeof(f).GetField("g", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, app.g);
+                Assert.True((bool)typeof(f).GetMethod("restoreDB", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, null));
+                Assert.Equal(stamp, typeof(f).GetField("dtRestore", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main));
+                Assert.False(File.Exists(app.g.appPathDB + stamp + ".restoredate"));
+                Assert.False(File.Exists(app.g.appPathDB + "FENROVO.sdf.restore"));
+            }
         }
     }
 }

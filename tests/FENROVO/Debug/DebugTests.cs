@@ -13,9 +13,9 @@ using static Tests.FENROVO.Startup.StartupTests;
 
 namespace Tests.FENROVO.Debug
 {
-    // f started behind the licence check (the test's dongle) in a temp working folder, where its
-    // Windows paths are file names: @"C:\Program Files\FENROVO\dev" is the dev mode file,
-    // @"C:\_dev" the developer's folder.
+    // f started behind the licence check (the test's dongle) in a temp working folder holding its
+    // installer's folders: @"C:\Program Files\FENROVO\dev" is the dev mode file, @"C:\_dev" the
+    // developer's folder.
     [Collection("FENROVO start")]
     public class DebugTests : IDisposable
     {
@@ -27,6 +27,7 @@ namespace Tests.FENROVO.Debug
         {
             Directory.CreateDirectory(dir);
             Environment.CurrentDirectory = dir;
+            install();
             keylok._testPresent("T1", 8, 0);
         }
 

@@ -98,6 +98,23 @@ namespace Tests.FENROVO.ExportImport
             Assert.Contains("701", text);
         }
 
+        // A log export to the folder picked on its page (which appends '\') writes its file inside
+        // that folder.
+        [Fact]
+        public void LogExportToAPickedFolderWritesItsFileInsideIt()
+        {
+            esdLogRow(1, "900");
+            string picked = app.dir + "picked";
+            Directory.CreateDirectory(picked);
+            cNetExportESDLogFile lef = new cNetExportESDLogFile(ref app.g, ref app.db, ref app.p);
+            lef.dir = app.g.dirFix(picked); lef.proc.ena = true;
+            lef.save(true);
+
+            new cNetExportESDLogFile(ref app.g, ref app.db, ref app.p).processManual();
+
+            Assert.Contains("900", File.ReadAllText(Directory.GetFiles(picked, "*_TEAM6_ESD_test_log_export.txt").Single()));
+        }
+
         [Fact]
         public void LogIsExportedToADSN()
         {

@@ -79,12 +79,12 @@ namespace Tests.FENROVO.Logs
             }
         }
 
-        // The daily purge deletes the log files older than the retain days and keeps the newer
-        // ones; an audit only counts them.
+        // The daily purge deletes the log files in the program's own log folder older than the
+        // retain days and keeps the newer ones; an audit only counts them.
         [Fact]
         public void PurgeDeletesOnlyLogFilesOlderThanTheRetainDays()
         {
-            using (var env = new T6App())
+            using (var env = T6App.windowsFolder())
             {
                 env.p.systemLogRetainDays = 7;
                 string old = env.dir + "20-01-01.log", recent = env.dir + "20-01-02.log";
@@ -100,6 +100,27 @@ namespace Tests.FENROVO.Logs
                 Assert.Equal(1, purge.processManual(false));
                 Assert.False(File.Exists(old));
                 Assert.True(File.Exists(recent));
+            }
+        }
+
+        // System Logs list the entries of the chosen day's log files, found in the program's own
+        // log folder; another day's file is left out.
+        [Fact]
+        public void SystemLogsListTheLogFilesOfTheChosenDay()
+        {
+            using (var env = T6App.windowsFolder())
+            using (var t = new Timer { Interval = 50 })
+            {
+                File.WriteAllText(env.g.appPathLog + "20-01-02.log", "08:00:01.000,sys,ui,Startup,second\n");
+                File.WriteAllText(env.g.appPathLog + "20-01-03.log", "08:00:01.000,sys,ui,Startup,third\n");
+                var uc = new ucLogSys(ref env.g, ref env.db, ref env.p, "ucLogSys");
+                // where no file is found its "Check log filters" box would wait for an answer
+                t.Tick += (o, e) => { foreach (Form f in Application.OpenForms) if (f.Modal) { f.Close(); return; } };
+                t.Start();
+                call(uc, "get", new DateTime(2020, 1, 2));
+
+                Assert.Equal(1, dg(uc).RowCount);
+                Assert.Equal("second", dg(uc).Rows[0].Cells["syslogdata"].Value);
             }
         }
 

@@ -15,7 +15,8 @@ namespace Tests.FENROVO.Startup
     public class StartCollection { }
 
     // FENROVO's start on a clean machine. Its paths are Windows paths (C:\Program Files\FENROVO\...),
-    // which under Mono are file names in the working folder: each test starts in a new temp folder.
+    // relative here (the Windows path stand-in makes them folders under the working folder): each
+    // test starts in a new temp folder holding the folders FENROVO's installer makes.
     [Collection("FENROVO start")]
     public class StartupTests : IDisposable
     {
@@ -26,6 +27,15 @@ namespace Tests.FENROVO.Startup
         {
             Directory.CreateDirectory(dir);
             Environment.CurrentDirectory = dir;
+            install();
+        }
+
+        // The folders the installer makes on Windows, which the start checks it can write to.
+        internal static void install()
+        {
+            cG g = new cG();
+            foreach (string d in new[] { g.appPathAutoBackup, g.appPathDB, g.appPathDebugESD, g.appPathDesktop, g.appPathFactory, g.appPathImage, g.appPathInstall, g.appPathLog, g.appPathNetEnroll, g.appPathNetOpAdmin, g.appPathNetStatus, g.appPathNetStatusDisplay, g.appPathSupport, g.appPathUpdate })
+                Directory.CreateDirectory(d);
         }
 
         public void Dispose()
