@@ -3493,8 +3493,8 @@ namespace FENROVO
 		public string appDrive { get { return Path.GetPathRoot(this.appPath); } }
 		public string appFileLang { get { return this.appPath + "language.new"; } }
 		public string appFileSupport { get { return this.appPath + "support.txt"; } }
-		public string appPathDebugESD { get { return this.appPath + @"debug\ESD\"; } }
-		public string appPathFactory { get { return this.appPath + @"factory\"; } }
+		public string appPathDebugESD { get { return this.appPath + @"DebugESD\"; } }
+		public string appPathFactory { get { return this.appPath + @"FactoryProfiles\"; } }
 		public string appPathNetEnroll { get { return this.appPath + @"Enroll\"; } }
 		public string appPathNetOpAdmin { get { return this.appPath + @"RA\"; } }
 		public string appPathNetStatus { get { return this.appPath + @"RS\"; } }
