@@ -156,10 +156,13 @@ namespace PRIVALIO
         {
             if (op != null || string.IsNullOrEmpty(pID)) return;
             idSource = pSource;
-            op = new ccUser(ref g, pID.Trim(), ccUser.eIDType.uid);
+            // Users are kept under their badge ID (uid2, without leading zeros) and, where user
+            // IDs log in, under a pointer file of their user ID (uid); unknown IDs are badges of user U.
+            op = new ccUser(ref g, pID.Trim().TrimStart('0'), ccUser.eIDType.uid2);
+            if (op.uid2 == "") op = new ccUser(ref g, pID.Trim(), ccUser.eIDType.uid);
             if (op.uid2 == "")
             {
-                op = new ccUser(ref g) { uid = pID.Trim(), uid2 = "U" };
+                op = new ccUser(ref g) { uid = "U", uid2 = pID.Trim() };
                 if (!psx.loginUnknown)
                 {
                     new ccTX(g, psx, op, pSource, ccTX.txTypes.unknownid).save();
