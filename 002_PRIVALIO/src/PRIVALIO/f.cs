@@ -57,7 +57,7 @@ namespace PRIVALIO
             uap = new ucAdminPref();
             uap.dc += nop;
             uap.dd += (s, e) => promptShow();
-            uap.de += (s, e) => { psx._get(); promptShow(); };
+            uap.de += (s, e) => { prefsGet(); promptShow(); };
 
             xi = new ccBWXi(ref g, ref psx);
             xi._datRecv += (s, e) => ui(() => xiResult(xi._dat));
@@ -86,8 +86,8 @@ namespace PRIVALIO
                 ipc._prefUpdateAllFactory += (s, e) => prefs(ipc.prefUpdateAllFactory);
                 ipc._prefUpdateOne += (s, e) => prefs(ipc.prefUpdateOne);
                 ipc._prefUpdateOneFactory += (s, e) => prefs(ipc.prefUpdateOneFactory);
-                ipc._prefUpdateOneNoRefresh += (s, e) => psx._get();
-                ipc._prefUpdateXi += (s, e) => xi.statusSet(ref psx);
+                ipc._prefUpdateOneNoRefresh += (s, e) => prefsGet();
+                ipc._prefUpdateXi += (s, e) => { prefsGet(); xi.statusSet(ref psx); };
                 ipc._tempRHGet += (s, e) => xi._tempGet();
                 ipc._promptScan += (s, e) => ui(promptShow);
                 ipc._disable += (s, e) => ui(() => { lStatus.Text = g.FileReadAllText(g.appDisableMessageFile); pnlMain.Enabled = false; });
@@ -104,7 +104,7 @@ namespace PRIVALIO
                 iptx._reStartNet += (s, e) => { iptx._stop(); iptx._start(); };
                 iptx._start();
                 v5 = new cIPV5(ref g, ref psx);
-                v5._prefUpdateOne += (s, e) => psx._get();
+                v5._prefUpdateOne += (s, e) => prefsGet();
                 v5._reStartNet += (s, e) => { v5._stop(); v5._start(); };
                 v5._start();
                 http = new cHTTP(ref g, ref psx);
@@ -125,7 +125,15 @@ namespace PRIVALIO
         {
             psx.parse(pS);
             psx.save();
+            prefsGet();
             ui(promptShow);
+        }
+
+        /// <summary>The saved settings changed: f and every server read them again.</summary>
+        void prefsGet()
+        {
+            psx._get();
+            ipc?._setPrefs(); iptx?._setPrefs(); v5?._setPrefs(g.appPath);
         }
 
         void logsDelete()
