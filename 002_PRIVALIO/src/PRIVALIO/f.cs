@@ -107,11 +107,18 @@ namespace PRIVALIO
                 v5._prefUpdateOne += (s, e) => prefsGet();
                 v5._reStartNet += (s, e) => { v5._stop(); v5._start(); };
                 v5._start();
-                http = new cHTTP(ref g, ref psx);
-                http._reStartHTTP += (s, e) => { http._stop(); http._start(); };
-                http._start();
+                httpStart();
             }
             catch (Exception ex) { g.logErr(ex, "f.netStart"); }
+        }
+
+        // A restart asked for from the worker of a running cHTTP: that worker ends, so a new one
+        // listens on 808 (not when _stop ended it, as on close).
+        void httpStart()
+        {
+            http = new cHTTP(ref g, ref psx);
+            http._reStartHTTP += (s, e) => { if (http.cmd == "stop") return; http._stop(); httpStart(); };
+            http._start();
         }
 
         void nop(object sender, EventArgs e) { }
