@@ -152,6 +152,8 @@ namespace PRIVALIO
         void show(Control pC)
         {
             pnlMain.Controls.Clear();
+            // The admin page takes the whole screen: its settings pages need the room.
+            pnlMain.Height = pC == uap ? ClientSize.Height : lStatus.Top;
             pC.Dock = DockStyle.Fill;
             pnlMain.Controls.Add(pC);
         }
@@ -251,8 +253,8 @@ namespace PRIVALIO
             dlgAdminLogin d = new dlgAdminLogin(Cursor, ref g, ref psx, ref l);
             if (d.ShowDialog(this) != DialogResult.OK) return;
             if (g.stp && new dlgAdminPINChange(Cursor, ref g, ref psx, ref l).ShowDialog(this) == DialogResult.OK) return;
-            uap._init(ref g, ref psx, ref l, Cursor);
             show(uap);
+            uap._init(ref g, ref psx, ref l, Cursor);
         }
 
         private void btnPower_Click(object sender, EventArgs e)

@@ -40,6 +40,7 @@ namespace PRIVALIO {
             foreach (Panel p in pnls)
                 p.Visible = false;
             pnls[(int)pT].Location = new Point(0, pnlMenu.Bottom);
+            pnls[(int)pT].Size = new Size(Width, Height - pnlMenu.Bottom);
             pnls[(int)pT].Visible = true;
             if (pT != pTyp.ver)
                 return;
