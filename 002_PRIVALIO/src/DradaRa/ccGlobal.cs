@@ -18,7 +18,6 @@ namespace DradaRa
         public bool debugLang = false;
         public bool debugLangLog = false;
         public bool encodeUsers = true;
-        public string stpPIN = "";
         public string bTrue = true.ToString();
         public string esc = ((char)27).ToString();
         public string cr = ((char)13).ToString();
@@ -41,6 +40,7 @@ namespace DradaRa
         public string appFileOpAC { get { return appPath + "opac"; } }
         public string appFileRestartNext { get { return appPath + "restartnext"; } }
         public string appFileSetupInfo { get { return appPath + "setupinfo"; } }
+        public string appFileStpPIN { get { return appPath + "stppin"; } }
         public string appFileTxCount { get { return appPath + "txcount"; } }
         public string appFileTxLast { get { return appPath + "txlast"; } }
         public string appFileTxLastDT { get { return appPath + "txlastdt"; } }
@@ -50,6 +50,8 @@ namespace DradaRa
         public bool appDebug { get { return File.Exists(appPath + "debug"); } }
         public bool T6Demo { get { return File.Exists(appPath + "t6demo"); } }
         public bool stp { get { return File.Exists(appPath + "stp"); } }
+        // The station PIN of the stp mode; none set is the empty PIN.
+        public string stpPIN { get { return FileReadAllText(appFileStpPIN); } set { FileWriteAllText(appFileStpPIN, value); } }
         #endregion
 
         #region files and folders

@@ -252,7 +252,7 @@ namespace PRIVALIO
             g.logTouch("f:btnAdmin");
             dlgAdminLogin d = new dlgAdminLogin(Cursor, ref g, ref psx, ref l);
             if (d.ShowDialog(this) != DialogResult.OK) return;
-            if (g.stp && new dlgAdminPINChange(Cursor, ref g, ref psx, ref l).ShowDialog(this) == DialogResult.OK) return;
+            if (g.stp && g.stpPIN == "" && new dlgAdminPINChange(Cursor, ref g, ref psx, ref l).ShowDialog(this) == DialogResult.OK) return;
             show(uap);
             uap._init(ref g, ref psx, ref l, Cursor);
         }
