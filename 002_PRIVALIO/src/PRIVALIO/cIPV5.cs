@@ -113,6 +113,7 @@ namespace PRIVALIO
         public void _stop()
         {
             this.cyclecount = 0;
+            this.cmd = "stop";
             if (this.socket != null)
             {
                 try
