@@ -73,6 +73,22 @@ namespace Tests.PRIVALIO
         }
 
         [Fact]
+        public void EachAdminPageFillsTheAreaUnderTheMenu()
+        {
+            using (var u = shown(new ucAdminPref { Size = new System.Drawing.Size(800, 480) }))
+            {
+                u._init(ref g, ref psx, ref l, Cursor.Current);
+                Panel menu = ctl<Panel>(u, "pnlMenu");
+                foreach (ucAdminPref.pTyp t in Enum.GetValues(typeof(ucAdminPref.pTyp)))
+                {
+                    u.GetType().GetMethod("pnlSet", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(u, new object[] { t });
+                    Panel page = u.Controls.OfType<Panel>().Single(p => p.Visible && p != menu);
+                    Assert.Equal(new System.Drawing.Rectangle(0, menu.Bottom, 800, 480 - menu.Bottom), page.Bounds);
+                }
+            }
+        }
+
+        [Fact]
         public void AccessControlCodeIsTyped()
         {
             var d = new dlgACCode(Cursor.Current, ref g, ref psx, ref l);

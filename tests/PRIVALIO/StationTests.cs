@@ -5,7 +5,9 @@ using System.Linq;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
+using System.Windows.Forms;
 using DradaRa;
+using FENROVO;
 using PRIVALIO;
 using Xunit;
 
@@ -46,8 +48,7 @@ namespace Tests.PRIVALIO
             // Program.cs appends to this file of the device; what this run adds is taken out again.
             string errLog = "/root/PRIVALIO.startup.error.log";
             byte[] errLogWas = File.Exists(errLog) ? File.ReadAllBytes(errLog) : null;
-            foreach (string f in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory).Where(f => f.EndsWith(".dll") || f.EndsWith("PRIVALIO.exe")))
-                File.Copy(f, Path.Combine(dir, Path.GetFileName(f)));
+            copyBuild();
             // An unknown ID gets the wrist test.
             File.WriteAllText(Path.Combine(dir, "SLPXI.pref"), "loginUnknown=True\r\nunknownIDTest=1\r\n");
             start("gcc", "-shared -fPIC -o ptyserial.so " + root + "/stubs/XiTester/ptyserial.c -ldl", dir).WaitForExit();
@@ -68,7 +69,7 @@ namespace Tests.PRIVALIO
                 Assert.EndsWith(".ETX", tx.Split('|')[0]);
                 string rec = new DradaRa.ccGlobal().dec(tx.Split('|')[1]);
                 Assert.Contains("type=esd", rec);
-                Assert.Contains("id1=5555", rec);
+                Assert.Contains("id1=U,id2=5555", rec);
                 Assert.Contains("overall=Pass", rec);
                 Assert.InRange(DateTime.ParseExact(ask(909, "timeget"), "yyyyMMddHHmmss", null), DateTime.Now.AddMinutes(-1), DateTime.Now.AddMinutes(1));
 
@@ -107,7 +108,7 @@ namespace Tests.PRIVALIO
                 var g1 = g;
                 Assert.Equal("2", new ccUser(ref g1, "51", ccUser.eIDType.uid2).ereq);
             }
-            finally { v5.cmd = "stop"; v5._stop(); }
+            finally { v5._stop(); }
         }
 
         [Fact]
@@ -123,6 +124,89 @@ namespace Tests.PRIVALIO
                     Assert.Equal("<html>station</html>", ask(808, "GET / HTTP/1.1\r\nHost: 127.0.0.1\r\n\r\n", ""));
             }
             finally { http._stop(); }
+        }
+
+        // The Xi's reply to a wrist test: both wrist channels pass.
+        const string wristPass = "R2200" + "1231" + "1231" + "0000" + "0000";
+
+        [Fact]
+        public void OperatorSentByFenrovoGetsItsRequiredTestAndItsTransactionReachesFenrovoUnderItsId()
+        {
+            Station s = station();
+            using (var fen = new Tests.FENROVO.T6App(new cG(), dir + "fenrovo/"))
+            {
+                cG cg = fen.g; cDB db = fen.db; cPref p = fen.p;
+                var d = new dlgSmartLogEdit(ref cg, ref db, ref p, null, false);
+                ctl<TextBox>(d, "tbIP").Text = "127.0.0.1";
+                click(d, "btnOK_Click");
+                Assert.True(new cOp(ref cg, ref db) { id = "1001", id2 = "4501", ln = "Lee", fn = "Ann", dept = "QA", req = "1" }.save());
+                new cBWPoll(ref cg, ref db, ref p, cBWPoll.pollTypes.pollSync).pollSyncManual();
+
+                ask(909, "timeget"); // once answered, f has taken up all the sync sent
+                s.run("scanned", "4501", ccTX.idSrources.barcode);
+                Assert.Equal("ucTestWrist", s.shown());
+                s.run("xiResult", wristPass);
+                new cBWPoll(ref cg, ref db, ref p, cBWPoll.pollTypes.pollTX).pollTXManual();
+                Assert.Equal("1001 2", db.sel("select opid from tsd_logesd") + " " + db.sel("select pfoverall from tsd_logesd"));
+            }
+        }
+
+        [Fact]
+        public void UnknownIdIsTestedAndKeptUnderItsOwnIdAlsoForTeam5()
+        {
+            File.WriteAllText(dir + "SLPXI.pref", "loginUnknown=True\r\nunknownIDTest=1\r\n");
+            Station s = station();
+            s.run("scanned", "ID2002", ccTX.idSrources.barcode);
+            s.run("xiResult", wristPass);
+            Assert.Contains(",id1=U,id2=ID2002,", g.dec(g.FileReadAllText(g.appFileTxLast)));
+            Assert.False(File.Exists(g.appPathUsers + "U.tid"));
+            using (var c = new TcpClient("127.0.0.1", 2101))
+            {
+                say(c.GetStream(), "\x1bS00\r", "\r");
+                Assert.Contains("ID2002", say(c.GetStream(), "D\r", "\r"));
+            }
+        }
+
+        [Fact]
+        public void SettingsChangedOn909Or2101AreWhatBothKeepAndAnswer()
+        {
+            station();
+            Assert.Equal("A", ask(909, "prefUpdateOne|locationName=Bench 9"));
+            ask(909, "timeget"); // answered once f has handed on the change before
+            using (var c = new TcpClient("127.0.0.1", 2101))
+            {
+                say(c.GetStream(), "\x1bS00\r", "\r");
+                Assert.Equal("A", say(c.GetStream(), "YY\r", "\r"));
+                say(c.GetStream(), "I\r", "\r");
+            }
+            string prefs = ask(909, "slpPrefString");
+            Assert.Contains("locationName=Bench 9", prefs);
+            Assert.Contains("loginUnknown=True", prefs);
+            Assert.Contains("locationName=Bench 9", File.ReadAllText(dir + "SLPXI.pref"));
+        }
+
+        [Fact]
+        public void Port808AnswersAgainAfterARequestWithNoIndexPage()
+        {
+            station();
+            string get = "GET / HTTP/1.1\r\nHost: 127.0.0.1\r\n\r\n", page = null;
+            Assert.Equal("", ask(808, get, ""));
+            File.WriteAllText(dir + "index.htm", "<html>station</html>");
+            // f starts a new listener after the failed request.
+            for (int i = 0; page == null; i++)
+                try { page = ask(808, get, ""); } catch (Exception) when (i < 50) { Thread.Sleep(100); }
+            Assert.Equal("<html>station</html>", page);
+        }
+
+        [Fact]
+        public void StationPinLastsARestartAndIsAskedToChangeOnlyWhileUnset()
+        {
+            File.WriteAllText(dir + "stp", "1");
+            Assert.Equal("dlgAdminLogin dlgAdminPINChange", station().admin("E" + "E1234E1234E"));
+            stationStop();
+            Station s = station();
+            Assert.Equal("dlgAdminLogin", s.admin("1234E"));
+            Assert.Equal("ucAdminPref", s.shown());
         }
 
         static bool TryAsk(int pPort)
