@@ -57,7 +57,7 @@ namespace PRIVALIO
             uap = new ucAdminPref();
             uap.dc += nop;
             uap.dd += (s, e) => promptShow();
-            uap.de += (s, e) => { psx._get(); promptShow(); };
+            uap.de += (s, e) => { prefsGet(); promptShow(); };
 
             xi = new ccBWXi(ref g, ref psx);
             xi._datRecv += (s, e) => ui(() => xiResult(xi._dat));
@@ -86,8 +86,8 @@ namespace PRIVALIO
                 ipc._prefUpdateAllFactory += (s, e) => prefs(ipc.prefUpdateAllFactory);
                 ipc._prefUpdateOne += (s, e) => prefs(ipc.prefUpdateOne);
                 ipc._prefUpdateOneFactory += (s, e) => prefs(ipc.prefUpdateOneFactory);
-                ipc._prefUpdateOneNoRefresh += (s, e) => psx._get();
-                ipc._prefUpdateXi += (s, e) => xi.statusSet(ref psx);
+                ipc._prefUpdateOneNoRefresh += (s, e) => prefsGet();
+                ipc._prefUpdateXi += (s, e) => { prefsGet(); xi.statusSet(ref psx); };
                 ipc._tempRHGet += (s, e) => xi._tempGet();
                 ipc._promptScan += (s, e) => ui(promptShow);
                 ipc._disable += (s, e) => ui(() => { lStatus.Text = g.FileReadAllText(g.appDisableMessageFile); pnlMain.Enabled = false; });
@@ -104,14 +104,21 @@ namespace PRIVALIO
                 iptx._reStartNet += (s, e) => { iptx._stop(); iptx._start(); };
                 iptx._start();
                 v5 = new cIPV5(ref g, ref psx);
-                v5._prefUpdateOne += (s, e) => psx._get();
+                v5._prefUpdateOne += (s, e) => prefsGet();
                 v5._reStartNet += (s, e) => { v5._stop(); v5._start(); };
                 v5._start();
-                http = new cHTTP(ref g, ref psx);
-                http._reStartHTTP += (s, e) => { http._stop(); http._start(); };
-                http._start();
+                httpStart();
             }
             catch (Exception ex) { g.logErr(ex, "f.netStart"); }
+        }
+
+        // A restart asked for from the worker of a running cHTTP: that worker ends, so a new one
+        // listens on 808 (not when _stop ended it, as on close).
+        void httpStart()
+        {
+            http = new cHTTP(ref g, ref psx);
+            http._reStartHTTP += (s, e) => { if (http.cmd == "stop") return; http._stop(); httpStart(); };
+            http._start();
         }
 
         void nop(object sender, EventArgs e) { }
@@ -125,7 +132,15 @@ namespace PRIVALIO
         {
             psx.parse(pS);
             psx.save();
+            prefsGet();
             ui(promptShow);
+        }
+
+        /// <summary>The saved settings changed: f and every server read them again.</summary>
+        void prefsGet()
+        {
+            psx._get();
+            ipc?._setPrefs(); iptx?._setPrefs(); v5?._setPrefs(g.appPath);
         }
 
         void logsDelete()
@@ -137,6 +152,8 @@ namespace PRIVALIO
         void show(Control pC)
         {
             pnlMain.Controls.Clear();
+            // The admin page takes the whole screen: its settings pages need the room.
+            pnlMain.Height = pC == uap ? ClientSize.Height : lStatus.Top;
             pC.Dock = DockStyle.Fill;
             pnlMain.Controls.Add(pC);
         }
@@ -156,10 +173,13 @@ namespace PRIVALIO
         {
             if (op != null || string.IsNullOrEmpty(pID)) return;
             idSource = pSource;
-            op = new ccUser(ref g, pID.Trim(), ccUser.eIDType.uid);
+            // Users are kept under their badge ID (uid2, without leading zeros) and, where user
+            // IDs log in, under a pointer file of their user ID (uid); unknown IDs are badges of user U.
+            op = new ccUser(ref g, pID.Trim().TrimStart('0'), ccUser.eIDType.uid2);
+            if (op.uid2 == "") op = new ccUser(ref g, pID.Trim(), ccUser.eIDType.uid);
             if (op.uid2 == "")
             {
-                op = new ccUser(ref g) { uid = pID.Trim(), uid2 = "U" };
+                op = new ccUser(ref g) { uid = "U", uid2 = pID.Trim() };
                 if (!psx.loginUnknown)
                 {
                     new ccTX(g, psx, op, pSource, ccTX.txTypes.unknownid).save();
@@ -232,9 +252,9 @@ namespace PRIVALIO
             g.logTouch("f:btnAdmin");
             dlgAdminLogin d = new dlgAdminLogin(Cursor, ref g, ref psx, ref l);
             if (d.ShowDialog(this) != DialogResult.OK) return;
-            if (g.stp && new dlgAdminPINChange(Cursor, ref g, ref psx, ref l).ShowDialog(this) == DialogResult.OK) return;
-            uap._init(ref g, ref psx, ref l, Cursor);
+            if (g.stp && g.stpPIN == "" && new dlgAdminPINChange(Cursor, ref g, ref psx, ref l).ShowDialog(this) == DialogResult.OK) return;
             show(uap);
+            uap._init(ref g, ref psx, ref l, Cursor);
         }
 
         private void btnPower_Click(object sender, EventArgs e)
