@@ -91,14 +91,14 @@ namespace System.Data.SqlServerCe
         private static DataTable Load(SqliteCommand c)
         {
             DataTable t = new DataTable();
-            List<string> dates = DateAggregates(c);
+            List<string> dates = null;   // read from the schema only when a result column comes back as text
             using (SqliteDataReader r = c.ExecuteReader())
             {
                 for (int i = 0; i < r.FieldCount; i++)
                 {
                     Type ty = r.GetFieldType(i);
                     if (ty == typeof(long)) ty = typeof(int);
-                    else if (ty == typeof(string) && dates.Contains(r.GetName(i))) ty = typeof(DateTime);
+                    else if (ty == typeof(string) && (dates ?? (dates = DateAggregates(c))).Contains(r.GetName(i))) ty = typeof(DateTime);
                     else if (ty == null || ty == typeof(DBNull)) ty = typeof(object);
                     string name = r.GetName(i);
                     t.Columns.Add(t.Columns.Contains(name) ? name + i : name, ty);
