@@ -40,9 +40,15 @@ namespace FENROVO
             }
             catch (EntryPointNotFoundException) {
                 // Under Mono on Linux kernel32 has no GetVolumeInformation: the serial is then the
-                // id of the root file system (statvfs f_fsid), the volume that stands for drive C.
+                // id of the root file system (statvfs f_fsid, both halves folded into 32 bits), the
+                // volume that stands for drive C. A Windows serial's high word is at least the year
+                // the volume was formatted, so it has nine digits or more, as sn reads it; the id's
+                // low half alone can be short (576925 was seen).
                 byte[] vfs = new byte[256];
-                if (statvfs("/", vfs) == 0) this.volumeSerialNumber = (uint)BitConverter.ToUInt64(vfs, 64);
+                if (statvfs("/", vfs) == 0) {
+                    ulong id = BitConverter.ToUInt64(vfs, 64);
+                    this.volumeSerialNumber = (uint)(id ^ (id >> 32)) | 0x08000000u;
+                }
             }
         }
 
