@@ -128,7 +128,7 @@ namespace FENROVO
         {
             try
             {
-                DataGridViewColumn col = rbIP.Checked ? dg.Columns[0] : dg.Columns[1];
+                DataGridViewColumn col = rbIP.Checked ? dg.Columns["ip"] : dg.Columns["mac"];
 
                 string snetIp = tbAddr.Text.ToLower();
 
@@ -138,6 +138,8 @@ namespace FENROVO
                     g.dgRowColor(dg, r.Index, g.colBlack);
                     g.dgRowColorBack(dg, r.Index, g.colWhite);
                 }
+                // Mono's grid does not repaint a cell whose style changes; the next paint shows these colours.
+                dg.Invalidate();
 
                 for (int i = idx; i <= dg.RowCount - 1; i++)
                 {
@@ -148,8 +150,8 @@ namespace FENROVO
                         g.dgRowColorBack(dg, r.Index, g.colHead);
                         // The next click resumes after this match.
                         idx = i + 1;
-                        dg.FirstDisplayedCell = dg.Rows[0].Cells[0];
-                        dg.FirstDisplayedCell = dg.Rows[i].Cells[0];
+                        dg.FirstDisplayedCell = dg.Rows[0].Cells[col.Index];
+                        dg.FirstDisplayedCell = dg.Rows[i].Cells[col.Index];
                         return;
                     }
 
