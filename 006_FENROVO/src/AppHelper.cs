@@ -3902,7 +3902,20 @@ namespace FENROVO
 		public void dgColHeaderdPad(DataGridView pDG) { dgColRowPadding(pDG, colHeadPadding); }
 		public void dgColHeaderWrapMode(DataGridView pDG, string pColName, DataGridViewTriState pWrap) { pDG.Columns[pColName].HeaderCell.Style.WrapMode = pWrap; }
 		public void dgRowPad(DataGridView pDG) { dgRowPad(pDG, new Padding(2)); }
-		public void dgRowPad(DataGridView pDG, Padding pPadding) { pDG.DefaultCellStyle.Padding = pPadding; }
+		/// <summary>
+		/// The rows grow with the padding, so their text still fits (libgdiplus draws nothing of a
+		/// line that does not). Each row becomes at least its text's height (as AutoResizeRows sizes
+		/// it, which under Mono leaves the padding out) plus the padding, so a second call grows
+		/// nothing; rows the grid makes later (a new binding, a sort) come from the grown template.
+		/// </summary>
+		public void dgRowPad(DataGridView pDG, Padding pPadding)
+		{
+			pDG.RowTemplate.Height += pPadding.Vertical - pDG.DefaultCellStyle.Padding.Vertical;
+			pDG.DefaultCellStyle.Padding = pPadding;
+			if (pPadding.Vertical > 0)
+				foreach (DataGridViewRow r in pDG.Rows)
+					r.Height = Math.Max(r.Height, r.GetPreferredHeight(r.Index, DataGridViewAutoSizeRowMode.AllCells, true) + pPadding.Vertical);
+		}
 		public void dgRowPadding(DataGridView pDG, int pPadding, bool pHeader) { dgRowPadding(pDG, new Padding(pPadding), pHeader); }
 		public void dgRowPadding(DataGridView pDG, Padding pPadding, bool pHeader)
 		{

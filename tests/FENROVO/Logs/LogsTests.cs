@@ -233,6 +233,20 @@ namespace Tests.FENROVO.Logs
         }
     
 
+        // Leave Time refreshed for the range from d to three days on, operator 1001 on leave on d,
+        // the day after and nine days on.
+        static ucLogLeave leaveTime(T6App env, DateTime d)
+        {
+            Assert.True(new cOp(ref env.g, ref env.db) { id = "1001", id2 = "71", ln = "Ames", fn = "Ann", dept = "QA", req = "1" }.save());
+            cOpLeave ol = new cOpLeave(ref env.g, ref env.db, "1001");
+            foreach (int i in new[] { 0, 1, 9 }) Assert.True(ol.save(env.g.dt2359(d.AddDays(i)), "Vacation"));
+            var uc = new ucLogLeave(ref env.g, ref env.db, ref env.p, "ucLogLeave");
+            set(uc, "dtStart", d);
+            set(uc, "dtEnd", env.g.dt2359(d.AddDays(3)));
+            call(uc, "refresh");
+            return uc;
+        }
+
         // Leave Time lists the operator on leave with the leave days inside the range, not those
         // after it.
         [Fact]
@@ -240,17 +254,28 @@ namespace Tests.FENROVO.Logs
         {
             using (var env = new T6App())
             {
-                Assert.True(new cOp(ref env.g, ref env.db) { id = "1001", id2 = "71", ln = "Ames", fn = "Ann", dept = "QA", req = "1" }.save());
-                cOpLeave ol = new cOpLeave(ref env.g, ref env.db, "1001");
                 DateTime d = DateTime.Today.AddDays(2);
-                foreach (int i in new[] { 0, 1, 9 }) Assert.True(ol.save(env.g.dt2359(d.AddDays(i)), "Vacation"));
-                var uc = new ucLogLeave(ref env.g, ref env.db, ref env.p, "ucLogLeave");
-                set(uc, "dtStart", d);
-                set(uc, "dtEnd", env.g.dt2359(d.AddDays(3)));
-                call(uc, "refresh");
+                var uc = leaveTime(env, d);
 
                 Assert.Equal(1, dg(uc).RowCount);
                 Assert.Equal(env.g.dateStamp(d) + " Vacation\n" + env.g.dateStamp(d.AddDays(1)) + " Vacation", dg(uc).Rows[0].Cells["leavedts"].Value);
+            }
+        }
+
+        // Leave Time's rows are as tall as their text and the cell padding (libgdiplus draws
+        // nothing of a line that does not fit), also after a refresh fills the grid again.
+        [Fact]
+        public void LeaveTimeRowsFitTheirTextAndPadding()
+        {
+            using (var env = new T6App())
+            {
+                var uc = leaveTime(env, DateTime.Today.AddDays(2));
+                call(uc, "refresh");
+
+                foreach (DataGridViewRow r in dg(uc).Rows)
+                    foreach (DataGridViewCell c in r.Cells)
+                        if (c.Visible)
+                            Assert.InRange(TextRenderer.MeasureText(c.FormattedValue.ToString(), c.InheritedStyle.Font).Height + c.InheritedStyle.Padding.Vertical, 0, r.Height);
             }
         }
 
