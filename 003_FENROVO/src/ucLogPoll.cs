@@ -117,7 +117,7 @@ namespace FENROVO {
           // Only file names containing "poll" count. For "22-12.poll.log" the folder and hyphens
           // are removed and the text before the first dot is kept, so "2212" followed by
           // "01000000" goes to sToDt.
-          string thisFN = g.replace(g.replace(fn, g.appPathLog, ""), "-",  "");
+          string thisFN = g.replace(System.IO.Path.GetFileName(fn), "-",  "");
 
           string[] split = thisFN.Split('.');  //-- "2022-12"
           string yearMonth = g.replace(split[0], ",", "");

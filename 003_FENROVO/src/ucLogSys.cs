@@ -53,7 +53,7 @@ namespace FENROVO {
             foreach (string fSource in g.dirGetFiles(g.appPathLog, "*.log", cG.threadType.ui, this)) {
                 // A name such as "24-03-15.ui.log" gives "24-03-15", which becomes "240315000000"
                 // for sToDt.
-                string[] fName = fSource.Replace(g.appPathLog, "").Split('.');
+                string[] fName = System.IO.Path.GetFileName(fSource).Split('.');
                 string dtLogName = (fName[0] + "000000").Replace("-", "");
                 DateTime dtCurrent = g.sToDt(dtLogName);
                 // Several category files share one date, so each day is listed once.

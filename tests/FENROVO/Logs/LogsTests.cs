@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Diagnostics;
 using System.Net;
 using System.Net.Sockets;
@@ -103,24 +105,44 @@ namespace Tests.FENROVO.Logs
             }
         }
 
-        // System Logs list the entries of the chosen day's log files, found in the program's own
-        // log folder; another day's file is left out.
-        [Fact]
-        public void SystemLogsListTheLogFilesOfTheChosenDay()
+        // The log views' own lists: System Logs' Select Log Date lists each day that has files in the
+        // program's own log folder, Polling Logs' Select Month each month that has a poll log, once;
+        // the day or month picked there (its OK pressed) shows its entries, the other's are left out.
+        [Theory]
+        [InlineData(typeof(ucLogSys), "btnDateRange_Click", "02-Jan-2020", "03-Jan-2020", "syslogdata", "second",
+            "20-01-02.log", "08:00:01.000,sys,ui,Startup,second\n", "20-01-03.log", "08:00:01.000,sys,ui,Startup,third\n")]
+        [InlineData(typeof(ucLogPoll), "btnMonth_Click", "January 2020", "February 2020", "poll", "On",
+            "20-01.poll.log", "200102080000\tmanual\tTrue\t1.0\r\n", "20-02.poll.log", "200203080000\tmanual\tFalse\t1.0\r\n")]
+        public void LogViewsShowTheDayOrMonthPickedInTheirOwnList(Type view, string button, string picked, string other, string col, string val, string file1, string text1, string file2, string text2)
         {
+            var listed = new List<string>();
             using (var env = T6App.windowsFolder())
             using (var t = new Timer { Interval = 50 })
             {
-                File.WriteAllText(env.g.appPathLog + "20-01-02.log", "08:00:01.000,sys,ui,Startup,second\n");
-                File.WriteAllText(env.g.appPathLog + "20-01-03.log", "08:00:01.000,sys,ui,Startup,third\n");
-                var uc = new ucLogSys(ref env.g, ref env.db, ref env.p, "ucLogSys");
-                // where no file is found its "Check log filters" box would wait for an answer
-                t.Tick += (o, e) => { foreach (Form f in Application.OpenForms) if (f.Modal) { f.Close(); return; } };
+                File.WriteAllText(env.g.appPathLog + file1, text1);
+                File.WriteAllText(env.g.appPathLog + file2, text2);
+                var uc = (UserControl)Activator.CreateInstance(view, env.g, env.db, env.p, view.Name);
+                // a dialog not listing the pick, or any other box, is closed
+                t.Tick += (o, e) =>
+                {
+                    foreach (Form f in Application.OpenForms)
+                        if (f.Modal)
+                        {
+                            ListBox lb = f.Controls.OfType<ListBox>().FirstOrDefault();
+                            if (lb != null) listed.AddRange(lb.Items.Cast<string>());
+                            if (lb == null || !lb.Items.Contains(picked)) { f.Close(); return; }
+                            lb.SelectedItem = picked;
+                            foreach (Control c in f.Controls)
+                                if (c is Button && c.Text == "OK") ((Button)c).PerformClick();
+                                else if (c is ToolStrip) ((ToolStrip)c).Items.Cast<ToolStripItem>().Single(i => i.Text == "OK").PerformClick();
+                            return;
+                        }
+                };
                 t.Start();
-                call(uc, "get", new DateTime(2020, 1, 2));
+                call(uc, button, null, EventArgs.Empty);
 
-                Assert.Equal(1, dg(uc).RowCount);
-                Assert.Equal("second", dg(uc).Rows[0].Cells["syslogdata"].Value);
+                Assert.Equal(new[] { picked, other }, listed.Where(d => d == picked || d == other).OrderBy(d => d != picked));
+                Assert.Equal(new object[] { val }, dg(uc).Rows.Cast<DataGridViewRow>().Select(r => r.Cells[col].Value));
             }
         }
 
