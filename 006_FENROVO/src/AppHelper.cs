@@ -3754,7 +3754,7 @@ namespace FENROVO
 			}
 			return new string[0];
 		}
-		public string dirFromFileName(string pFile) { return dirFix(Path.GetDirectoryName(pFile)); }
+		public string dirFromFileName(string pFile) { return dirFix(pFile.Substring(0, pFile.LastIndexOf('\\') + 1)); }
 		public DialogResult dirGet(string pDir, string pTitle, IWin32Window pOwner)
 		{
 			FolderBrowserDialog d = new FolderBrowserDialog();

@@ -184,11 +184,12 @@ namespace Tests.FENROVO.Debug
         }
 
         // The factory file in the application folder shows the SmartLogs tab's Factory menu, whose
-        // Setup opens the factory setup dialog.
+        // Setup opens the factory setup dialog (which saves factory.pref on closing, in the folder
+        // written with '\' as the program writes its own).
         [Fact]
         public void InFactoryModeTheSmartLogsTabsFactorySetupOpensTheSetupDialog()
         {
-            using (var app = new T6App())
+            using (var app = T6App.windowsFolder())
             {
                 Assert.False(item(smartLogsTab(app), "btnFactory").Available);
                 File.WriteAllText(app.dir + "factory", "");
@@ -207,6 +208,22 @@ namespace Tests.FENROVO.Debug
                 item(uc, "btnFactorySetup").PerformClick();
                 t.Dispose();
                 Assert.Equal("dlg_FactorySetup", seen);
+            }
+        }
+
+        // Run Setup keeps the setup in factory.pref through cFactory.save, in the application
+        // folder written as the program writes its own (no '/', as C:\Program Files\FENROVO\).
+        [Fact]
+        public void SaveWritesFactoryPrefInTheApplicationFolder()
+        {
+            using (var app = new T6App(new cG(), "t6app" + Guid.NewGuid().ToString("N") + "\\"))
+            using (var t = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                // where the folder is not found its "Unable to create folder" box would wait
+                t.Tick += delegate { Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Modal)?.Close(); };
+                t.Start();
+                new cFactory(ref app.g).save();
+                Assert.True(File.Exists(app.dir + "factory.pref"));
             }
         }
     }
