@@ -3871,7 +3871,8 @@ namespace FENROVO
 		public Form getParentRootForm(Control pControl) { return getParentRoot(pControl) as Form; }
 		/// <summary>
 		/// Grows or shrinks the form so that the grid shows all its columns and rows, within the
-		/// screen and not below pMinHeight.
+		/// screen's working area and not below pMinHeight; then moves it up and left as far as it
+		/// needs to stay inside that area.
 		/// </summary>
 		public void formResize(Form pForm, DataGridView pDG, int pMinHeight = 200)
 		{
@@ -3884,6 +3885,8 @@ namespace FENROVO
 			Rectangle scr = Screen.FromControl(pForm).WorkingArea;
 			pForm.Width = Math.Min(scr.Width, Math.Max(pForm.Width, w + pForm.Width - pDG.Width + 20));
 			pForm.Height = Math.Min(scr.Height, Math.Max(pMinHeight, h + pForm.Height - pDG.Height + 20));
+			pForm.Left = Math.Min(pForm.Left, scr.Right - pForm.Width);
+			pForm.Top = Math.Min(pForm.Top, scr.Bottom - pForm.Height);
 		}
 		#endregion forms
 		#region datagrid view 2

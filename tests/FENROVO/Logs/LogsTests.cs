@@ -146,8 +146,9 @@ namespace Tests.FENROVO.Logs
             }
         }
 
-        // E-mail from the ESD Test log: the ticked address gets the log's rows through the SMTP
-        // server (a loopback aiosmtpd that prints what it receives).
+        // E-mail from the ESD Test log: the dialog, grown for 100 operators' addresses, stays inside
+        // the screen's working area (Send Email can be clicked), and the ticked address gets the
+        // log's rows through the SMTP server (a loopback aiosmtpd that prints what it receives).
         [Fact]
         public void EmailSendsTheLogToTheSMTPServer()
         {
@@ -170,12 +171,15 @@ namespace Tests.FENROVO.Logs
                     var es = new cEmailServer(ref env.g, ref env.p) { server = "127.0.0.1", port = port, from = "team@example.com" };
                     es.save();
                     new cEmailExternals(ref env.g, ref env.db, ref env.p).add(new cEmailExternal(ref env.g, ref env.db, "qa@example.com", "QA"));
+                    for (int i = 0; i < 100; i++)
+                        Assert.True(new cOp(ref env.g, ref env.db) { id = (2000 + i).ToString(), id2 = i.ToString(), ln = "Op" + i, fn = "Ann", dept = "QA", req = "1", email = "op" + i + "@example.com" }.save());
                     saveTX(env, DateTime.Now.AddMinutes(-5), "1001", "Ames");
                     var uc = new ucLogESD(ref env.g, ref env.db, ref env.p, "ucLogESD");
                     call(uc, "refresh", false);
                     var dlg = new dlgExportEmail(ref env.g, ref env.db, ref env.p, dg(uc), "ESD Test Log", false);
                     dlg.Show();
                     Application.DoEvents();
+                    Assert.True(Screen.FromControl(dlg).WorkingArea.Contains(dlg.Bounds), dlg.Bounds.ToString());
                     call(dlg, "dgE_CellClick", null, new DataGridViewCellEventArgs(0, 0));
                     var t = new Timer { Interval = 50 };
                     t.Tick += (o, e) =>
