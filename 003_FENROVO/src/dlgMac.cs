@@ -204,7 +204,7 @@ namespace FENROVO
             {
                 // If idx is not a valid row, the exception is swallowed and the clipboard is left
                 // unchanged.
-                Clipboard.SetText(dg.Rows[idx].Cells[0].Value.ToString());
+                Clipboard.SetText(dg.Rows[idx].Cells["ip"].Value.ToString());
             }
             catch
             {
@@ -216,7 +216,7 @@ namespace FENROVO
         {
             try
             {
-                Clipboard.SetText(dg.Rows[idx].Cells[1].Value.ToString());
+                Clipboard.SetText(dg.Rows[idx].Cells["mac"].Value.ToString());
             }
             catch
             {
@@ -406,6 +406,7 @@ namespace FENROVO
       this.dg.Size = new Size(485, 394);
       this.dg.TabIndex = 0;
       this.dg.CellClick += new DataGridViewCellEventHandler(this.dg_CellClick);
+      this.dg.MouseClick += new MouseEventHandler(this.dg_MouseClick);
       this.panel1.Controls.Add((Control) this.btnSearch);
       this.panel1.Controls.Add((Control) this.label1);
       this.panel1.Controls.Add((Control) this.label2);

@@ -1,6 +1,8 @@
 using System;
 using System.IO;
+using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using FENROVO;
 using Xunit;
@@ -64,6 +66,28 @@ namespace Tests.FENROVO.SmartLogs
                 Assert.Equal("10.9.0.3", search());
                 ctl<TextBox>(d, "tbAddr").Text = "ff";
                 Assert.Equal("", search());
+            }
+        }
+
+        // A right-click on a row opens the row menu; its Copy IP Address and Copy MAC Address put
+        // that row's IP and MAC on the clipboard.
+        [Fact]
+        public void MacListRightClickCopiesTheRowsIPAndMAC()
+        {
+            string arp = "  10.9.0.2              02-00-00-00-00-02     static\r\n  10.9.0.3              0a-00-00-00-00-03     dynamic\r\n";
+            using (T6App app = new T6App())
+            using (dlgMac d = new dlgMac(ref app.g, ref app.p, arp, "10.9.0.1"))
+            {
+                d.Show();
+                Application.DoEvents();
+                DataGridView dg = ctl<DataGridView>(d, "dg");
+                Rectangle c = dg.GetCellDisplayRectangle(dg.Columns["type"].Index, 1, false);
+                typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dg, new object[] { new MouseEventArgs(MouseButtons.Right, 1, c.X + 5, c.Y + 5, 0) });
+                Assert.True(ctl<ContextMenuStrip>(d, "dgMenu").Visible);
+                ctl<ToolStripMenuItem>(d, "copyIPAddressToolStripMenuItem").PerformClick();
+                Assert.Equal("10.9.0.3", Clipboard.GetText());
+                ctl<ToolStripMenuItem>(d, "copyMACAddressToolStripMenuItem").PerformClick();
+                Assert.Equal("0a-00-00-00-00-03", Clipboard.GetText());
             }
         }
     }
