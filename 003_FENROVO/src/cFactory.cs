@@ -58,7 +58,7 @@ namespace FENROVO
         public bool prpmptSNSLP = false;
         public string relay = "1";
         public bool reboot = true;
-        public string timezone { get { return "UTC " + g.utcOffset.ToString(); } }
+        public string timezone { get { return "UTC " + g.utcOffset.ToString("+0;-0"); } }
 
         public int timezonehrs
         {

@@ -600,9 +600,9 @@ namespace FENROVO
 			switch (pLevel)
 			{
 				case "0":
-					return "100 K";
+					return "100 KΩ";
 				case "1":
-					return "750 K";
+					return "750 KΩ";
 			}
 			return pLevel;
 		}
@@ -622,9 +622,9 @@ namespace FENROVO
 			switch (pLevel)
 			{
 				case "0":
-					return "100 K";
+					return "100 KΩ";
 				case "1":
-					return "750 K";
+					return "750 KΩ";
 			}
 			return pLevel;
 		}

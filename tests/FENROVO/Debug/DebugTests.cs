@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using FENROVO;
 using Xunit;
 using static Tests.FENROVO.Startup.StartupTests;
+using static Tests.PRIVALIO.Privalio;
 
 namespace Tests.FENROVO.Debug
 {
@@ -224,6 +225,34 @@ namespace Tests.FENROVO.Debug
                 t.Start();
                 new cFactory(ref app.g).save();
                 Assert.True(File.Exists(app.dir + "factory.pref"));
+            }
+        }
+
+        // Factory Setup, on a machine at UTC, selects "UTC +0" and the saved low limits, and its
+        // save on closing writes them back unchanged.
+        [Fact]
+        public void FactorySetupSelectsTheTimeZoneAndLowLimitsAndSavesThem()
+        {
+            string tz = Environment.GetEnvironmentVariable("TZ");
+            Environment.SetEnvironmentVariable("TZ", "UTC");
+            TimeZoneInfo.ClearCachedData();
+            try
+            {
+                using (var app = T6App.windowsFolder())
+                {
+                    File.WriteAllText(app.dir + "factory.pref", "lfl=0\r\nlwl=1\r\ntimezone=UTC +0");
+                    var d = new dlg_FactorySetup(ref app.g, ref app.db, ref app.p);
+                    d.Show();
+                    Application.DoEvents();
+                    Assert.Equal(new[] { "UTC +0", "100 KΩ", "750 KΩ" }, new[] { "cbTimeZone", "cbLFL", "cbLWL" }.Select(n => ctl<ComboBox>(d, n).Text));
+                    d.Close();
+                    Assert.Subset(new HashSet<string>(File.ReadAllLines(app.dir + "factory.pref")), new HashSet<string> { "lfl=0", "lwl=1", "timezone=UTC +0" });
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("TZ", tz);
+                TimeZoneInfo.ClearCachedData();
             }
         }
     }
