@@ -12,6 +12,18 @@ namespace Tests.Autostart
         [Fact]
         public void StartsFenrovoWithArgumentA()
         {
+            startsFenrovo("FENROVO_Autostart", new string[0], "a");
+        }
+
+        // FENROVO_Restart, as f.autoShutdown starts it: waits the duration (none here), then starts FENROVO with the letter.
+        [Fact]
+        public void RestartStartsFenrovoWithItsLetter()
+        {
+            startsFenrovo("FENROVO_Restart", new[] { "N,00:00" }, "N");
+        }
+
+        static void startsFenrovo(string program, string[] args, string expected)
+        {
             string dir = "/program files/FENROVO", exe = Path.Combine(dir, "FENROVO.exe");
             string log = Path.Combine(Path.GetTempPath(), "autostart-" + Guid.NewGuid().ToString("N") + ".txt");
             if (File.Exists(exe)) return;
@@ -22,11 +34,11 @@ namespace Tests.Autostart
                 Process.Start("chmod", "+x \"" + exe + "\"").WaitForExit();
 
                 var sw = Stopwatch.StartNew();
-                Type.GetType("FENROVO_Autostart.Program, FENROVO_Autostart").GetMethod("Main", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).Invoke(null, new object[] { new string[0] });
+                Type.GetType(program + ".Program, " + program).GetMethod("Main", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).Invoke(null, new object[] { args });
                 Assert.True(sw.ElapsedMilliseconds < 5000);
 
                 for (int i = 0; i < 50 && !File.Exists(log); i++) Thread.Sleep(100);
-                Assert.Equal("a", File.ReadAllText(log).Trim());
+                Assert.Equal(expected, File.ReadAllText(log).Trim());
             }
             finally
             {
