@@ -835,12 +835,9 @@ namespace FENROVO
             {
                 s += "<td class=v8nbnnl>" + enc(r.g2) + "&nbsp;</td>" + crlf;
             }
-            if (r.loc != "")
+            if (colLoc)
             {
-                if (colLoc)
-                {
-                    s += "<td class=v8nbnnl>" + enc(r.loc) + "&nbsp;</td>" + crlf;
-                }
+                s += "<td class=v8nbnnl>" + enc(r.loc) + "&nbsp;</td>" + crlf;
             }
             if (colTime)
             {

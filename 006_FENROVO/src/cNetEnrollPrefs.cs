@@ -37,7 +37,7 @@ namespace FENROVO
         {
             g = pG;
             c = pC;
-            prefFile = g.appPath + "FENROVO_Enroll.pref";
+            prefFile = g.appPathNetEnroll + "FENROVO_Enroll.pref";
             Load();
         }
 
