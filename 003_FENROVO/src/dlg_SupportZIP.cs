@@ -53,7 +53,7 @@ namespace FENROVO
             gd = new cGDlg(ref g);
             db = pDB;
             p = pP;
-            Size = new Size(Width, 190);
+            ClientSize = new Size(ClientSize.Width, 277);   // tlp's fixed rows: 10, 27, 190, 10, 10, 30
             dg.Visible = false;
             rbComplete.Checked = false;
             rbCompleteMask.Checked = false;
@@ -266,6 +266,7 @@ namespace FENROVO
             itm = "Connect to Database Copy";
             status(itm, "");
             cDB dbLocal = new cDB(ref g, true);
+            dbLocal.cn.Open();
             status(itm, "OK");
             int i = 0;
             string sql = "";
@@ -341,7 +342,7 @@ namespace FENROVO
                         sql += ", pw='" + o.pw + "'";
                         sql += ", id2='" + o.id2 + "'";
                         sql += ", sms='" + o.sms + "'";
-                        sql += " where id='" + sqlEsc(o.idOrig) + "'";
+                        sql += " where id='" + sqlEsc(o.id) + "'";
                         if (!dbLocal.sqlExe("update tsd_op set" + sql))
                         {
                             throw new Exception(dbLocal.err);
