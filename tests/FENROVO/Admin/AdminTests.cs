@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.IO.Compression;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
 using System.Windows.Forms;
@@ -116,6 +118,35 @@ namespace Tests.FENROVO.Admin
             Assert.Equal("app", File.ReadAllText(share + "FENROVO_RemoteStatus.exe"));
         }
 
+        // ZIP Backup for Support on the demo data's operators and leave: the dialog opens with its
+        // toolbar inside it, and the masked ZIP's database holds every operator under a new ID
+        // with shortened names, the leave days moved along.
+        [Fact]
+        public void MaskedSupportZipHoldsTheOperatorsMasked()
+        {
+            new c_debugCreateTestData(ref g, ref db, ref p) { _doSL = false, _doSCH = false, _cert = false, _txAC = false, _txESD = false, _txTC = false }._createData();
+            int ops = new cOps(ref g, ref db).opIDs.Count;
+            g.appPathLog = newDir("log");
+            g.appPathSupport = dir + "support/";
+            p.set("dlg_SupportZIP.cs", "2");
+            dlg_SupportZIP dlg = new dlg_SupportZIP(ref g, ref db, ref p);
+            dlg.Show();
+            Assert.True(dlg.ClientRectangle.Contains(((Control)dlg.GetType().GetField("ts", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dlg)).Bounds));
+
+            string zip = g.appPathSupport + "PRIROREL_support.zip";
+            Assert.Equal(new[] { "Support file..\n" + zip }, ok(dlg, "btnCreateZIPFile_Click"));
+            using (ZipArchive z = new ZipArchive(File.OpenRead(zip)))
+            using (Stream f = File.Create(dir + "masked.sdf"))
+                z.Entries.Single(e => e.Name == "FENROVO.sdf").Open().CopyTo(f);
+            cDB m = new cDB(ref g, "DataSource=\"" + dir + "masked.sdf\"");
+            System.Data.DataTable t = m.selDT("select id, fn, ln from tsd_op order by id");
+            Assert.Equal(Enumerable.Range(1, ops).Select(i => "ID" + i.ToString("0000000")), t.Rows.Cast<System.Data.DataRow>().Select(r => (string)r["id"]));
+            Assert.All(t.Rows.Cast<System.Data.DataRow>(), r => Assert.Matches("^.[0-9]{5} .[0-9]{5}$", r["fn"] + " " + r["ln"]));
+            Assert.True(m.selInt("select count(*) from tsd_opleave") > 0);
+            Assert.Equal(0, m.selInt("select count(*) from tsd_opleave where id not like 'ID%'"));
+            m.disconnect();
+        }
+
         // Admin password: a wrong one is refused with a message, the right one opens.
         [Fact]
         public void WrongAdminPasswordIsRefused()
@@ -155,9 +186,9 @@ namespace Tests.FENROVO.Admin
         }
 
         /// <summary>
-        /// Clicks OK; message boxes it opens are closed and their text returned.
+        /// Clicks OK (or pHandler's button); message boxes it opens are closed and their text returned.
         /// </summary>
-        private static List<string> ok(Form dlg)
+        private static List<string> ok(Form dlg, string pHandler = "btnOK_Click")
         {
             List<string> msgs = new List<string>();
             Timer t = new Timer { Interval = 50 };
@@ -167,7 +198,7 @@ namespace Tests.FENROVO.Admin
                     if (f is dlgMessageBox) { msgs.Add(((Label)f.GetType().GetField("lMessage", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f)).Text); f.Close(); return; }
             };
             t.Start();
-            try { dlg.GetType().GetMethod("btnOK_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dlg, new object[] { null, EventArgs.Empty }); }
+            try { dlg.GetType().GetMethod(pHandler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dlg, new object[] { null, EventArgs.Empty }); }
             finally { t.Stop(); t.Dispose(); }
             return msgs;
         }
