@@ -143,6 +143,8 @@ namespace FENROVO
             // setValue writes into the column named sl.id, so sl must point at this station first.
             sl = pSL;
             dt.Columns.Add(new System.Data.DataColumn(sl.id));
+            // Mono's grid adds no column for a column added to its bound table; Windows' does
+            if (dg.Columns[sl.id] == null) dg.Columns.Add(new DataGridViewTextBoxColumn { Name = sl.id, DataPropertyName = sl.id });
             dg.Columns[sl.id].HeaderText = sl.ip + " - " + sl.loc;
             // Entries are name=value pairs split on '|'. Entries without '=' are ignored, and a
             // failing entry is skipped without stopping the rest.
