@@ -38,17 +38,18 @@ namespace FENROVO
             List<string> l = new List<string>();
             if (pMode == downloadMode.downloadIDs)
             {
-                // usersget returns the IDs three at a time from the index given, "No IDS" after the last
-                for (int i = 0; cmd(ccDataTypes.ipCMD.usersget, i.ToString()) && ipf.rcvS != "No IDS"; i += 3)
+                // usercount builds the tester's list; usersget returns it three at a time from the index given, "No IDS" after the last
+                for (int i = 0; (i > 0 || cmd(ccDataTypes.ipCMD.usercount, "")) && cmd(ccDataTypes.ipCMD.usersget, i.ToString()) && ipf.rcvS != "No IDS"; i += 3)
                     foreach (string u in ipf.rcvS.Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries))
                         l.Add(u);
             }
             else if (pMode == downloadMode.downloadTXs)
             {
-                // txgetlist answers the count of waiting transactions (or E), txget i one of them
+                // txgetlist answers the count of waiting transactions (or E), txget i one of them as "file|encrypted record"
                 int n = cmd(ccDataTypes.ipCMD.txgetlist, "") ? g.toInt(ipf.rcvS) : 0;
                 for (int i = 0; i < n && cmd(ccDataTypes.ipCMD.txget, i.ToString()); i++)
-                    l.Add(ipf.rcvS);
+                    if (ipf.rcvS.Split('|').Length > 1)
+                        l.Add(new cCipher()._dec(ipf.rcvS.Split('|')[1]));
             }
             else
                 foreach (string typ in new[] { "s", "h", "b" })
