@@ -27,6 +27,8 @@ namespace FENROVO {
 			foreach (ComboBox cb in new[] { cbIDLength, cbIDStart }) for (int i = 1; i <= 20; i++) cb.Items.Add(i.ToString());
 			foreach (ComboBox cb in new[] { cbLFH, cbLFL, cbLWH, cbLWL, cbNoLoginTest, cbUnknownIDTest }) for (int i = 0; i < 10; i++) cb.Items.Add(i.ToString());
 			foreach (ComboBox cb in new[] { cbAdminTimeout, cbTimerTest, cbTimerLed, cbTimerRelay, cbTimerLAP, cbVolume, cbTimeOffset }) for (int i = cb == cbTimeOffset ? -12 : 0; i <= 60; i++) cb.Items.Add(i.ToString());
+			cbUnknownIDDisplay.Items.AddRange(new[] { "Badge ID", "Nothing", "Unknown" }); // kept by first letter, the tester's unknownShowID, unknownShowNothing, unknownShowUnknown
+			cbLanguage.Items.AddRange(new[] { "English", "Japanese", "Spanish", "Korean", "ChineseSimplified", "ChineseTraditional" }); // the tester's languages
 			foreach (DataGridView dg in new[] { dgHRs, dgOPACDept, dgOPACShift, dgOPACG1, dgOPACG2 }) {
 				dg.AllowUserToAddRows = false;
 				dg.Columns.Add(new DataGridViewCheckBoxColumn { Name = "cbx", Width = 30 });
@@ -62,7 +64,7 @@ namespace FENROVO {
 			cbxTCCode.Checked = sl.tccode; cbxTCESD.Checked = sl.tcESD; cbxTCIn.Checked = sl.tcin; cbxTCOut.Checked = sl.tcout;
 			tbTimeFormat.Text = sl.timeformat; cbTimeOffset.Text = sl.timeoffset; cbTimerTest.Text = sl.timerTest; cbxTouchDisable.Checked = sl.touchDisable;
 			cbTimerRelay.Text = sl.relay; cbTimerLAP.Text = sl.timerLoginAfterPass; cbTimerLed.Text = sl.timerLed;
-			cbUnknownIDDisplay.Text = sl.unknowniddisplay == "" ? "N" : sl.unknowniddisplay; cbUnknownIDTest.SelectedIndex = g.toInt(sl.unknownidtest); cbVolume.Text = sl.volume;
+			cbUnknownIDDisplay.SelectedIndex = g.cbFindStartWith(cbUnknownIDDisplay, sl.unknowniddisplay == "" ? "N" : sl.unknowniddisplay); cbUnknownIDTest.SelectedIndex = g.toInt(sl.unknownidtest); cbVolume.Text = sl.volume;
 			opacDeptCount(); opacShiftCount(); opacG1Count(); opacG2Count();
 			imageSetLoad();
 			setDewPoint();
