@@ -79,7 +79,7 @@ namespace FENROVO
         public string pinretries = "3";
         public bool rbarcode = true;
         public string relay = "1";
-        public string restarttod = "";
+        public string restarttod = "01:00";
         public bool rhid = true;
         public bool rkeypad = true;
         public bool rserial = false;
@@ -90,14 +90,14 @@ namespace FENROVO
         public bool tcin = true;
         public bool tcout = true;
         public bool tempC = false;
-        public string timeformat = "";
+        public string timeformat = "ddd dd-MMM-yyyy  hh:mm:ss tt";
         public string timeoffset = "0";
         public string timerLoginAfterPass = "";
         public string timerLed = "3";
         public string timerTest = "10";
         public bool touchDisable = false;
         public string unknowniddisplay = "";
-        public string unknownidtest = "";
+        public string unknownidtest = "5";
         public bool unknownidpreventrelay = false;
         public string volume = "3";
         /// <summary>Hours of operation as start/end pairs, read from hours by getHrsDt.</summary>
@@ -120,8 +120,8 @@ namespace FENROVO
             ((DbDataAdapter)db.getDA("select * from tsd_smartlog where " + (pByIP ? "ip" : "id") + " = '" + g.sqlapostrophe(pID) + "'")).Fill(dt);
             if (dt.Rows.Count == 0)
             {
-                if (pByIP) { ip = pID; return; }
-                throw new Exception("SmartLog " + pID + " not found");
+                if (pByIP) ip = pID;
+                return;
             }
             DataRow r = dt.Rows[0];
             id = r["id"].ToString();
@@ -283,6 +283,7 @@ namespace FENROVO
                 s += g.val("rhid", rhid);
                 s += g.val("rkeypad", rkeypad);
                 s += g.val("showloc", showloc);
+                s += g.val("tempC", tempC);
                 s += g.val("tcloginafterpass", loginafterpass);
                 s += g.val("timerRelay", relay);
                 s += g.val("analogShow", showanalog);
