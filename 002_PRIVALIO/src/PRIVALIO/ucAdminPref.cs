@@ -444,7 +444,7 @@ namespace PRIVALIO {
             pTyp pPrev = pCur;
             if (f.mbYesNo(l.x("Current settings will be lost") + "\n" + l.x("Do you want to continue?"), l.x("Confirm Default Settings")) != System.Windows.Forms.DialogResult.Yes)
                 return;
-            psx = new DradaRa.ccPrefSLPXi();
+            psx = new DradaRa.ccPrefSLPXi { prefFile = psx.prefFile }; // the defaults, saved to the file the admin pages load
             if (g.stp) {
                 // Under g.stp the unknown ID test default is read from the stp file. If the file
                 // is empty, "4" is used, because 0 would be invalid with the g.stp shift.
