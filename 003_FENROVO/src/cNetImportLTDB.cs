@@ -263,7 +263,7 @@ namespace FENROVO
                 sql += (tableIsView ? " where LT_IDX > " + idxlast.ToString() : "") + " order by LT_IDX";
 
                 DataSet.leaveImportDBDataTable wdt = new DataSet.leaveImportDBDataTable();
-                db.getDA(sql).Fill(wdt); 
+                dbio.getDA(sql).Fill(wdt); 
                 
                 // The first row that throws stops the loop, and the catch records the error. Rows
                 // already imported stay saved.

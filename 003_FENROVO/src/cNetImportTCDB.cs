@@ -255,7 +255,7 @@ namespace FENROVO
                 // one row stops the rest.
                 sqlStr += " order by idx";
                 DataSet.tcImportDBDataTable ids = new DataSet.tcImportDBDataTable();
-                db.getDA(sqlStr).Fill(ids);
+                dbio.getDA(sqlStr).Fill(ids);
 
                 // sls is created only when there are rows, because importRow needs it to resolve
                 // locations.
