@@ -307,8 +307,6 @@ namespace FENROVO
 
         int exit0()
         {
-            // exit0 also clears proc.ena, while the database importer's exit0 does not.
-            proc.ena = false;
             proc.reccnt = 0;
             proc.status = "No Updates";
             proc.save(isManual);

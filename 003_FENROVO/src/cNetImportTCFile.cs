@@ -427,7 +427,6 @@ namespace FENROVO
         private int exit0()
         {
 
-            proc.ena = false;
             proc.reccnt = 0;
             proc.status = "No Updates";
             proc.save(isManual);
