@@ -450,8 +450,8 @@ namespace FENROVO
                         continue;
 
                     var tt = new cTXESD(ref g, ref db, ref p);
-                    t.parse(dr.Cells["line"].Value.ToString());
-                    t.save();
+                    tt.parse(dr.Cells["line"].Value.ToString());
+                    tt.save();
                     }
 
                 var rt = g.appPathDB + "tximp\\";
