@@ -59,7 +59,7 @@ namespace FENROVO
                 mgrs.Add(r.id);
             }
 
-            
+            dt = new DataSet.idsDataTable(); // the operators in a table of their own
             try
             {
                 db.getDA("select id from tsd_op where dept = '" + g.sqlapostrophe(name) + "'").Fill(dt);
