@@ -4,7 +4,7 @@ namespace DataSet
 
     public class opsChangeHistoryDataTable : TypedTable<opsChangeHistoryRow>
     {
-        public opsChangeHistoryDataTable() : base("opsChangeHistory", "dt:DateTime,id,lnf,property,valold,valnew") { }
+        public opsChangeHistoryDataTable() : base("opsChangeHistory", "cbx:Boolean,dt:DateTime,id,lnf,property,valold,valnew") { }
     }
 
     public class opsChangeHistoryRow : TypedRow
