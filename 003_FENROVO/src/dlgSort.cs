@@ -221,7 +221,7 @@ namespace FENROVO
 		{
 			string sort = "";
 
-			if (col1.SelectedIndex < col1.Items.Count - 1)
+			if (col1.Text != sortNone)
 			{
 				for (int i = 0; i < colText.Count; i++)
 				{
@@ -234,7 +234,7 @@ namespace FENROVO
 				}
 			}
 
-			if (col2.SelectedIndex < col2.Items.Count - 1)
+			if (col2.Text != sortNone)
 			{
 				for (int i = 0; i < colText.Count; i++)
 				{
@@ -245,7 +245,7 @@ namespace FENROVO
 				}
 			}
 
-			if (col3.SelectedIndex < col3.Items.Count - 1)
+			if (col3.Text != sortNone)
 			{
 				for (int i = 0; i < colText.Count; i++)
 				{
@@ -256,7 +256,7 @@ namespace FENROVO
 				}
 			}
 
-			if (col4.SelectedIndex < col4.Items.Count - 1)
+			if (col4.Text != sortNone)
 			{
 				for (int i = 0; i < colText.Count; i++)
 				{
