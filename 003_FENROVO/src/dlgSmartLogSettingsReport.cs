@@ -96,8 +96,9 @@ namespace FENROVO
             {
                 g.dgSetVal(r, "setting", g.colText(g.dgGetValS(r, "setting")));
             }
-            dg.Sort(dg.Columns["setting"], System.ComponentModel.ListSortDirection.Ascending);
+            // Decoded before the sort: Mono's grid rebuilds its rows when a sorted row's name changes
             settingsDecode();
+            dg.Sort(dg.Columns["setting"], System.ComponentModel.ListSortDirection.Ascending);
             // This overrides the earlier setting. Compare needs at least two stations: name,
             // marker and two station columns make 4.
             btnCompare.Visible = (dg.Columns.Count > 3);
