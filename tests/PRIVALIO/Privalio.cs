@@ -121,6 +121,16 @@ namespace Tests.PRIVALIO
         // What f shows in its main area.
         public string shown() { return Privalio.ctl<Panel>(main, "pnlMain").Controls[0].GetType().Name; }
 
+        // Runs a private handler of the page f shows, answering Yes to the message boxes it opens.
+        public void pageClick(string pHandler)
+        {
+            using (var t = new Timer { Interval = 50, Enabled = true })
+            {
+                t.Tick += (s, e) => { foreach (Form b in Application.OpenForms.OfType<dlgMessageBox>().ToList()) b.DialogResult = DialogResult.Yes; };
+                Privalio.click(Privalio.ctl<Panel>(main, "pnlMain").Controls[0], pHandler);
+            }
+        }
+
         // Touches Admin and presses pKeys on the keypads of the dialogs that open (message boxes are
         // answered); gives the dialogs that opened.
         public string admin(string pKeys)

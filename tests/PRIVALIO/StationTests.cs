@@ -209,6 +209,20 @@ namespace Tests.PRIVALIO
             Assert.Equal("ucAdminPref", s.shown());
         }
 
+        // Admin > Factory Defaults leaves the defaults in the settings file, for the next start.
+        [Fact]
+        public void FactoryDefaultsLeavesTheDefaultsInTheSettingsFile()
+        {
+            psx.adminTimeout = 180;
+            psx.save();
+            File.WriteAllText(dir + "stp", "1");
+            Station s = station();
+            s.admin("E" + "E1234E1234E");
+            s.pageClick("btnFactory_Click");
+            stationStop();
+            Assert.Equal(60, new ccPrefSLPXi(dir, true).adminTimeout);
+        }
+
         static bool TryAsk(int pPort)
         {
             try { using (new TcpClient("127.0.0.1", pPort)) return true; } catch { return false; }

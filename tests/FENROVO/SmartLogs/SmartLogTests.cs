@@ -174,6 +174,76 @@ namespace Tests.FENROVO.SmartLogs
             Assert.Equal(new[] { "71.tid", "72.tid" }, Directory.GetFiles(g.appPathUsers).Select(Path.GetFileName).OrderBy(f => f));
         }
 
+        // Utilities > Setting Report from the ticked tester lists the tester's own values.
+        [Fact]
+        public void SettingReportListsTheTestersValues()
+        {
+            psx.locationName = "Bench 7";
+            psx.save();
+            user("5001", "85001").save(true); // a tester has its users' folder
+            startTester();
+            ucSmartLogs page = smartLogsTab(out DataGridView dg);
+            string[] shown = null;
+            modal(page, "btnSettingsReportFromSelectedSmartLogs_Click", d =>
+            {
+                shown = ctl<DataGridView>(d, "dg").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + "=" + r.Cells["1"].Value).ToArray();
+                d.Close();
+            });
+            Assert.Contains("Location Name=Bench 7", shown);
+        }
+
+        // Utilities > ID list > ID Download lists the users stored on the tester.
+        [Fact]
+        public void IDDownloadListsTheTestersUsers()
+        {
+            foreach (string id in new[] { "5001", "5002", "5003", "5004" }) user(id, "8" + id).save(true);
+            startTester();
+            ucSmartLogs page = smartLogsTab(out DataGridView dg);
+            string[] shown = null;
+            modal(page, "btnIDUtilDownload_Click", d => { shown = ctl<TextBox>(d, "tb").Lines; d.Close(); });
+            Assert.Equal(4, shown.Length);
+            Assert.Contains(shown, l => l.Contains("5004"));
+        }
+
+        // Update Multiple with no clone source saves the page's values to both SmartLogs ticked.
+        [Fact]
+        public void UpdateMultipleSavesAFieldToTwoSmartLogs()
+        {
+            dlgSmartLogEdit e = new dlgSmartLogEdit(ref cg, ref db, ref p, null, false);
+            ctl<TextBox>(e, "tbIP").Text = "127.0.0.2";
+            click(e, "btnOK_Click");
+            dlgSmartLogMultiUpdate d = new dlgSmartLogMultiUpdate(ref cg, ref db, ref p, "1,2", "");
+            d.Show();
+            ctl<TextBoxBase>(ctl<ucSmartLogDefaults>(d, "uc"), "tbAdminCode").Text = "4321";
+            d.Controls.OfType<Button>().First().PerformClick();
+            Assert.Equal(DialogResult.OK, d.DialogResult);
+            Assert.Equal("4321 4321", new cSmartLog(ref cg, ref db, ref p, "1").admincode + " " + new cSmartLog(ref cg, ref db, ref p, "2").admincode);
+        }
+
+        // Global Settings > Celsius, handed to every SmartLog as f does, reaches the tester with
+        // Update > Settings; the new SmartLog's settings leave the tester's time format and
+        // Unknown ID Default as they were.
+        [Fact]
+        public void CelsiusSetInFENROVOReachesTheTester()
+        {
+            startTester();
+            var before = new DradaRa.ccPrefSLPXi(dir, true);
+            dlgSmartLogGlobal d = new dlgSmartLogGlobal(ref cg, ref db, ref p);
+            d.Show();
+            d.Controls.OfType<CheckBox>().First().Checked = true;
+            d.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
+            Assert.True(d._tempScaleChange);
+            foreach (cSmartLog sl in new cSmartLogs(ref cg, ref db, ref p).sls) { sl.tempC = p.get(cPref.gps.tempScale, "F") == "C"; sl.save("eventTempScaleChange"); }
+            dlgSmartLogUpdateSettings u = new dlgSmartLogUpdateSettings(ref cg, ref db, ref p, new System.Collections.Generic.List<string> { "1" });
+            u.Show();
+            u.Controls.OfType<Button>().First().PerformClick();
+            Assert.Equal(" (127.0.0.1): Updated", u.Controls.OfType<ListBox>().First().Items[0]);
+            var after = new DradaRa.ccPrefSLPXi(dir, true);
+            for (int i = 0; i < 50 && !after.tempC; i++) { Thread.Sleep(100); after = new DradaRa.ccPrefSLPXi(dir, true); } // saved after its reply
+            Assert.True(after.tempC);
+            Assert.Equal(before.timeFormat + " " + before.unknownIDTest, after.timeFormat + " " + after.unknownIDTest);
+        }
+
         static bool listening(int pPort)
         {
             try { using (new TcpClient("127.0.0.1", pPort)) return true; } catch { return false; }
