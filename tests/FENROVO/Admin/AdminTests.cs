@@ -154,6 +154,49 @@ namespace Tests.FENROVO.Admin
             finally { admin.Dispose(); }
         }
 
+        // An ESD test of operator 1001 at Line 1, pPF hours ago: its result pPF (2 a pass, 1 a fail).
+        private void esdRow(int pTxID, string pPF)
+        {
+            Assert.True(db.sqlExe("insert into tsd_logESD (txid, slid, ip, loc, dt, dtexp, opid, opid2, idsource, ln, fn, mn, dept, g1, g2, shift, req, smock, retest, periodic, cert, pfoverall, pfl, pfr, pfw1, pfw2, al, ar, aw1, aw2, temp, rh, raw, alert) "
+                + db.values(pTxID, 1, "127.0.0.1", "Line 1", DateTime.Now.AddHours(-pTxID), DateTime.Now.AddDays(1), "1001", "1001", "k", "Abbott", "Ann", "", "QA", "", "", "", "1", false, "4", false,
+                DateTime.Now.AddDays(300), pPF, "", "", pPF, "", "", "", "0.9", "", "21", "40", "", "")));
+        }
+
+        // Database > Import ESD Transactions from File: a pass and a fail exported to a file come
+        // back with their own results.
+        [Fact]
+        public void ImportedTransactionsKeepTheirResults()
+        {
+            op("1001", "Abbott", "QA");
+            esdRow(1, "1");
+            esdRow(2, "2");
+            cTXESDs txs = new cTXESDs(ref g, ref p, ref db, g.dtFirst, g.dtNow);
+            Assert.Equal(2, txs.exportAllTXs());
+            Assert.True(db.sqlExe("delete from tsd_logesd"));
+            dlgTxImport d = new dlgTxImport(ref g, ref db, ref p, new Form(), txs.expFile);
+            d.Show();
+            foreach (DataGridViewRow r in ((DataGridView)d.GetType().GetField("dg", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(d)).Rows) g.dgSetVal(r, "cbx", true);
+            Timer t = new Timer { Interval = 50, Enabled = true };
+            t.Tick += (s, e) => { foreach (Form f in Application.OpenForms) if (f is dlgMessageBox) { f.DialogResult = DialogResult.Yes; return; } };
+            try { d.GetType().GetMethod("btnImport_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(d, new object[] { null, EventArgs.Empty }); }
+            finally { t.Dispose(); }
+            Assert.Equal("1,2", db.sel("select pfoverall from tsd_logesd where txid = 1") + "," + db.sel("select pfoverall from tsd_logesd where txid = 2"));
+        }
+
+        // Archive Data after an operator's department change (logged as a row of no SmartLog)
+        // moves every row before the day picked.
+        [Fact]
+        public void ArchiveGoesThroughAfterADepartmentChange()
+        {
+            op("1001", "Abbott", "QA");
+            esdRow(1, "2");
+            cOp o = new cOp(ref g, ref db, "1001", 1);
+            o.dept = "Ship";
+            Assert.True(o.save(), o.err);
+            cAutoBackup ab = new cAutoBackup(ref g, ref db, ref p) { txArchESD = true };
+            Assert.Equal(2, ab.archive(DateTime.Today.AddDays(1)));
+        }
+
         /// <summary>
         /// Clicks OK; message boxes it opens are closed and their text returned.
         /// </summary>

@@ -157,6 +157,57 @@ namespace Tests.FENROVO.ExportImport
             Assert.Equal("4", odbcSel("select count(*) from ted"));
         }
 
+        // Import DB > Leave Time and Time Clock bring in the DSN's rows; a second run adds only
+        // the new ones.
+        [Fact]
+        public void LeaveTimeAndTimeClockAreImportedFromADSN()
+        {
+            Assert.True(new cOp(ref app.g, ref app.db) { id = "700", id2 = "B700", ln = "Lee", fn = "Ann", dept = "QA" }.save());
+            cNetImportTCDB tc = new cNetImportTCDB(ref app.g, ref app.db, ref app.p) { dsn = dsn.Name, tableName = "TCIMP" };
+            odbc(tc.sqlCreateString);
+            odbc("create table LTIMP (idx int, LT_IDX int, UserID varchar(50), BadgeID varchar(50), LeaveDate datetime, LeaveType varchar(50))");
+            Func<string> importNow = () =>
+            {
+                new cNetImportLTDB(ref app.g, ref app.db, ref app.p) { dsn = dsn.Name, tableName = "LTIMP" }.processManual();
+                new cNetImportTCDB(ref app.g, ref app.db, ref app.p) { dsn = dsn.Name, tableName = "TCIMP" }.processManual();
+                return app.db.selInt("select count(*) from tsd_opleave") + "," + app.db.selInt("select count(*) from tsd_logtc");
+            };
+            Action<int> rows = i =>
+            {
+                odbc("insert into LTIMP values (" + i + ", " + i + ", '700', 'B700', '2030-01-0" + i + " 00:00:00', 'Vacation')");
+                odbc("insert into TCIMP values (" + i + ", '700', 'B700', 'I', 'Door', '" + DateTime.Now.AddHours(-i).ToString("yyyy-MM-dd HH:mm:ss") + "')");
+            };
+            rows(1);
+            Assert.Equal("1,1", importNow());
+            rows(2);
+            Assert.Equal("2,2", importNow());
+        }
+
+        // A scheduled Time Clock file import stays on through the cycles before its time and
+        // imports its file at its time.
+        [Fact]
+        public void ScheduledTimeClockFileImportRunsAtItsTime()
+        {
+            Assert.True(new cOp(ref app.g, ref app.db) { id = "700", id2 = "B700", ln = "Lee", fn = "Ann", dept = "QA" }.save());
+            string dir = app.g.dirFix(app.dir + "tcimport");
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(dir + "tc.txt", "700\tB700\t" + DateTime.Now.AddHours(-1).ToString("yyyy/MM/dd HH:mm:ss") + "\tI\tDoor\r\n");
+            cNetImportTCFile tif = new cNetImportTCFile(ref app.g, ref app.db, ref app.p) { dir = dir, fileName = "tc.txt" };
+            tif.proc.ena = true; tif.schs.ena = true;
+            tif.save(true);
+            cSchedule s = new cSchedule(ref app.g, ref app.db) { eiType = cSchedule.schTyp.tcImportFile, ena = true, dow = "1234567", tod = "23:59", dtlastproc = app.g.dtFirst };
+            s.save();
+
+            new cBWExportImport(ref app.g, ref app.db, ref app.p).cycle();
+            Assert.True(new cProc(ref app.g, ref app.db, cG.eiType.tif).ena);
+            Assert.Equal(0, app.db.selInt("select count(*) from tsd_logtc"));
+
+            s.tod = "00:00";
+            s.save();
+            new cBWExportImport(ref app.g, ref app.db, ref app.p).cycle();
+            Assert.Equal(1, app.db.selInt("select count(*) from tsd_logtc"));
+        }
+
         [Fact]
         public void MissingDSNIsReported()
         {

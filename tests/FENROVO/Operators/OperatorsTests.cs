@@ -212,6 +212,23 @@ namespace Tests.FENROVO.Operators
             uc.FindForm().Dispose();
         }
 
+        // Sort by the last column of the list: the grid sorts by it.
+        [Fact]
+        public void SortTakesTheLastColumn()
+        {
+            ucOpEdit uc = opsTab(out DataGridView dg);
+            string last = null;
+            modal<dlgSort>(uc, "btnSort_Click", d =>
+            {
+                ComboBox col1 = field<ComboBox>(d, "col1");
+                col1.SelectedIndex = col1.Items.Count - 1;
+                last = col1.Text;
+                click(d, "btnApply_Click");
+            });
+            Assert.Equal(dg.Columns.Cast<DataGridViewColumn>().First(c => c.HeaderText == last).Name + " asc", p.sortGet("ucOpEdit"));
+            uc.FindForm().Dispose();
+        }
+
         // A filter on the department leaves its operators only; Clear Filter shows all again.
         [Fact]
         public void OperatorsTabFilters()
@@ -348,6 +365,39 @@ namespace Tests.FENROVO.Operators
             }));
             Assert.Equal("2 1001:Ann>Zoe", one);
             Assert.Equal("5 1001:Ann>Zoe;1002:Ann>Zoe", all);
+            uc.FindForm().Dispose();
+        }
+
+        // Admin > Departments, QA ticked, with Abbott (QA) and Cole (Ship) its managers: Move
+        // Operators lists QA's operators once each, Select Managers ticks the managers. Change
+        // History > Save As writes the ticked change only.
+        [Fact]
+        public void DepartmentListsItsOperatorsOnceAndChangeHistorySavesTheTicked()
+        {
+            ucOpEdit uc = opsTab(out DataGridView dg);
+            new cDept(ref g, ref db, ref p) { name = "QA" }.save();
+            foreach (string id in new[] { "1001", "1002" }) new cDept(ref g, ref db, ref p, "QA").managerAdd(id);
+            ucAdminDepts page = new ucAdminDepts(ref g, ref db, ref p, "pageDept");
+            uc.FindForm().Controls.Add(page);
+            page._init();
+            DataGridView dgDept = field<DataGridView>(page, "dgDept");
+            int qa = dgDept.Rows.Cast<DataGridViewRow>().First(r => g.dgGetValS(r, "name") == "QA").Index;
+            click(page, "dgDept_CellClick", new DataGridViewCellEventArgs(dgDept.Columns["cbx"].Index, qa));
+            string ops = null, mgrs = null;
+            Func<dlgOpSelect, string> listed = d => string.Join(",", field<DataGridView>(d, "dg").Rows.Cast<DataGridViewRow>().Select(r => g.dgGetValS(r, "ln") + (g.dgCbxRowChecked(r) ? "+" : "")));
+            modal<dlgOpSelect>(page, "btnMoveOperators_Click", d => { ops = listed(d); d.Close(); });
+            modal<dlgOpSelect>(page, "btnSelectManagers_Click", d => { mgrs = string.Join(",", listed(d).Split(',').Where(n => n.EndsWith("+"))); d.Close(); });
+            Assert.Equal("Abbott+,Baker+", ops);
+            Assert.Equal("Abbott+,Cole+", mgrs);
+
+            string file = dir + "changes.csv";
+            modal<dlgOpsChangeHist>(uc, "bntHistAllOperators_Click", d =>
+            {
+                g.dgSetVal(field<DataGridView>(d, "dg").Rows[0], "cbx", true);
+                modal<dlgExportSaveAs>(d, "btnSaveAs_Click", s => { Assert.True(s.save(file)); s.Close(); });
+                d.Close();
+            });
+            Assert.Equal(3, File.ReadAllLines(file).Length); // its title, the column titles, the ticked change
             uc.FindForm().Dispose();
         }
 
