@@ -96,8 +96,9 @@ namespace FENROVO
             {
                 g.dgSetVal(r, "setting", g.colText(g.dgGetValS(r, "setting")));
             }
-            dg.Sort(dg.Columns["setting"], System.ComponentModel.ListSortDirection.Ascending);
+            // Decoded before the sort: Mono's grid rebuilds its rows when a sorted row's name changes
             settingsDecode();
+            dg.Sort(dg.Columns["setting"], System.ComponentModel.ListSortDirection.Ascending);
             // This overrides the earlier setting. Compare needs at least two stations: name,
             // marker and two station columns make 4.
             btnCompare.Visible = (dg.Columns.Count > 3);
@@ -143,6 +144,8 @@ namespace FENROVO
             // setValue writes into the column named sl.id, so sl must point at this station first.
             sl = pSL;
             dt.Columns.Add(new System.Data.DataColumn(sl.id));
+            // Mono's grid adds no column for a column added to its bound table; Windows' does
+            if (dg.Columns[sl.id] == null) dg.Columns.Add(new DataGridViewTextBoxColumn { Name = sl.id, DataPropertyName = sl.id });
             dg.Columns[sl.id].HeaderText = sl.ip + " - " + sl.loc;
             // Entries are name=value pairs split on '|'. Entries without '=' are ignored, and a
             // failing entry is skipped without stopping the rest.
