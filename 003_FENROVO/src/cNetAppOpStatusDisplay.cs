@@ -129,6 +129,7 @@ namespace FENROVO
 
         private string name(DataSet.opESDStatusRow r)
         {
+            if (r.IslnNull()) return r.lnf; // a never-tested operator's row has its name as lnf only
             string f = nameFirst == "none" || r.fn == "" ? "" : nameFirst == "init" ? r.fn.Substring(0, 1) + "." : r.fn;
             string m = nameMiddle == "none" || r.mn == "" ? "" : nameMiddle == "init" ? r.mn.Substring(0, 1) + "." : r.mn;
             switch (nameOrder)
@@ -183,7 +184,7 @@ namespace FENROVO
                 }
                 cG.threadType thr = isManual ? cG.threadType.manual : cG.threadType.auto;
                 if (!g.FileWriteAllText(dirNet + "FENROVO_StatusDisplay.opt", optString + "dt=" + g.dtToS(dtNow), thr, this)) throw new Exception("Unable to write file: " + dirNet + "FENROVO_StatusDisplay.opt");
-                if (!g.FileWriteAllText(dirNet + "FENROVO_StatusDisplay.dat", string.Join(g.crlf, lines.ToArray()), thr, this)) throw new Exception("Unable to write file: " + dirNet + "FENROVO_StatusDisplay.dat");
+                if (!g.FileWriteAllText(dirNet + "FENROVO_StatusDisplay.dat", string.Join(g.crlf, lines.ToArray()), thr, this) && lines.Count > 0) throw new Exception("Unable to write file: " + dirNet + "FENROVO_StatusDisplay.dat");
                 if (!g.reloadApp(ref p, ref proc.status, g.appPathNetStatusDisplay + appExe, dirNet + appExe, ToString())) throw new Exception(proc.status);
                 proc.reccnt = lines.Count;
                 proc.save(isManual);

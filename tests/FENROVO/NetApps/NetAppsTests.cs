@@ -70,6 +70,21 @@ namespace Tests.FENROVO.NetApps
             files(ra.dirNet, "FENROVO_RemoteAdmin.opt", "FENROVO_RemoteAdmin.ops", "FENROVO_RemoteAdmin.exe");
         }
 
+        // Status Display lists a never-tested operator, who has no name parts, by name; with no
+        // status shown it writes an empty list (the display's "All Operators OK"), not an error.
+        [Fact]
+        public void StatusDisplayListsTheNeverTestedAndWritesAnEmptyList()
+        {
+            cNetAppOpStatusDisplay sd = new cNetAppOpStatusDisplay(ref g, ref db, ref p) { dirNet = net("rsd"), excludeNeverTested = false };
+            sd.proc.ena = true;
+            Assert.Equal(1, sd.processManual());
+            Assert.StartsWith("Ames1002, Ann\t", File.ReadAllText(sd.dirNet + "FENROVO_StatusDisplay.dat"));
+
+            sd.statNotTested = false;
+            Assert.Equal(0, sd.processManual());
+            Assert.Equal("", File.ReadAllText(sd.dirNet + "FENROVO_StatusDisplay.dat"));
+        }
+
         // Enroll's Reload publishes its settings and program without asking for its options (its
         // settings file is where the page looks); an .op file the Enroll app leaves is enrolled,
         // and an .opn file the Operator Admin app leaves adds its operator.
