@@ -304,6 +304,7 @@ namespace FENROVO
             this.dg.RowTemplate.Height = 28;
             this.dg.Size = new Size(665, 78);
             this.dg.TabIndex = 0;
+            this.dg.CellClick += (s, e) => g.dgCBXToggle(dg, e.RowIndex); // a click ticks the row the exports write
             // 
             // tlp
             // 

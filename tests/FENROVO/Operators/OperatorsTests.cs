@@ -370,7 +370,7 @@ namespace Tests.FENROVO.Operators
 
         // Admin > Departments, QA ticked, with Abbott (QA) and Cole (Ship) its managers: Move
         // Operators lists QA's operators once each, Select Managers ticks the managers. Change
-        // History > Save As writes the ticked change only.
+        // History > Save As writes the change ticked by a click only.
         [Fact]
         public void DepartmentListsItsOperatorsOnceAndChangeHistorySavesTheTicked()
         {
@@ -393,7 +393,7 @@ namespace Tests.FENROVO.Operators
             string file = dir + "changes.csv";
             modal<dlgOpsChangeHist>(uc, "bntHistAllOperators_Click", d =>
             {
-                g.dgSetVal(field<DataGridView>(d, "dg").Rows[0], "cbx", true);
+                typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(field<DataGridView>(d, "dg"), new object[] { new DataGridViewCellEventArgs(0, 0) });
                 modal<dlgExportSaveAs>(d, "btnSaveAs_Click", s => { Assert.True(s.save(file)); s.Close(); });
                 d.Close();
             });
