@@ -218,6 +218,7 @@ namespace Tests.FENROVO.SmartLogs
             d.Controls.OfType<Button>().First().PerformClick();
             Assert.Equal(DialogResult.OK, d.DialogResult);
             Assert.Equal("4321 4321", new cSmartLog(ref cg, ref db, ref p, "1").admincode + " " + new cSmartLog(ref cg, ref db, ref p, "2").admincode);
+            d.Dispose();
         }
 
         // Global Settings > Celsius, handed to every SmartLog as f does, reaches the tester with
@@ -242,6 +243,8 @@ namespace Tests.FENROVO.SmartLogs
             for (int i = 0; i < 50 && !after.tempC; i++) { Thread.Sleep(100); after = new DradaRa.ccPrefSLPXi(dir, true); } // saved after its reply
             Assert.True(after.tempC);
             Assert.Equal(before.timeFormat + " " + before.unknownIDTest, after.timeFormat + " " + after.unknownIDTest);
+            d.Dispose();
+            u.Dispose();
         }
 
         static bool listening(int pPort)
