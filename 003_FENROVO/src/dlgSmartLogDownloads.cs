@@ -39,17 +39,21 @@ namespace FENROVO
             if (pMode == downloadMode.downloadIDs)
             {
                 // usercount builds the tester's list; usersget returns it three at a time from the index given, "No IDS" after the last
-                for (int i = 0; (i > 0 || cmd(ccDataTypes.ipCMD.usercount, "")) && cmd(ccDataTypes.ipCMD.usersget, i.ToString()) && ipf.rcvS != "No IDS"; i += 3)
-                    foreach (string u in ipf.rcvS.Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries))
-                        l.Add(u);
+                if (cmd(ccDataTypes.ipCMD.usercount, ""))
+                    for (int i = 0; cmd(ccDataTypes.ipCMD.usersget, i.ToString()) && ipf.rcvS != "No IDS"; i += 3)
+                        foreach (string u in ipf.rcvS.Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries))
+                            l.Add(u);
             }
             else if (pMode == downloadMode.downloadTXs)
             {
                 // txgetlist answers the count of waiting transactions (or E), txget i one of them as "file|encrypted record"
                 int n = cmd(ccDataTypes.ipCMD.txgetlist, "") ? g.toInt(ipf.rcvS) : 0;
                 for (int i = 0; i < n && cmd(ccDataTypes.ipCMD.txget, i.ToString()); i++)
-                    if (ipf.rcvS.Split('|').Length > 1)
-                        l.Add(new cCipher()._dec(ipf.rcvS.Split('|')[1]));
+                {
+                    string[] v = ipf.rcvS.Split('|');
+                    if (v.Length > 1)
+                        l.Add(new cCipher()._dec(v[1]));
+                }
             }
             else
                 foreach (string typ in new[] { "s", "h", "b" })
