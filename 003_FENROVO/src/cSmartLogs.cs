@@ -260,6 +260,7 @@ namespace FENROVO
                 }
                 // Get Basic Information
                 isOnLine(ipf.sockSR(ccDataTypes.ipCMD.statuspref, sl.ip, 909));
+                ipf.rcvS = ipf.rcvS.Replace('|', ',');
                 sl.loc = g.getS(ipf.rcvS, "locationName");
                 sl.mac = g.macAddDashes(g.getS(ipf.rcvS, "NetworkMACAddress"));
                 sl.ver = g.getS(ipf.rcvS, "clientVer");
@@ -267,6 +268,7 @@ namespace FENROVO
                 // "SL7".
                 sl.model = sl.ver.TrimStart(new Char[] { '0' }).StartsWith("6") ? "Pro" : "SL7";
                 isOnLine(ipf.sockSR(ccDataTypes.ipCMD.statusinfo, sl.ip, 909));
+                ipf.rcvS = ipf.rcvS.Replace('|', ',');
                 sl.footplatever = g.getS(ipf.rcvS, "footPlateVersion");
                 sl.sn = g.getS(ipf.rcvS, "SLP SN");
                 // Clears the reload flag only after a complete upload, so a failure leaves it set

@@ -155,10 +155,13 @@ namespace Tests.FENROVO.SmartLogs
             Assert.True(r.Height >= 30);
         }
 
-        // Upload IDs lists the tester ticked on the SmartLogs tab; Upload sends it the operators.
+        // Upload IDs lists the tester ticked on the SmartLogs tab; Upload sends it the operators
+        // and keeps the tester's location.
         [Fact]
         public void UploadIDsSendsTheOperatorsToTheTickedTester()
         {
+            psx.locationName = "Bench A";
+            psx.save();
             startTester();
             ucSmartLogs page = smartLogsTab(out DataGridView dg);
             string shown = null;
@@ -172,6 +175,7 @@ namespace Tests.FENROVO.SmartLogs
             });
             Assert.Equal(" (127.0.0.1): OK", shown);
             Assert.Equal(new[] { "71.tid", "72.tid" }, Directory.GetFiles(g.appPathUsers).Select(Path.GetFileName).OrderBy(f => f));
+            Assert.Equal("Bench A", new cSmartLog(ref cg, ref db, ref p, "1").loc);
         }
 
         // Utilities > Setting Report from the ticked tester lists the tester's own values.
