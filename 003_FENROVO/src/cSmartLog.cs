@@ -298,6 +298,9 @@ namespace FENROVO
                 s += g.val("touchDisable", touchDisable);
                 s += g.val("unknownIDPreventRelay", unknownidpreventrelay);
                 s += g.val("unknownIDTest", unknownidtest);
+                s += g.val("unknownShowID", unknowniddisplay == "B");
+                s += g.val("unknownShowNothing", unknowniddisplay == "N");
+                s += g.val("unknownShowUnknown", unknowniddisplay == "U");
                 s += g.val("volBuz", volume);
                 return s;
             }

@@ -226,8 +226,8 @@ namespace Tests.FENROVO.SmartLogs
         }
 
         // Global Settings > Celsius, handed to every SmartLog as f does, reaches the tester with
-        // Update > Settings; the new SmartLog's settings leave the tester's time format and
-        // Unknown ID Default as they were.
+        // Update > Settings, with the SmartLog's Unknown ID Display; the new SmartLog's settings
+        // leave the tester's time format and Unknown ID Default as they were.
         [Fact]
         public void CelsiusSetInFENROVOReachesTheTester()
         {
@@ -239,6 +239,7 @@ namespace Tests.FENROVO.SmartLogs
             d.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
             Assert.True(d._tempScaleChange);
             foreach (cSmartLog sl in new cSmartLogs(ref cg, ref db, ref p).sls) { sl.tempC = p.get(cPref.gps.tempScale, "F") == "C"; sl.save("eventTempScaleChange"); }
+            Assert.True(new cSmartLog(ref cg, ref db, ref p, "1") { unknowniddisplay = "U" }.save()); // Unknown ID Display: Unknown
             dlgSmartLogUpdateSettings u = new dlgSmartLogUpdateSettings(ref cg, ref db, ref p, new System.Collections.Generic.List<string> { "1" });
             u.Show();
             u.Controls.OfType<Button>().First().PerformClick();
@@ -247,6 +248,7 @@ namespace Tests.FENROVO.SmartLogs
             for (int i = 0; i < 50 && !after.tempC; i++) { Thread.Sleep(100); after = new DradaRa.ccPrefSLPXi(dir, true); } // saved after its reply
             Assert.True(after.tempC);
             Assert.Equal(before.timeFormat + " " + before.unknownIDTest, after.timeFormat + " " + after.unknownIDTest);
+            Assert.True(after.unknownShowUnknown);
             d.Dispose();
             u.Dispose();
         }
