@@ -140,6 +140,7 @@ namespace Tests.PRIVALIO
                 ctl<TextBox>(d, "tbIP").Text = "127.0.0.1";
                 click(d, "btnOK_Click");
                 Assert.True(new cOp(ref cg, ref db) { id = "1001", id2 = "4501", ln = "Lee", fn = "Ann", dept = "QA", req = "1" }.save());
+                Assert.True(new cOp(ref cg, ref db) { id = "1002", id2 = "4502", ln = "Lee", fn = "Bo", dept = "QA", req = "6" }.save()); // User Choice
                 new cBWPoll(ref cg, ref db, ref p, cBWPoll.pollTypes.pollSync).pollSyncManual();
 
                 ask(909, "timeget"); // once answered, f has taken up all the sync sent
@@ -148,6 +149,14 @@ namespace Tests.PRIVALIO
                 s.run("xiResult", wristPass);
                 new cBWPoll(ref cg, ref db, ref p, cBWPoll.pollTypes.pollTX).pollTXManual();
                 Assert.Equal("1001 2", db.sel("select opid from tsd_logesd") + " " + db.sel("select pfoverall from tsd_logesd"));
+
+                // User Choice, with no choice screen, is the foot-and-wrist test, graded.
+                s.run("promptShow");
+                s.run("scanned", "4502", ccTX.idSrources.barcode);
+                Assert.Equal("ucTestFootWrist", s.shown());
+                s.run("xiResult", "R2222" + "1231" + "1231" + "1231" + "1231"); // wrists and feet pass
+                Assert.Contains(",id1=1002,id2=4502,", g.dec(g.FileReadAllText(g.appFileTxLast)));
+                Assert.Contains("overall=Pass", g.dec(g.FileReadAllText(g.appFileTxLast)));
             }
         }
 

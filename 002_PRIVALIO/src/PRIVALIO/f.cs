@@ -189,6 +189,8 @@ namespace PRIVALIO
                 op.ereq = psx.unknownIDTest;
             }
             ups._setID(pID);
+            // No choice screen: a choice not made is the foot-and-wrist test shown, so ccTX grades it.
+            if (op.ereqchoice == "") op.ereqchoice = "3";
             string req = op.ereq == "7" || op.ereq == "6" ? op.ereqchoice : op.ereq;
             testTypes tt = req == "2" ? testTypes.foot : req == "1" ? testTypes.wrist : testTypes.footAndWrist;
             if (req == "0") { result(l.x("ESD Test Not Required")); return; }
