@@ -155,10 +155,13 @@ namespace Tests.FENROVO.SmartLogs
             Assert.True(r.Height >= 30);
         }
 
-        // Upload IDs lists the tester ticked on the SmartLogs tab; Upload sends it the operators.
+        // Upload IDs lists the tester ticked on the SmartLogs tab; Upload sends it the operators
+        // and keeps the tester's location.
         [Fact]
         public void UploadIDsSendsTheOperatorsToTheTickedTester()
         {
+            psx.locationName = "Bench A";
+            psx.save();
             startTester();
             ucSmartLogs page = smartLogsTab(out DataGridView dg);
             string shown = null;
@@ -172,6 +175,7 @@ namespace Tests.FENROVO.SmartLogs
             });
             Assert.Equal(" (127.0.0.1): OK", shown);
             Assert.Equal(new[] { "71.tid", "72.tid" }, Directory.GetFiles(g.appPathUsers).Select(Path.GetFileName).OrderBy(f => f));
+            Assert.Equal("Bench A", new cSmartLog(ref cg, ref db, ref p, "1").loc);
         }
 
         // Utilities > Setting Report from the ticked tester lists the tester's own values.
@@ -222,8 +226,8 @@ namespace Tests.FENROVO.SmartLogs
         }
 
         // Global Settings > Celsius, handed to every SmartLog as f does, reaches the tester with
-        // Update > Settings; the new SmartLog's settings leave the tester's time format and
-        // Unknown ID Default as they were.
+        // Update > Settings, with the SmartLog's Unknown ID Display; the new SmartLog's settings
+        // leave the tester's time format and Unknown ID Default as they were.
         [Fact]
         public void CelsiusSetInFENROVOReachesTheTester()
         {
@@ -235,6 +239,7 @@ namespace Tests.FENROVO.SmartLogs
             d.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
             Assert.True(d._tempScaleChange);
             foreach (cSmartLog sl in new cSmartLogs(ref cg, ref db, ref p).sls) { sl.tempC = p.get(cPref.gps.tempScale, "F") == "C"; sl.save("eventTempScaleChange"); }
+            Assert.True(new cSmartLog(ref cg, ref db, ref p, "1") { unknowniddisplay = "U" }.save()); // Unknown ID Display: Unknown
             dlgSmartLogUpdateSettings u = new dlgSmartLogUpdateSettings(ref cg, ref db, ref p, new System.Collections.Generic.List<string> { "1" });
             u.Show();
             u.Controls.OfType<Button>().First().PerformClick();
@@ -243,6 +248,7 @@ namespace Tests.FENROVO.SmartLogs
             for (int i = 0; i < 50 && !after.tempC; i++) { Thread.Sleep(100); after = new DradaRa.ccPrefSLPXi(dir, true); } // saved after its reply
             Assert.True(after.tempC);
             Assert.Equal(before.timeFormat + " " + before.unknownIDTest, after.timeFormat + " " + after.unknownIDTest);
+            Assert.True(after.unknownShowUnknown);
             d.Dispose();
             u.Dispose();
         }
