@@ -143,11 +143,11 @@ namespace FENROVO
             tableName = g.getS(vals, "tableName");
             tableIsView = g.getB(vals, "tableIsView");
             // These three columns are forced on at every load, whatever was saved. Only the
-            // LeaveType flag comes from the stored string, under the key LT_TYPE.
+            // LeaveType flag comes from the stored string, under its enum name as save writes it.
             colIDX = true; 
             colDT = true;
             colUserID = true;
-            colLeaveType = g.getB(vals, "LT_TYPE");
+            colLeaveType = g.getB(vals, colNames.LeaveType);
 
         }
 
@@ -193,8 +193,7 @@ namespace FENROVO
                 sql += g.val("noImportUnknownLeaveTypes", noImportUnknownLeaveTypes);
                 sql += g.val("defaultLeaveType", defaultLeaveType);
 
-                // Column flags are written under their enum names. get reads LeaveType back under
-                // LT_TYPE, so a saved LeaveType flag is not what get restores.
+                // Column flags are written under their enum names.
                 sql += g.val(colNames.idx, colIDX);
                 sql += g.val(colNames.UserID, colUserID);
                 sql += g.val(colNames.LeaveDate, colDT);

@@ -157,8 +157,9 @@ namespace Tests.FENROVO.ExportImport
             Assert.Equal("4", odbcSel("select count(*) from ted"));
         }
 
-        // Import DB > Leave Time and Time Clock bring in the DSN's rows; a second run adds only
-        // the new ones.
+        // Import DB > Leave Time and Time Clock bring in the DSN's rows, leave days with their
+        // leave type after the Leave Time page's settings were saved; a second run adds only the
+        // new ones.
         [Fact]
         public void LeaveTimeAndTimeClockAreImportedFromADSN()
         {
@@ -166,6 +167,7 @@ namespace Tests.FENROVO.ExportImport
             cNetImportTCDB tc = new cNetImportTCDB(ref app.g, ref app.db, ref app.p) { dsn = dsn.Name, tableName = "TCIMP" };
             odbc(tc.sqlCreateString);
             odbc("create table LTIMP (idx int, LT_IDX int, UserID varchar(50), BadgeID varchar(50), LeaveDate datetime, LeaveType varchar(50))");
+            new cNetImportLTDB(ref app.g, ref app.db, ref app.p) { dsn = dsn.Name, tableName = "LTIMP" }.save(true);
             Func<string> importNow = () =>
             {
                 new cNetImportLTDB(ref app.g, ref app.db, ref app.p) { dsn = dsn.Name, tableName = "LTIMP" }.processManual();
@@ -181,6 +183,7 @@ namespace Tests.FENROVO.ExportImport
             Assert.Equal("1,1", importNow());
             rows(2);
             Assert.Equal("2,2", importNow());
+            Assert.Equal(2, app.db.selInt("select count(*) from tsd_opleave where typ = 'Vacation'"));
         }
 
         // A scheduled Time Clock file import stays on through the cycles before its time and
