@@ -51,7 +51,7 @@ namespace FENROVO
         private string pfs(string pPF)
             {
             if (g.isNumeric(pPF))
-                return g.ESDReqToString(pPF);
+                return g.pfToString(pPF);
             else
                 return pPF;
             }

@@ -193,8 +193,8 @@ namespace Tests.FENROVO.Admin
                 DateTime.Now.AddDays(300), pPF, "", "", pPF, "", "", "", "0.9", "", "21", "40", "", "")));
         }
 
-        // Database > Import ESD Transactions from File: a pass and a fail exported to a file come
-        // back with their own results.
+        // Database > Import ESD Transactions from File: a pass and a fail exported to a file are
+        // previewed with their results (the fail's 1 as Low) and come back with their own results.
         [Fact]
         public void ImportedTransactionsKeepTheirResults()
         {
@@ -206,7 +206,9 @@ namespace Tests.FENROVO.Admin
             Assert.True(db.sqlExe("delete from tsd_logesd"));
             dlgTxImport d = new dlgTxImport(ref g, ref db, ref p, new Form(), txs.expFile);
             d.Show();
-            foreach (DataGridViewRow r in ((DataGridView)d.GetType().GetField("dg", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(d)).Rows) g.dgSetVal(r, "cbx", true);
+            DataGridView dg = (DataGridView)d.GetType().GetField("dg", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(d);
+            Assert.Equal(new[] { "Low", "Pass" }, dg.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["pfoverall"].Value.ToString()).OrderBy(v => v));
+            foreach (DataGridViewRow r in dg.Rows) g.dgSetVal(r, "cbx", true);
             Timer t = new Timer { Interval = 50, Enabled = true };
             t.Tick += (s, e) => { foreach (Form f in Application.OpenForms) if (f is dlgMessageBox) { f.DialogResult = DialogResult.Yes; return; } };
             try { d.GetType().GetMethod("btnImport_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(d, new object[] { null, EventArgs.Empty }); }
