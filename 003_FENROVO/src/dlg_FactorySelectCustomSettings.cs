@@ -30,8 +30,8 @@ namespace FENROVO
 
         public dlg_FactorySelectCustomSettings(ref cG pG)
             {
-            InitializeComponent();
             g = pG;
+            InitializeComponent();
             g.formInit(this, true);
             }
 

@@ -229,7 +229,8 @@ namespace Tests.FENROVO.Debug
         }
 
         // Factory Setup, on a machine at UTC, selects "UTC +0" and the saved low limits, and its
-        // save on closing writes them back unchanged.
+        // save on closing writes them back unchanged; its Load Custom Profile lists a profile kept
+        // in FactoryProfiles and, with it picked, shows the profile's low limits.
         [Fact]
         public void FactorySetupSelectsTheTimeZoneAndLowLimitsAndSavesThem()
         {
@@ -247,6 +248,29 @@ namespace Tests.FENROVO.Debug
                     Assert.Equal(new[] { "UTC +0", "100 KΩ", "750 KΩ" }, new[] { "cbTimeZone", "cbLFL", "cbLWL" }.Select(n => ctl<ComboBox>(d, n).Text));
                     d.Close();
                     Assert.Subset(new HashSet<string>(File.ReadAllLines(app.dir + "factory.pref")), new HashSet<string> { "lfl=0", "lwl=1", "timezone=UTC +0" });
+
+                    app.g.dirCreate(app.g.appPathFactory);
+                    File.WriteAllText(app.g.appPathFactory + "lab.t6f", "lfl=1\r\nlwl=0");
+                    d = new dlg_FactorySetup(ref app.g, ref app.db, ref app.p);
+                    d.Show();
+                    string listed = null;
+                    using (var t = new System.Windows.Forms.Timer { Interval = 50, Enabled = true })
+                    {
+                        t.Tick += delegate
+                        {
+                            var s = Application.OpenForms.OfType<dlg_FactorySelectCustomSettings>().FirstOrDefault(x => x.Visible);
+                            if (s == null) return;
+                            t.Stop();
+                            DataGridView dg = ctl<DataGridView>(s, "dg");
+                            listed = string.Join(",", dg.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["pref"].Value));
+                            app.g.dgSetVal(dg.Rows[0], "cbx", true);
+                            ctl<ToolStripButton>(s, "btnSelectProfile").PerformClick();
+                        };
+                        ctl<ToolStripMenuItem>(d, "btnLoadCustomProfile").PerformClick();
+                    }
+                    Assert.Equal("lab", listed);
+                    Assert.Equal(new[] { "750 KΩ", "100 KΩ" }, new[] { "cbLFL", "cbLWL" }.Select(n => ctl<ComboBox>(d, n).Text));
+                    d.Close();
                 }
             }
             finally
