@@ -344,7 +344,7 @@ namespace FENROVO
                 #region group by dept
                 info.dt.DefaultView.Sort = "dept asc, lnf ASC";
                 h = htmlHead(repType.GroupDeptOrderName);
-                string drdept = "";
+                string drdept = null;
                 int dcount = 0;
                 foreach (DataRowView r in info.dt.DefaultView)
                 {
@@ -352,7 +352,7 @@ namespace FENROVO
                     {
                         // No footer is written before the very first group. The final group is
                         // closed after the loop.
-                        if (drdept != "")
+                        if (drdept != null)
                         {
                             h += htmlGroupFoot(dcount);
                             dcount = 0;
@@ -370,13 +370,13 @@ namespace FENROVO
                 // group by dept, status
                 info.dt.DefaultView.Sort = "dept asc, statusstr asc, lnf ASC";
                 h = htmlHead(repType.GroupDeptOrderStatus);
-                drdept = "";
+                drdept = null;
                 dcount = 0;
                 foreach (DataRowView r in info.dt.DefaultView)
                 {
                     if (drdept != g.drViewGetS(r, "dept"))
                     {
-                        if (drdept != "")
+                        if (drdept != null)
                         {
                             h += htmlGroupFoot(dcount);
                             dcount = 0;
@@ -394,13 +394,13 @@ namespace FENROVO
                 // group by shift
                 info.dt.DefaultView.Sort = "shift asc, lnf ASC";
                 h = htmlHead(repType.GroupShiftOrderName);
-                string drshift = "";
+                string drshift = null;
                 int shiftcnt = 0;
                 foreach (DataRowView r in info.dt.DefaultView)
                 {
                     if (drshift != g.drViewGetS(r, "shift"))
                     {
-                        if (drshift != "")
+                        if (drshift != null)
                         {
                             h += htmlGroupFoot(shiftcnt);
                             shiftcnt = 0;
@@ -418,13 +418,13 @@ namespace FENROVO
                 // group by shift, status
                 info.dt.DefaultView.Sort = "shift asc, statusstr asc, lnf ASC";
                 h = htmlHead(repType.GroupShiftOrderStatus);
-                drshift = "";
+                drshift = null;
                 shiftcnt = 0;
                 foreach (DataRowView r in info.dt.DefaultView)
                 {
                     if (drshift != g.drViewGetS(r, "shift"))
                     {
-                        if (drshift != "")
+                        if (drshift != null)
                         {
                             h += htmlGroupFoot(shiftcnt);
                             shiftcnt = 0;

@@ -117,7 +117,8 @@ namespace Tests.FENROVO.NetApps
         }
 
         // The web status page has a cell under each header in every row, for the operator last
-        // tested at a location and for the one never tested.
+        // tested at a location and for the one never tested; on the page grouped by shift these
+        // operators, who have no shift, stand inside a group.
         [Fact]
         public void WebStatusRowsHaveACellUnderEachHeader()
         {
@@ -131,6 +132,8 @@ namespace Tests.FENROVO.NetApps
                 if (row.Contains("class=v8")) cells.Add(Regex.Matches(row, "<td class=v8").Count);
             Assert.Equal(new List<int> { headers, headers }, cells);
             Assert.Contains("Line 1&nbsp;", html);
+            string shift = File.ReadAllText(ws.dirNet + "team6_ESD_status_group_by_shift_order_name.htm");
+            Assert.Contains("REPORT NAME", shift.Substring(0, shift.IndexOf("class=v8")));
         }
     }
 }
