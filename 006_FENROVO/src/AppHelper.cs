@@ -2536,8 +2536,8 @@ namespace FENROVO
 			return s == "" ? pDefault : s;
 		}
 		/// <summary>
-		/// Pref strings are "name=value,name=value". Spaces are removed from the stored name but
-		/// not from pName, and the first match wins. A value holding ',' or '=' cannot be stored or
+		/// Pref strings are "name=value,name=value". Spaces are removed from the stored name and
+		/// from pName, and the first match wins. A value holding ',' or '=' cannot be stored or
 		/// read back intact.
 		/// </summary>
 		public string getS(object pVals, object pName, string pDefault)
@@ -2549,7 +2549,7 @@ namespace FENROVO
 					if (s.Contains('='))
 					{
 						string ss = s.Split('=')[0].ToLower().Replace(" ", "");
-						if (ss == pName.ToString().ToLower())
+						if (ss == pName.ToString().ToLower().Replace(" ", ""))
 						{
 							return s.Split('=')[1];
 						}

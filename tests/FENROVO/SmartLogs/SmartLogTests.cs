@@ -156,13 +156,15 @@ namespace Tests.FENROVO.SmartLogs
         }
 
         // Upload IDs lists the tester ticked on the SmartLogs tab; Upload sends it the operators
-        // and keeps the tester's location.
+        // and keeps the tester's location and its serial number, set with snset as Factory Setup
+        // sets it.
         [Fact]
         public void UploadIDsSendsTheOperatorsToTheTickedTester()
         {
             psx.locationName = "Bench A";
             psx.save();
             startTester();
+            Assert.True(new ccIPFns(ref cg).sockSR(ccDataTypes.ipCMD.snset, "SN-4711", "127.0.0.1", cg.slpPortSync));
             ucSmartLogs page = smartLogsTab(out DataGridView dg);
             string shown = null;
             modal(page, "btnIDUpload_Click", d =>
@@ -175,7 +177,8 @@ namespace Tests.FENROVO.SmartLogs
             });
             Assert.Equal(" (127.0.0.1): OK", shown);
             Assert.Equal(new[] { "71.tid", "72.tid" }, Directory.GetFiles(g.appPathUsers).Select(Path.GetFileName).OrderBy(f => f));
-            Assert.Equal("Bench A", new cSmartLog(ref cg, ref db, ref p, "1").loc);
+            cSmartLog sl = new cSmartLog(ref cg, ref db, ref p, "1");
+            Assert.Equal("Bench A SN-4711", sl.loc + " " + sl.sn);
         }
 
         // Utilities > Setting Report from the ticked tester lists the tester's own values.
