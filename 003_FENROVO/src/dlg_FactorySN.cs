@@ -25,7 +25,8 @@ namespace FENROVO
             foreach (cSmartLog sl in sls) dt.Rows.Add(sl.ip, sl.sn);
             dg.DataSource = dt;
             g.dgInit(dg);
-            dg.Columns["ip"].ReadOnly = true;
+            dg.ReadOnly = false;
+            dt.Columns["ip"].ReadOnly = true;
         }
 
         private void btnSave_Click(object sender, EventArgs e)

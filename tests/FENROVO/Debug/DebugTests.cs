@@ -170,7 +170,10 @@ namespace Tests.FENROVO.Debug
         }
     }
 
-    public class FactoryTests
+    // The tester is PRIVALIO at 127.0.0.1 (Tests.PRIVALIO.Privalio), so the same collection as
+    // the station test, as both hold ports 908/909.
+    [Collection("PRIVALIO ports")]
+    public class FactoryTests : Tests.PRIVALIO.Privalio
     {
         static ucSmartLogs smartLogsTab(T6App app)
         {
@@ -230,7 +233,9 @@ namespace Tests.FENROVO.Debug
 
         // Factory Setup, on a machine at UTC, selects "UTC +0" and the saved low limits, and its
         // save on closing writes them back unchanged; its Load Custom Profile lists a profile kept
-        // in FactoryProfiles and, with it picked, shows the profile's low limits.
+        // in FactoryProfiles and, with it picked, shows the profile's low limits. Its Debug lists the
+        // SmartLog in the serial-number dialog, whose sn cell (not its ip) takes a serial number
+        // typed in, which Save sends to the tester.
         [Fact]
         public void FactorySetupSelectsTheTimeZoneAndLowLimitsAndSavesThem()
         {
@@ -270,6 +275,27 @@ namespace Tests.FENROVO.Debug
                     }
                     Assert.Equal("lab", listed);
                     Assert.Equal(new[] { "750 KΩ", "100 KΩ" }, new[] { "cbLFL", "cbLWL" }.Select(n => ctl<ComboBox>(d, n).Text));
+
+                    station();
+                    new cSmartLog(ref app.g, ref app.db, ref app.p) { ip = "127.0.0.1" }.save();
+                    bool ipReadOnly = false;
+                    using (var t = new System.Windows.Forms.Timer { Interval = 50, Enabled = true })
+                    {
+                        t.Tick += delegate
+                        {
+                            var s = Application.OpenForms.OfType<dlg_FactorySN>().FirstOrDefault(x => x.Visible);
+                            if (s == null) return;
+                            t.Stop();
+                            DataGridView dg = ctl<DataGridView>(s, "dg");
+                            ipReadOnly = dg.Rows[0].Cells["ip"].ReadOnly;
+                            dg.CurrentCell = dg.Rows[0].Cells["sn"];
+                            if (dg.BeginEdit(true)) dg.EditingControl.Text = "SN-4711";
+                            ctl<ToolStripButton>(s, "btnSave").PerformClick();
+                        };
+                        click(d, "btnDebug_Click"); // Debug, shown in dev mode
+                    }
+                    Assert.True(ipReadOnly);
+                    Assert.Equal("SN-4711", psx.smartLogSerialNumber);
                     d.Close();
                 }
             }
