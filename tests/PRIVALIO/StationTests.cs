@@ -176,6 +176,23 @@ namespace Tests.PRIVALIO
             }
         }
 
+        // With the Unknown ID Test off, an unknown ID is shown as the settings FENROVO sends say.
+        [Fact]
+        public void UnknownIdIsShownAsTheSettingsSay()
+        {
+            File.WriteAllText(dir + "SLPXI.pref", "loginUnknown=False\r\nunknownShowID=True\r\n");
+            Station s = station();
+            Label status = ctl<Label>(ctl<Form>(s, "main"), "lStatus");
+            s.run("scanned", "UNK88", ccTX.idSrources.barcode);
+            Assert.Equal("UNK88", status.Text);
+
+            // Unknown ID Display "Nothing", as FENROVO sends it.
+            Assert.Equal("A", ask(909, "prefUpdateAll|unknownShowID=False|unknownShowNothing=True|unknownShowUnknown=False"));
+            ask(909, "timeget"); // once answered, f has taken up the settings
+            s.run("scanned", "UNK88", ccTX.idSrources.barcode);
+            Assert.Equal("", status.Text);
+        }
+
         [Fact]
         public void SettingsChangedOn909Or2101AreWhatBothKeepAndAnswer()
         {

@@ -183,7 +183,7 @@ namespace PRIVALIO
                 if (!psx.loginUnknown)
                 {
                     new ccTX(g, psx, op, pSource, ccTX.txTypes.unknownid).save();
-                    result(l.x("Unknown ID"));
+                    result(psx.unknownShowID ? op.uid2 : psx.unknownShowUnknown ? l.x("Unknown ID") : "");
                     return;
                 }
                 op.ereq = psx.unknownIDTest;
