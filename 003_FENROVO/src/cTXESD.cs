@@ -179,12 +179,11 @@ namespace FENROVO
             op.id2 = g.getS(v, valType.id2);
             op.ln = g.getS(v, valType.ln);
             // An empty or "u" last name means the line carries no operator details, so the
-            // operator is loaded by id instead. In that case the result comes from the "overall"
-            // key.
+            // operator is loaded by id instead.
             if (op.ln == "" || op.ln.ToLower() == "u")
             {
                 op = new cOp(ref g, ref db, op.id, 1);
-                pfOverall = g.getS(v, "overall");
+                pfOverall = g.getS(v, valType.pfoverall);
             }
             else
             {

@@ -193,27 +193,31 @@ namespace Tests.FENROVO.Admin
                 DateTime.Now.AddDays(300), pPF, "", "", pPF, "", "", "", "0.9", "", "21", "40", "", "")));
         }
 
-        // Database > Import ESD Transactions from File: a pass and a fail exported to a file are
-        // previewed with their results (the fail's 1 as Low) and come back with their own results.
+        // Database > Import ESD Transactions from File: a pass and a fail exported to a file, and an
+        // unknown ID's foot pass (no name, wrist not tested), are previewed with their results (the
+        // fail's 1 as Low) and come back with their own results.
         [Fact]
         public void ImportedTransactionsKeepTheirResults()
         {
             op("1001", "Abbott", "QA");
             esdRow(1, "1");
             esdRow(2, "2");
+            esdRow(3, "2");
+            Assert.True(db.sqlExe("update tsd_logesd set opid = 'U', opid2 = 'UNK88', ln = '', fn = '', dept = '', pfw1 = '0' where txid = 3"));
             cTXESDs txs = new cTXESDs(ref g, ref p, ref db, g.dtFirst, g.dtNow);
-            Assert.Equal(2, txs.exportAllTXs());
+            Assert.Equal(3, txs.exportAllTXs());
             Assert.True(db.sqlExe("delete from tsd_logesd"));
             dlgTxImport d = new dlgTxImport(ref g, ref db, ref p, new Form(), txs.expFile);
             d.Show();
             DataGridView dg = (DataGridView)d.GetType().GetField("dg", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(d);
-            Assert.Equal(new[] { "Low", "Pass" }, dg.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["pfoverall"].Value.ToString()).OrderBy(v => v));
+            Assert.Equal(new[] { "Low", "Pass", "Pass" }, dg.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["pfoverall"].Value.ToString()).OrderBy(v => v));
             foreach (DataGridViewRow r in dg.Rows) g.dgSetVal(r, "cbx", true);
             Timer t = new Timer { Interval = 50, Enabled = true };
             t.Tick += (s, e) => { foreach (Form f in Application.OpenForms) if (f is dlgMessageBox) { f.DialogResult = DialogResult.Yes; return; } };
             try { d.GetType().GetMethod("btnImport_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(d, new object[] { null, EventArgs.Empty }); }
             finally { t.Dispose(); }
             Assert.Equal("1,2", db.sel("select pfoverall from tsd_logesd where txid = 1") + "," + db.sel("select pfoverall from tsd_logesd where txid = 2"));
+            Assert.Equal("2", db.sel("select pfoverall from tsd_logesd where opid = 'U'"));
         }
 
         // Archive Data after an operator's department change (logged as a row of no SmartLog)
