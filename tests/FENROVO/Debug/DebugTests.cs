@@ -187,6 +187,22 @@ namespace Tests.FENROVO.Debug
             return (ToolStripItem)typeof(ucSmartLogs).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(uc);
         }
 
+        // pOpen opens a dialog T; pAct is handed it once shown.
+        static void whenShown<T>(Action<T> pAct, Action pOpen) where T : Form
+        {
+            using (var t = new System.Windows.Forms.Timer { Interval = 50, Enabled = true })
+            {
+                t.Tick += delegate
+                {
+                    T s = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
+                    if (s == null) return;
+                    t.Stop();
+                    pAct(s);
+                };
+                pOpen();
+            }
+        }
+
         // The factory file in the application folder shows the SmartLogs tab's Factory menu, whose
         // Setup opens the factory setup dialog (which saves factory.pref on closing, in the folder
         // written with '\' as the program writes its own).
@@ -259,41 +275,27 @@ namespace Tests.FENROVO.Debug
                     d = new dlg_FactorySetup(ref app.g, ref app.db, ref app.p);
                     d.Show();
                     string listed = null;
-                    using (var t = new System.Windows.Forms.Timer { Interval = 50, Enabled = true })
+                    whenShown<dlg_FactorySelectCustomSettings>(s =>
                     {
-                        t.Tick += delegate
-                        {
-                            var s = Application.OpenForms.OfType<dlg_FactorySelectCustomSettings>().FirstOrDefault(x => x.Visible);
-                            if (s == null) return;
-                            t.Stop();
-                            DataGridView dg = ctl<DataGridView>(s, "dg");
-                            listed = string.Join(",", dg.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["pref"].Value));
-                            app.g.dgSetVal(dg.Rows[0], "cbx", true);
-                            ctl<ToolStripButton>(s, "btnSelectProfile").PerformClick();
-                        };
-                        ctl<ToolStripMenuItem>(d, "btnLoadCustomProfile").PerformClick();
-                    }
+                        DataGridView dg = ctl<DataGridView>(s, "dg");
+                        listed = string.Join(",", dg.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["pref"].Value));
+                        app.g.dgSetVal(dg.Rows[0], "cbx", true);
+                        ctl<ToolStripButton>(s, "btnSelectProfile").PerformClick();
+                    }, ctl<ToolStripMenuItem>(d, "btnLoadCustomProfile").PerformClick);
                     Assert.Equal("lab", listed);
                     Assert.Equal(new[] { "750 KΩ", "100 KΩ" }, new[] { "cbLFL", "cbLWL" }.Select(n => ctl<ComboBox>(d, n).Text));
 
                     station();
                     new cSmartLog(ref app.g, ref app.db, ref app.p) { ip = "127.0.0.1" }.save();
                     bool ipReadOnly = false;
-                    using (var t = new System.Windows.Forms.Timer { Interval = 50, Enabled = true })
+                    whenShown<dlg_FactorySN>(s =>
                     {
-                        t.Tick += delegate
-                        {
-                            var s = Application.OpenForms.OfType<dlg_FactorySN>().FirstOrDefault(x => x.Visible);
-                            if (s == null) return;
-                            t.Stop();
-                            DataGridView dg = ctl<DataGridView>(s, "dg");
-                            ipReadOnly = dg.Rows[0].Cells["ip"].ReadOnly;
-                            dg.CurrentCell = dg.Rows[0].Cells["sn"];
-                            if (dg.BeginEdit(true)) dg.EditingControl.Text = "SN-4711";
-                            ctl<ToolStripButton>(s, "btnSave").PerformClick();
-                        };
-                        click(d, "btnDebug_Click"); // Debug, shown in dev mode
-                    }
+                        DataGridView dg = ctl<DataGridView>(s, "dg");
+                        ipReadOnly = dg.Rows[0].Cells["ip"].ReadOnly;
+                        dg.CurrentCell = dg.Rows[0].Cells["sn"];
+                        if (dg.BeginEdit(true)) dg.EditingControl.Text = "SN-4711";
+                        ctl<ToolStripButton>(s, "btnSave").PerformClick();
+                    }, () => click(d, "btnDebug_Click")); // Debug, shown in dev mode
                     Assert.True(ipReadOnly);
                     Assert.Equal("SN-4711", psx.smartLogSerialNumber);
                     d.Close();
