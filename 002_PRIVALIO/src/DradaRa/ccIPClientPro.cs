@@ -152,7 +152,7 @@ namespace DradaRa {
             g = pG;
             psx = pPSX;
             if (psx.netMac == "" || psx.netIPAddress == "") {
-                nic = NetworkInterface.GetAllNetworkInterfaces()[0];
+                nic = NetworkInterface.GetAllNetworkInterfaces().FirstOrDefault(n => n.NetworkInterfaceType != NetworkInterfaceType.Loopback && n.GetIPProperties().UnicastAddresses.Any(a => a.Address.AddressFamily == AddressFamily.InterNetwork)) ?? NetworkInterface.GetAllNetworkInterfaces()[0];
                 foreach (UnicastIPAddressInformation unicastIPAddressInformation in nic.GetIPProperties().UnicastAddresses)
                     if (unicastIPAddressInformation.Address.AddressFamily == AddressFamily.InterNetwork) {
                         psx.netMac = nic.GetPhysicalAddress().ToString();
@@ -379,13 +379,13 @@ namespace DradaRa {
                             socket = tcpListener.AcceptSocket();
                             _endPointLast = socket.RemoteEndPoint.ToString().Split(':')[0];
                             socket.ReceiveBufferSize = 1500;
-                            i = socket.Receive(bRec);
+                            i = socket.Available > 0 ? socket.Receive(bRec) : 0;
                             infoSend = "Socked Accepted";
                             eventInfo(this, e);
                             Thread.Sleep(1);
                             DateTime dtReceiveTimeOut = DateTime.Now.AddSeconds(1);
                             while (i < 1 && DateTime.Now < dtReceiveTimeOut) {
-                                i = socket.Receive(bRec);
+                                i = socket.Available > 0 ? socket.Receive(bRec) : 0;
                                 if (i < 1)
                                     Thread.Sleep(5);
                             }
@@ -977,7 +977,7 @@ namespace DradaRa {
                                         while (dtWait > DateTime.Now && !s.Contains(g.eot)) {
                                             statusIdle();
                                             Thread.Sleep(1);
-                                            i = socket.Receive(bRec);
+                                            i = socket.Available > 0 ? socket.Receive(bRec) : 0;
                                             if (i > 0) {
                                                 dtWait = DateTime.Now.AddMilliseconds(5000);
                                                 s = Encoding.UTF8.GetString(bRec, 0, i);
@@ -1174,7 +1174,7 @@ namespace DradaRa {
                 sb += "|time=" + g.dtyyyyMMddHHmmss(DateTime.Now) + "|";
                 sb += txCounts;
                 sb += ipMac;
-                sb += "|IdCount=" + Directory.GetFiles(g.appPathUsers, "*.tid").Count().ToString();
+                sb += "|IdCount=" + (Directory.Exists(g.appPathUsers) ? Directory.GetFiles(g.appPathUsers, "*.tid").Count().ToString() : "0");
                 return sb;
             }
         }

@@ -106,12 +106,12 @@ namespace PRIVALIO
                     Array.Resize(ref bRec, 1500);
                         socket = tl.AcceptSocket();
                         socket.ReceiveBufferSize = 1500;
-                        iCount = socket.Receive(bRec);
+                        iCount = socket.Available > 0 ? socket.Receive(bRec) : 0;
                         //----------
                         DateTime dtEnd = DateTime.Now.AddSeconds(1);
                         while (iCount < 1 && DateTime.Now < dtEnd)
                         {
-                            iCount = socket.Receive(bRec);
+                            iCount = socket.Available > 0 ? socket.Receive(bRec) : 0;
                             if (iCount < 1) { Thread.Sleep(10); }
                         }
                         string sData = Encoding.UTF8.GetString(bRec,0,iCount);
