@@ -79,6 +79,8 @@ namespace DradaRa
 			//clears serial port buffers is possible
 			try { sp.DiscardOutBuffer(); }
 			catch { }
+			try { sp.DiscardInBuffer(); }
+			catch { }
 		}
 
 		public void spClose()
