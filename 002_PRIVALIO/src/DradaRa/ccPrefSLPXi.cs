@@ -1262,10 +1262,6 @@ namespace DradaRa
          {
          // The file is rewritten in full each time, one key=value per line with CRLF. _get reads
          // it back line by line.
-         if(File.Exists(prefFile))
-            {
-            File.Delete(prefFile);
-            }
          var _s = "";
          _s += getLine(p.acCode, acCode);
          _s += getLine(p.acESDPassCurrent, acESDPassCurrent);
@@ -1360,7 +1356,15 @@ namespace DradaRa
          _s += getLine(p.winSE655Port, winSE655Port);
          _s += getLine(p.xiPort, xiPort);
          _s += getLine(p.xiVer, xiVer);
-         FileWriteAllText(prefFile, _s);
+         var _tmp = prefFile + ".tmp";
+         if(FileWriteAllText(_tmp, _s))
+            {
+            if(File.Exists(prefFile))
+               {
+               File.Delete(prefFile);
+               }
+            File.Move(_tmp, prefFile);
+            }
          }
       private String getLine(p pP, Object pVal)
          {
