@@ -579,7 +579,7 @@ namespace DradaRa
                     break;
                 case testTypes.footOrWrist:
                     // If wrist 1 was tested, only the wrists decide the result and the feet are
-                    // ignored. In the else branch a wrist 2 failure sets pfOverall but appends no
+                    // ignored. In the else branch a wrist 2 failure sets pfOverall and appends its
                     // code.
                     if (pfw1 != "0")
                     {
@@ -589,8 +589,8 @@ namespace DradaRa
                         }
                         else
                         {
-                            if (pfw2 == "1") { pfOverall = pfTypes.Low; }
-                            if (pfw2 == "3") { pfOverall = pfTypes.High; }
+                            if (pfw2 == "1") { v5raw += "33"; pfOverall = pfTypes.Low; }
+                            if (pfw2 == "3") { v5raw += "22"; pfOverall = pfTypes.High; }
                         }
 
                         if (pfw1 == "1") { v5raw += "33"; pfOverall = pfTypes.Low; }
@@ -870,11 +870,11 @@ namespace DradaRa
                 }
             }
 
-            if (type == txTypes.tc)
+            if (type == txTypes.tc && dat != "X" && dat != "T" && dat != "D")
             {
                 // Time-clock records rebuild v5raw here, padding the badge to psx.idLength instead
-                // of 4. Only dat "I" gives clock-in; any other value, including the "X", "T" or
-                // "D" codes, gives "0".
+                // of 4. Only dat "I" gives clock-in and any other value gives "0". The "X", "T"
+                // and "D" codes keep the v5raw built by setV5.
                 v5raw = "T" + dt.ToString("yyMMddHHmmss") + u.uid2.PadLeft(psx.idLength, '0');
                 v5raw += dat == "I" ? "1" : "0";
             }
