@@ -261,7 +261,7 @@ namespace FENROVO
             string s = pUString; if (s.Contains(";")) s = pUString.Split(new char[] { ';' })[2];
             foreach (string s1 in s.Split(new char[] { pDelim }))
                 {
-                string[] ss = s1.Split(new char[] { '=' });
+                string[] ss = s1.Split(new char[] { '=' }, 2);
                 if (ss.Length > 1)
                     {
                     if (ss[0] == parm.admin.ToString()) admin = ss[1] == g.bTrue;

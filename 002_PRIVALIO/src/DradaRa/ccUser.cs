@@ -76,7 +76,7 @@ namespace DradaRa
 
             // The same ID gets a ".uid" or ".tid" suffix depending on pIDType, so one folder holds
             // both kinds of file.
-            ufile = g.appPathUsers + pID + (pIDType == eIDType.uid ? ".uid" : ".tid");
+            ufile = g.appPathUsers + (pIDType == eIDType.uid ? pID + ".uid" : pID.TrimStart('0') + ".tid");
             if (! File.Exists(ufile))
             {
                 return;
@@ -87,7 +87,7 @@ namespace DradaRa
                 // The pointer file is read here without g.dec, while getUser passes the same file
                 // through g.dec; both readings must agree with how save wrote it.
                 uid2 = File.ReadAllText(ufile);
-                ufile = g.appPathUsers + uid2 + ".tid";
+                ufile = file;
             }
 
             if ( ! File.Exists(ufile))
@@ -105,7 +105,7 @@ namespace DradaRa
         /// </summary>
         public void getUser()
         {
-            ufile = g.appPathUsers + uid2 + ".tid";
+            ufile = file;
             if (!File.Exists(ufile))
             {
                 ufile = g.appPathUsers + uid + ".uid";
@@ -115,7 +115,7 @@ namespace DradaRa
                 }
                 // Overwrites uid2 with the value from the pointer file before opening the record.
                 uid2 = g.dec(File.ReadAllText(ufile));
-                ufile = g.appPathUsers + uid2 + ".tid";
+                ufile = file;
             }
 
             if (!File.Exists(ufile))
@@ -182,9 +182,9 @@ namespace DradaRa
 
             foreach (String pN in pU.Split(','))
             {
-                // A value that itself contains "=" is cut at the first one, since only pX[1] is
-                // kept; a value containing "," would split into separate entries.
-                pX = pN.Split('=');
+                // Only the first "=" separates key from value, so a value may contain "=";
+                // a value containing "," would split into separate entries.
+                pX = pN.Split(new char[] { '=' }, 2);
                 if (pX.Length > 1)
                 {
                     // The comparisons are case-sensitive and not exclusive, so a later duplicate
@@ -312,10 +312,7 @@ namespace DradaRa
             {
                 try
                 {
-                    // Checks the path with uid2 untrimmed, while file and save use uid2 with
-                    // leading zeros removed, so a uid2 like "0042" is looked for under a different
-                    // name than it was saved as.
-                    if (File.Exists(g.appPathUsers + uid2 + ".tid"))
+                    if (File.Exists(file))
                     {
                         if (ln == "" && fn == "")
                         {
@@ -408,6 +405,7 @@ namespace DradaRa
                 pU += addVal(p.admin, admin.ToString());
                 pU += addVal(p.cert, g.dtToS(cert));
                 pU += addVal(p.dept, dept);
+                pU += addVal(p.eloc, eloc);
                 pU += addVal(p.email, email);
                 pU += addVal(p.ereq, ereq);
                 pU += addVal(p.eret, eret);
