@@ -162,10 +162,11 @@ namespace DradaRa
                 }
             }
             cValue = pC2; // Used in ccXiCalc for Pacer only
-            // Uses a fixed 0.019790 rather than the factor field. The result is the reference
-            // times AD over (5/0.01979 - AD). For example, AD 100 with reference 261000 gives
+            // Uses the factor field. The result is the reference
+            // times AD over (5/factor - AD). For example, AD 100 with reference 261000 gives
             // about 261000 * 100 / 152.65, roughly 171 K.
-            ohm = pC2 * (double)(1 / ((5.0 / (0.019790 * (pAD2)) - 1)));
+            double div = (5.0 / (factor * (pAD2))) - 1;
+            ohm = div > 0 ? pC2 * (double)(1 / div) : (pC2 > 0 ? double.PositiveInfinity : 0);
 
             // Lower display limit: below 5 K in foot10K mode, otherwise below 50 K. This also
             // catches the zero result of an unknown channel code.
@@ -419,9 +420,10 @@ namespace DradaRa
 
                 testType = pTestType;
 
-                // hlpW2 is not reset here, unlike the other flags, so it keeps its previous value
+                // All flags are reset here, so none keeps its previous value
                 // when the line is too short or its character is not 0 to 3.
                 psx.hlpW1 = "-";
+                psx.hlpW2 = "-";
                 psx.hlpR = "-";
                 psx.hlpL = "-";
 
