@@ -305,12 +305,12 @@ namespace PRIVALIO
                         this.socket = this.tl.AcceptSocket();
                         this._endPointLast = this.socket.RemoteEndPoint.ToString().Split(':')[0];
                         this.socket.ReceiveBufferSize = 1500;
-                        rcvBytes = this.socket.Receive(this.bRec);
+                        rcvBytes = this.socket.Available > 0 ? this.socket.Receive(this.bRec) : 0;
                         System.Threading.Thread.Sleep(10);
                         DateTime _dateExpireWait = DateTime.Now.AddSeconds(3);
                         while (rcvBytes < 1 && DateTime.Now < _dateExpireWait)
                         {
-                            rcvBytes = this.socket.Receive(this.bRec);
+                            rcvBytes = this.socket.Available > 0 ? this.socket.Receive(this.bRec) : 0;
                             if (rcvBytes < 1)
                             {
                                 System.Threading.Thread.Sleep(10);
@@ -350,6 +350,7 @@ namespace PRIVALIO
                                             rcvBytes = 0;
                                             try
                                             {
+                                                if (!this.socket.Poll(delaySeconds * 1000000, SelectMode.SelectRead)) { break; }
                                                 rcvBytes = this.socket.Receive(this.bRec);
                                             }
                                             catch
@@ -383,7 +384,7 @@ namespace PRIVALIO
                                                 }
                                                 else if (_rcv.StartsWith("I") && _rcv.Length > 3)
                                                 {
-                                                    this.psx.loginUnknown = (_rcv != "003" && _rcv != "012");
+                                                    this.psx.loginUnknown = (_rcv.Substring(1) != "003" && _rcv.Substring(1) != "012");
                                                     this.psx.unknownIDTest = this.g.esdReqV5ToPro(_rcv.Substring(1));
                                                     this.psx.save();
                                                     this.sockSendV5("A");
