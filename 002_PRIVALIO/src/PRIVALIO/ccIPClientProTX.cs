@@ -75,14 +75,20 @@ namespace PRIVALIO
             psx = pPSX;
             if (psx.netMac == "" || psx.netIPAddress == "")
             {
-                nic = NetworkInterface.GetAllNetworkInterfaces()[0];
-                foreach (var IPAddress in nic.GetIPProperties().UnicastAddresses)
+                bool bFound = false;
+                foreach (NetworkInterface n in NetworkInterface.GetAllNetworkInterfaces().OrderBy(x => x.NetworkInterfaceType == NetworkInterfaceType.Loopback))
                 {
-                    if (IPAddress.Address.AddressFamily ==
-                        AddressFamily.InterNetwork)
+                    if (bFound) { break; }
+                    nic = n;
+                    foreach (var IPAddress in nic.GetIPProperties().UnicastAddresses)
                     {
-                        psx.netMac = nic.GetPhysicalAddress().ToString();
-                        psx.netIPAddress = IPAddress.Address.ToString();
+                        if (IPAddress.Address.AddressFamily ==
+                            AddressFamily.InterNetwork)
+                        {
+                            psx.netMac = nic.GetPhysicalAddress().ToString();
+                            psx.netIPAddress = IPAddress.Address.ToString();
+                            bFound = true;
+                        }
                     }
                 }
             }
@@ -111,7 +117,12 @@ namespace PRIVALIO
         public void _start(ref ccPrefSLPXi pPSX)
         {
             if (isRunning) { return; }
-            try { bw.RunWorkerAsync(); }
+            try
+            {
+                cmd = "";
+                tcpListener.Start();
+                bw.RunWorkerAsync();
+            }
             catch (Exception ex)
             {
                 g.logErr(ex, "ccIPClientPro:_start1");
@@ -124,6 +135,8 @@ namespace PRIVALIO
             try
             {
                 psx = new ccPrefSLPXi(g.appPath);
+                cmd = "";
+                tcpListener.Start();
                 bw.RunWorkerAsync();
             }
             catch (Exception ex)
@@ -211,7 +224,7 @@ namespace PRIVALIO
                         wp = 7;
                         socket.ReceiveBufferSize = 1500;
                         wp = 8;
-                        iCount = socket.Receive(bRec);
+                        iCount = socket.Poll(1000000, SelectMode.SelectRead) ? socket.Receive(bRec) : 0;
                         wp = 9;
                         infoSend = ("Socked Accepted");
                         wp = 10;
@@ -222,9 +235,10 @@ namespace PRIVALIO
                         wp = 12;
                         while (iCount < 1 && DateTime.Now < dtEnd)
                         {
-                            iCount = socket.Receive(bRec);
+                            iCount = socket.Poll(1000000, SelectMode.SelectRead) ? socket.Receive(bRec) : 0;
                             if (iCount < 1) { Thread.Sleep(5); }
                         }
+                        if (iCount < 1) { socket.Close(); }
                         wp = 13;
                         if (iCount > 0)
                         {

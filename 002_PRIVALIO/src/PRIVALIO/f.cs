@@ -78,38 +78,56 @@ namespace PRIVALIO
         {
             try
             {
-                ipc = new ccIPClientPro(ref g, ref psx);
-                EventHandler close = (s, e) => ui(Close);
-                ipc._appClose += close; ipc._appUpdate += close; ipc._reboot += close;
-                ipc._shutdown += (s, e) => { Process.Start("shutdown", "-h now"); ui(Close); };
-                ipc._prefUpdateAll += (s, e) => prefs(ipc.prefUpdateAll);
-                ipc._prefUpdateAllFactory += (s, e) => prefs(ipc.prefUpdateAllFactory);
-                ipc._prefUpdateOne += (s, e) => prefs(ipc.prefUpdateOne);
-                ipc._prefUpdateOneFactory += (s, e) => prefs(ipc.prefUpdateOneFactory);
-                ipc._prefUpdateOneNoRefresh += (s, e) => prefsGet();
-                ipc._prefUpdateXi += (s, e) => { prefsGet(); xi.statusSet(ref psx); };
-                ipc._tempRHGet += (s, e) => xi._tempGet();
-                ipc._promptScan += (s, e) => ui(promptShow);
-                ipc._disable += (s, e) => ui(() => { lStatus.Text = g.FileReadAllText(g.appDisableMessageFile); pnlMain.Enabled = false; });
-                ipc._enable += (s, e) => ui(() => { lStatus.Text = ""; pnlMain.Enabled = true; });
-                ipc._deleteLogs += (s, e) => logsDelete();
-                ipc._reStartNet += (s, e) => { ipc._stop(); ipc._start(); };
-                ipc._restartTxListener += (s, e) => { iptx._stop(); iptx._start(); };
-                ipc._acFiltereUpdate += nop; ipc._datRecv += nop; ipc._datSend += nop; ipc._err += nop;
-                ipc._factorySetupEnd += nop; ipc._infoRecv += nop; ipc._sn += nop; ipc._statusIdle += nop;
-                ipc._statusSendRec += nop; ipc._statusStopped += nop; ipc._todReset += nop;
-                ipc._start();
-                iptx = new ccIPClientProTX(ref g, ref psx);
-                iptx._err += nop;
-                iptx._reStartNet += (s, e) => { iptx._stop(); iptx._start(); };
-                iptx._start();
-                v5 = new cIPV5(ref g, ref psx);
-                v5._prefUpdateOne += (s, e) => prefsGet();
-                v5._reStartNet += (s, e) => { v5._stop(); v5._start(); };
-                v5._start();
+                ipcStart();
+                iptxStart();
+                v5Start();
                 httpStart();
             }
             catch (Exception ex) { g.logErr(ex, "f.netStart"); }
+        }
+
+        // A restart asked for by a running listener (a worker's error, 2101 after H) or by 909 for
+        // 908: the stopped worker ends, so a new listener takes the port. Not when _stop ended it,
+        // as on close, nor when asked by a listener already replaced.
+        void ipcStart()
+        {
+            ipc = new ccIPClientPro(ref g, ref psx);
+            EventHandler close = (s, e) => ui(Close);
+            ipc._appClose += close; ipc._appUpdate += close; ipc._reboot += close;
+            ipc._shutdown += (s, e) => { Process.Start("shutdown", "-h now"); ui(Close); };
+            ipc._prefUpdateAll += (s, e) => prefs(ipc.prefUpdateAll);
+            ipc._prefUpdateAllFactory += (s, e) => prefs(ipc.prefUpdateAllFactory);
+            ipc._prefUpdateOne += (s, e) => prefs(ipc.prefUpdateOne);
+            ipc._prefUpdateOneFactory += (s, e) => prefs(ipc.prefUpdateOneFactory);
+            ipc._prefUpdateOneNoRefresh += (s, e) => prefsGet();
+            ipc._prefUpdateXi += (s, e) => { prefsGet(); xi.statusSet(ref psx); };
+            ipc._tempRHGet += (s, e) => xi._tempGet();
+            ipc._promptScan += (s, e) => ui(promptShow);
+            ipc._disable += (s, e) => ui(() => { lStatus.Text = g.FileReadAllText(g.appDisableMessageFile); pnlMain.Enabled = false; });
+            ipc._enable += (s, e) => ui(() => { lStatus.Text = ""; pnlMain.Enabled = true; });
+            ipc._deleteLogs += (s, e) => logsDelete();
+            ipc._reStartNet += (s, e) => { if (s != ipc || ipc.cmd == "stop") return; ipc._stop(); ipcStart(); };
+            ipc._restartTxListener += (s, e) => { iptx._stop(); iptxStart(); };
+            ipc._acFiltereUpdate += nop; ipc._datRecv += nop; ipc._datSend += nop; ipc._err += nop;
+            ipc._factorySetupEnd += nop; ipc._infoRecv += nop; ipc._sn += nop; ipc._statusIdle += nop;
+            ipc._statusSendRec += nop; ipc._statusStopped += nop; ipc._todReset += nop;
+            ipc._start();
+        }
+
+        void iptxStart()
+        {
+            iptx = new ccIPClientProTX(ref g, ref psx);
+            iptx._err += nop;
+            iptx._reStartNet += (s, e) => { if (s != iptx || iptx.cmd == "stop") return; iptx._stop(); iptxStart(); };
+            iptx._start();
+        }
+
+        void v5Start()
+        {
+            v5 = new cIPV5(ref g, ref psx);
+            v5._prefUpdateOne += (s, e) => prefsGet();
+            v5._reStartNet += (s, e) => { if (s != v5 || v5.cmd == "stop") return; v5._stop(); v5Start(); };
+            v5._start();
         }
 
         // A restart asked for from the worker of a running cHTTP: that worker ends, so a new one
