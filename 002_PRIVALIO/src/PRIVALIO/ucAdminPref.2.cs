@@ -80,6 +80,10 @@ namespace PRIVALIO
         {
             g.logTouch("ucAdminPref:btn");
             atr();
+            if (lLimitTemp.Text.EndsWith("C"))
+            {
+                return;
+            }
 
             // The label still holds the Fahrenheit number here. It is converted and rounded to a
             // whole degree, and the unit letter is taken from the radio button's current state.
@@ -92,6 +96,10 @@ namespace PRIVALIO
         {
             g.logTouch("ucAdminPref:btn");
             atr();
+            if (lLimitTemp.Text.EndsWith("F"))
+            {
+                return;
+            }
 
             // This is the reverse of the Celsius handler: the Celsius number is converted to
             // Fahrenheit and rounded to a whole degree.
