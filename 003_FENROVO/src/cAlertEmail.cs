@@ -34,8 +34,10 @@ namespace FENROVO
         public void get()
         {
             dt = new DataSet.alertemailDataTable();
-            // Rows are appended to emails and eas without clearing them, so repeated get calls
-            // duplicate earlier entries.
+            // emails and eas are cleared before the rows are appended, so repeated get calls
+            // do not duplicate earlier entries.
+            emails.Clear();
+            eas.Clear();
             db.getDA("select email, name from tsd_alertemail where typ = '" + typ.ToString() + "'").Fill(dt);
             foreach (DataSet.alertemailRow r in dt.Rows)
             {
