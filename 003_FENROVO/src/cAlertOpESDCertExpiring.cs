@@ -87,8 +87,11 @@ namespace FENROVO
             sendAlert = pSendAlert;
             // Clearing the stored cutoff makes the query include every cert up to the end of the
             // window again.
+            string prevLast = p.get(prefLast);
             p.set(prefLast, "");   //cause to send manually
-            return process();
+            int ret = process();
+            if (!pSendAlert) p.set(prefLast, prevLast);
+            return ret;
         }
         public int process()
         {
@@ -314,6 +317,7 @@ namespace FENROVO
 
                     alert.logRecipients += ", ";
                 }
+                if (sendAlert) p.set(prefLast, dtEnd.ToString("yyyyMMddHHmmss"));
             }
             catch (Exception ex)
             {
