@@ -142,8 +142,8 @@ namespace FENROVO
 
         /// <summary>
         /// A manual run clears the alert marks on matching rows inside the maxHours window, so
-        /// operators who were already alerted get picked up again. pSendAlert false only counts who
-        /// would be alerted and sends nothing.
+        /// operators who were already alerted get picked up again. pSendAlert false clears no mark,
+        /// only counts who would be alerted and sends nothing.
         /// </summary>
         public int processManual(bool pSendAlert)
         {
@@ -169,7 +169,7 @@ namespace FENROVO
             w = g.trimEnd(w, " or ") + ") ";
 
             string s = "update tsd_logESD set alert = '' where txid in (select txid from tsd_logESD " + w + " and alert <> '' and dt > '" + dtMaxHours.ToString() + "')";
-            db.sqlExe(s);
+            if (pSendAlert) db.sqlExe(s);
 
             return process();
         }
@@ -229,9 +229,10 @@ namespace FENROVO
                 if (alertTimeout) { w +=  "pfoverall = '0' "; }
                 w = g.trimEnd(w, " or ") + ") ";
 
-                // Only rows not yet alerted (alert = '') within the last maxHours count. Once a
-                // row is marked, it is never alerted again.
-                string s = "select * from tsd_logESD " + w + " and alert = '' and dt > '" + dtMaxHours.ToString() + "'";
+                // Only rows not yet alerted (alert = '') within the last maxHours count; a dry run
+                // also counts the marked ones, as a manual send clears them. Once a row is marked,
+                // it is never alerted again.
+                string s = "select * from tsd_logESD " + w + (sendAlert ? " and alert = ''" : "") + " and dt > '" + dtMaxHours.ToString() + "'";
                 if (preventUnknown) { s += " and opid <> 'U'"; }
                 DataSet.txESDDataTable t = new DataSet.txESDDataTable();
                 db.getDA(s).Fill(t);
@@ -335,6 +336,7 @@ namespace FENROVO
                             else
                             {
                                 alert.logRecipients += thisID + " " + op.fnf + ", ";
+                                reasons += "SMS,";
                                 alertsSent++;
                                 alert.recipients.Add(op.sms + " - (Operator Text) " + op.fnf);
                             }
@@ -424,7 +426,10 @@ namespace FENROVO
 
                     // Marks the row with the channel codes used. When no channel applied, reasons
                     // is empty, the row stays unmarked, and it is picked up again next run.
-                    db.sqlExe("update tsd_logESD set alert = '" + g.trimEndChar( reasons,",") + "' where txid = " + tx.txid.ToString());
+                    if (sendAlert)
+                    {
+                        db.sqlExe("update tsd_logESD set alert = '" + g.trimEndChar( reasons,",") + "' where txid = " + tx.txid.ToString());
+                    }
                 }
 
             }
