@@ -123,9 +123,12 @@ namespace FENROVO
             alert.dtLast = DateTime.Now.AddDays(-1);
             // Clearing the value assumes p.getI reads an empty value as 0, so every txid qualifies
             // again.
+            int savedTxid = p.getI((int)valType.maxTXIDConsecFailAlert);
             p.set((int)valType.maxTXIDConsecFailAlert, "");
 
-            return process();
+            int ret = process();
+            if (!pSendAlert) { p.set((int)valType.maxTXIDConsecFailAlert, savedTxid); }
+            return ret;
         }
 
         /// <summary>
@@ -345,16 +348,17 @@ namespace FENROVO
                             em.msg = msg;
                             em.to = op.email;
                             toID = "Email Operator " + em.to + ", ";
-                            if (sendAlert)
+                            if (!sendAlert || es.sendEmailText(em, em.msg, isManual ? cG.threadType.manual : cG.threadType.alert, "cAlertOpESDCertExpiring" ))
                             {
-                                if (!es.sendEmailText(em, em.msg, isManual ? cG.threadType.manual : cG.threadType.alert, "cAlertOpESDCertExpiring" ))
-                                {
-                                    throw new Exception(es.err);
-                                }
+                                alert.logRecipients += toID;
+                                alertsSent++;
+                                alert.recipients.Add(op.email + " - (Operator Email) " + op.fnf);
                             }
-                            alert.logRecipients += toID;
-                            alertsSent++;
-                            alert.recipients.Add(op.email + " - (Operator Email) " + op.fnf);
+                            else
+                            {
+                                alert.errors.Add(es.err);
+                                g.logIt(cG.sysLogType.err, cG.threadType.alert, "cAlertOpMaxConsecutiveFails", "email", es.err);
+                            }
                         }
                         if (emailDeptMgr)
                         {
