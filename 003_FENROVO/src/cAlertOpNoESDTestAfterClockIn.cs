@@ -277,9 +277,9 @@ namespace FENROVO {
                     em.to = op.email;
 
 
-                    // Operator e-mail is sent even on a dry run, because sendEmailText is not
-                    // guarded by sendAlert.
-                    alertOk = es.sendEmailText(em, em.msg, isManual ? cG.threadType.alertManual : cG.threadType.alert, "cAlertOpNoESDTestAfterClockIn:process:emailoperator");
+                    // On a dry run the recipient is recorded as if the e-mail had succeeded.
+                    if (sendAlert) { alertOk = es.sendEmailText(em, em.msg, isManual ? cG.threadType.alertManual : cG.threadType.alert, "cAlertOpNoESDTestAfterClockIn:process:emailoperator"); }
+                    else { alertOk = true; }
                     if (!alertOk) { alert.errors.Add(es.err); g.logIt(cG.sysLogType.err, cG.threadType.alert, "cAlertOpNoESDTestAfterClockIn","email op",es.err); }
                     else {
                         status += "Email Operator " + em.to + (alertOk ? "" : "-Failed:" + es.err) + ",";                                                
@@ -300,7 +300,8 @@ namespace FENROVO {
                             em.msg = msg;
                             em.to = o.email;
 
-                            alertOk = es.sendEmailText(em, em.msg, isManual ? cG.threadType.alertManual : cG.threadType.alert, alertDesc);
+                            if (sendAlert) { alertOk = es.sendEmailText(em, em.msg, isManual ? cG.threadType.alertManual : cG.threadType.alert, alertDesc); }
+                            else { alertOk = true; }
 
                             status += "Email Mgr (Dept: " + d.name + ") " + em.to + (alertOk ? "" : "-Failed:" + es.err) + ",";
                             if (!alertOk) { alert.errors.Add(es.err); g.logIt(cG.sysLogType.err, cG.threadType.alert, "cAlertOpNoESDTestAfterClockIn", "email manager", es.err); }
@@ -326,7 +327,8 @@ namespace FENROVO {
                             em.msg = msg;
                             em.to = emAdd.email;
 
-                            alertOk = es.sendEmailText(em, em.msg, isManual ? cG.threadType.alertManual : cG.threadType.alert, "cAlertOpNoESDTestAfterClockIn:process:emaillist");
+                            if (sendAlert) { alertOk = es.sendEmailText(em, em.msg, isManual ? cG.threadType.alertManual : cG.threadType.alert, "cAlertOpNoESDTestAfterClockIn:process:emaillist"); }
+                            else { alertOk = true; }
                             status += "Email List (" + o.name + ") " + em.to + (alertOk ? "" : "-Failed:" + es.err) + ",";
                             if (!alertOk) { alert.errors.Add(es.err); g.logIt(cG.sysLogType.err, cG.threadType.alert, "cAlertOpNoESDTestAfterClockIn", "email list member:", es.err); }
                             else { alertsSent++; valCount++; alert.recipients.Add(emAdd.email + " - (List:" + o.name + ") " + emAdd.name); }
@@ -341,7 +343,7 @@ namespace FENROVO {
                 if (sendAlert) { alert.logIt(); }
             }
             alert.dtLast = dtNow;
-            alert.save();
+            if (sendAlert) { alert.save(); }
 
             // Stores the start of the window just checked, not dtNow.
             p.set(valType.lastNoESDTestAfterClockInAlert, checkFromDT.ToString("yyyyMMddHHmmss"));
