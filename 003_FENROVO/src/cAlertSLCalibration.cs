@@ -63,8 +63,11 @@ namespace FENROVO {
             isManual = true;
             sendAlert = pSendAlert;
             alert.dtLast = DateTime.Now.AddDays(-1);
+            DateTime prevCalAlert = p.getDT(valType.lastCalAlert);
             p.set(valType.lastCalAlert,"");
-            return process();
+            int n = process();
+            if (!pSendAlert) { p.set(valType.lastCalAlert, prevCalAlert.ToString("yyyyMMddHHmmss")); }
+            return n;
         }
 
         public int process() {
@@ -113,6 +116,7 @@ namespace FENROVO {
                 if (alert.logStatus == "") { alert.logStatus += "SmartLog Calibration Expiring, "; }
                 alert.logStatus += g.dtydMy(sl.calexp) + " - " + sl.loc + ", ";
             }
+            if (msgBody == "") { return exit0(); }
 
 
             int emailSendCount = 0;
