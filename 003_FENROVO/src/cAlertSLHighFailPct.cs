@@ -136,9 +136,9 @@ namespace FENROVO {
                         em.msg = msgBody;
                         em.to = emAdd.email;
 
-                        // Sends even on a dry run. A failure only marks the status and still
+                        // Sends only when sendAlert is set. A failure only marks the status and still
                         // counts as sent.
-                        status += "Email List (" + o.name + ") " + em.to + (es.sendEmailText(em, em.msg, isManual ? cG.threadType.alertManual : cG.threadType.alert, "cAlertOpESDCertExpiring") ? "" : "-Failed:" + es.err) + ",";
+                        status += "Email List (" + o.name + ") " + em.to + (!sendAlert ? "" : (es.sendEmailText(em, em.msg, isManual ? cG.threadType.alertManual : cG.threadType.alert, "cAlertOpESDCertExpiring") ? "" : "-Failed:" + es.err)) + ",";
                         alertsSent++;
                         emailSendCount++;
                     }
