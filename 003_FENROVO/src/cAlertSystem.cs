@@ -39,6 +39,7 @@ namespace FENROVO {
             if(!g.getB(alert.vals,pAlertType.ToString())) { return false; }
 
             int emailSendCount = 0;
+            alertString = "";
             try {
                 foreach (string el in alert.emaillists) {
                     cEmailList o = new cEmailList(ref db, el);
@@ -59,9 +60,8 @@ namespace FENROVO {
                     if (emailSendCount < 1) { alertString += "No Valid Email List Members,"; }
                 }
 
-                // em is only assigned inside the loop, so with no list members em.subject refers
-                // to a null em and ends up in the catch.
-                alert.logStatus = em.subject;
+                // The subject is built here, since em is only assigned inside the loop.
+                alert.logStatus = "TEAM System Alert - "+g.alertDesc(pAlertType);
                 alert.logRecipients = alertString;
                 alert.logIt();
 
