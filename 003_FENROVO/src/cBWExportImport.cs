@@ -50,6 +50,8 @@ namespace FENROVO
             try
             {
                 _cmd = "";
+                // A loop still running (stopped and started again within its sleep) carries on.
+                if (bw != null && bw.IsBusy) { statusMessage("Started"); return; }
                 bw = new BackgroundWorker();
                 bw.WorkerSupportsCancellation = true;
                 bw.DoWork += new DoWorkEventHandler(bw_DoWork);

@@ -33,8 +33,9 @@ namespace FENROVO
 
         public void _start()
         {
-            if (running) return;
+            // A loop still running (stopped and started again within its sleep) carries on.
             _cmd = "";
+            if (running) return;
             running = true;
             bw = new BackgroundWorker();
             bw.WorkerSupportsCancellation = true;

@@ -114,14 +114,20 @@ namespace FENROVO
             set { running = !value; }
         }
         /// <summary>
-        /// Starts a new worker on every call and clears any earlier "stop", so calling it twice
-        /// gives two loops sharing the same fields.
+        /// Clears any earlier "stop" and starts a new worker, unless the previous worker is still
+        /// busy, in which case that loop carries on.
         /// </summary>
         public void _start()
         {
             try
             {
                 _cmd = "";
+                if (bw != null && bw.IsBusy)
+                {
+                    // The loop carries on, so its "Stopped" is replaced as a new loop would.
+                    if (pollType == pollTypes.pollSync) statusMessageSync("Started"); else statusMessageTX("Polling Started");
+                    return;
+                }
 
                 bw = new BackgroundWorker();
                 bw.WorkerSupportsCancellation = true;
@@ -183,8 +189,8 @@ namespace FENROVO
                     // end of smartlog list - restart cycle
                     if (i >= slMons.slms.Count)
                     {
-                        // When the list is empty, i stays 0 with Count 0, so the indexer after
-                        // this block throws and the worker ends through the catch.
+                        // When the list is empty, the pass ends after the sleep and the loop
+                        // starts over.
                         i = 0;
                         if (pollCycle == 0)
                             statusMessageTX("Idle");
@@ -217,6 +223,8 @@ namespace FENROVO
                                 System.Threading.Thread.Sleep(p.pollTxFreqMs / 6);
                                 break;
                         }
+                        if (slMons.slms.Count == 0)
+                            continue;
                     }
                     slMon = slMons.slms[i];
                     // The smartlog is reloaded from the database by id on every pass, so changes
@@ -334,6 +342,7 @@ namespace FENROVO
             {
                 sl = slm.sl;
                 txCount = 0;
+                txFileNames = null;
                 online = ipf.sockSR(ccDataTypes.ipCMD.verslp, sl.ip, portTX);
                 DateTime dtNow = g.dtNow;
                 String valName = "alertDTLast_" + sl.ip;
