@@ -36,7 +36,7 @@ namespace FENROVO
                 dsn = pDSN;
                 cn = new OdbcConnection();
                 cn.ConnectionString = buildConString(pUID, pPW);
-                open();
+                if (!open()) return err;
                 return "Connection opened OK";
             }
             catch (Exception ex)
