@@ -46,6 +46,9 @@ namespace FENROVO
         public int get()
         {
             err = "";
+            dt.Clear();
+            ids.Clear();
+            mgrs.Clear();
             try
             {
                 db.getDA("select id from tsd_deptmgr where dept = '" + g.sqlapostrophe(name) + "'").Fill(dt);
@@ -100,6 +103,8 @@ namespace FENROVO
         {
             db.sqlExe("update tsd_op set dept = '" + g.sqlapostrophe(pNewName) + "' where dept = '" + g.sqlapostrophe(name) + "'");
             db.sqlExe("update tsd_dept set name = '" + g.sqlapostrophe(pNewName) + "' where name = '" + g.sqlapostrophe(name) + "'");
+            db.sqlExe("update tsd_deptmgr set dept = '" + g.sqlapostrophe(pNewName) + "' where dept = '" + g.sqlapostrophe(name) + "'");
+            name = pNewName;
             setUpdate();
            
         }
