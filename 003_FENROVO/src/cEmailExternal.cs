@@ -60,7 +60,7 @@ namespace FENROVO
             db.sqlExe(sql);
 
             sql = "insert into tsd_emailext (email, name)";
-            sql += db.values(new object[] { email, g.sqlapostrophe(name)});
+            sql += db.values(new object[] { email, name});
             if (!db.sqlExe(sql))
             {
                 err = db.err;
