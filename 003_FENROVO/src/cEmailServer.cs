@@ -99,10 +99,10 @@ namespace FENROVO
             {
                 try
                 {
-                    // Split('=') keeps only the text before the second '=', so a value such as a
-                    // password containing '=' is cut short there.
+                    // Only the first '=' separates name and value, so a value such as a
+                    // password may itself contain '='.
                     string var = s.Split('=')[0];
-                    string val = s.Split('=')[1];
+                    string val = s.Split(new char[] { '=' }, 2)[1];
                     if (var == "") from = val;
                     else if (var == g.str(valType.from)) from = val;
                     else if (var == g.str(valType.id)) id = val;
@@ -242,8 +242,8 @@ namespace FENROVO
         }
 
         /// <summary>
-        /// Sends pText as a plain body. The return value shows only the setup and SmtpException
-        /// result, because send() failures are caught inside send() and not passed on.
+        /// Sends pText as a plain body. The return value is false when setup, send() or an
+        /// SmtpException fails.
         /// </summary>
         public bool sendEmailText(cEmailMessage pEmail, string pText, cG.threadType pSendingThread, object pSendingObject)
         {
@@ -267,7 +267,7 @@ namespace FENROVO
                 else if (pEmail.attachment.Contains('\t')) pEmail.isCSV = true;
                 else pEmail.isFixed = true;
                 attach(pEmail, false);
-                send(mail, pSendingThread, pSendingObject);
+                if (!send(mail, pSendingThread, pSendingObject)) return false;
 
             }
             catch (SmtpException e)
@@ -298,7 +298,7 @@ namespace FENROVO
                 mail.Body = r.text("\t", true, pExportCBXOnly);
                 mail.IsBodyHtml = false;
                 attach(pEmail, false);
-                send(mail, pSendingThread, pSendingObject);
+                if (!send(mail, pSendingThread, pSendingObject)) return false;
 
             }
             catch (SmtpException e)
@@ -327,7 +327,7 @@ namespace FENROVO
                 pEmail.isText = false;
                 pEmail.isCSV = false;
                 attach(pEmail, false);
-                send(mail, pSendingThread, pSendingObject);
+                bool sent = send(mail, pSendingThread, pSendingObject);
                 
                 mail.Dispose();
 
@@ -337,6 +337,7 @@ namespace FENROVO
                     g.FileDelete(pEmail.attachmentFile, cG.threadType.email, this);
                 }
                 catch { }
+                if (!sent) return false;
             }
             catch (SmtpException e)
             {
@@ -363,12 +364,13 @@ namespace FENROVO
                 mail.Body = r.htmlGet(pCBXOnly);
                 mail.IsBodyHtml = true;
                 attach(pEmail, false);
-                send(mail, pSendingThread, pSendingObject);
+                bool sent = send(mail, pSendingThread, pSendingObject);
                 try
                 {
                     g.FileDelete(pEmail.attachmentFile, cG.threadType.email, this);
                 }
                 catch { }
+                if (!sent) return false;
             }
             catch (SmtpException e)
             {
@@ -394,13 +396,14 @@ namespace FENROVO
                 pEmail.isAttach = true;
                 pEmail.isText = true;
                 attach(pEmail, true);
-                send(mail, pSendingThread, pSendingObject);
+                bool sent = send(mail, pSendingThread, pSendingObject);
 
                 try
                 {
                     g.FileDelete(pEmail.attachmentFile, cG.threadType.email, this);
                 }
                 catch { }
+                if (!sent) return false;
             }
             catch (SmtpException e)
             {
@@ -425,7 +428,7 @@ namespace FENROVO
                 mail.IsBodyHtml = true;
                 pEmail.isAttach = true;
                 attach(pEmail, true);
-                send(mail, pSendingThread, pSendingObject);
+                if (!send(mail, pSendingThread, pSendingObject)) return false;
                 
             }
             catch (Exception e)
@@ -505,7 +508,7 @@ namespace FENROVO
                 pEmail.isAttach = false;
                 pEmail.isCSV = false;
                 pEmail.isText = false;
-                send(mail, pSendingThread, pSendingObject);
+                if (!send(mail, pSendingThread, pSendingObject)) return false;
 
             }
             catch (SmtpException e)
