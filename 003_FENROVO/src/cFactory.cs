@@ -295,6 +295,7 @@ namespace FENROVO
                 strData += cFactory.parms.barcode.ToString() + "=" + barcode.ToString() + g.crlf;
                 strData += cFactory.parms.debugmode.ToString() + "=" + debugMode.ToString() + g.crlf;
                 strData += cFactory.parms.imagescan.ToString() + "=" + imagescan.ToString() + g.crlf;
+                strData += cFactory.parms.imagescanfile.ToString() + "=" + imagescanfile + g.crlf;
                 strData += cFactory.parms.keypad.ToString() + "=" + keypad.ToString() + g.crlf;
                 strData += cFactory.parms.lfh.ToString() + "=" + lfh + g.crlf;
                 strData += cFactory.parms.lfl.ToString() + "=" + lfl + g.crlf;
