@@ -146,9 +146,8 @@ namespace FENROVO
                     dgv = new List<string>();
                     foreach (DataGridViewColumn dgcc in pDG.Columns)
                     {
-                        // Only a column named exactly "cbx" is skipped here, while the header pass
-                        // above skips any name containing "cbx".
-                        if ((dgcc.Visible) && (dgcc.Name.ToLower() != "cbx"))
+                        // The same columns are skipped here as in the header pass above.
+                        if ((dgcc.Visible) && (!dgcc.Name.ToLower().Contains("cbx")) && (!g.dgColIsImage(dgcc)))
                         {
                             object cellValue = row.Cells[dgcc.Name].Value;
                             string item = cellValue == null ? "" : cellValue.ToString();
@@ -157,6 +156,7 @@ namespace FENROVO
                             {
                                 dgv.Add(item);
                             }
+                            else dgv.Add("");
                         }
                     }
                     dgc.Rows.Add(dgv.ToArray());
