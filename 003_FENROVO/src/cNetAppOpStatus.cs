@@ -358,7 +358,8 @@ namespace FENROVO
             // work on a worker thread.
             p.set(proc.pid + ".txLast", "");
             p.set(valType.NetStatusLastLogSync, "");
-            return process();
+            try { return process(); }
+            finally { isManual = false; }
         }
         public int process()
         {
