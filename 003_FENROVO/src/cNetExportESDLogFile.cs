@@ -164,6 +164,7 @@ namespace FENROVO {
         public colNames sToCN(string pColName) {
             // Matching is exact and case-sensitive against the enum names. Any other string gives
             // colNames.none.
+            if (pColName == colNames.txid.ToString())       { return colNames.txid; }
             if (pColName == colNames.time.ToString())       { return colNames.time; }
             if (pColName == colNames.name.ToString())       { return colNames.name; }
             if (pColName == colNames.pfoverall.ToString())  { return colNames.pfoverall; }
@@ -414,6 +415,7 @@ namespace FENROVO {
                 line = "";
                 if (txid)      { line += g.colTextnonl(colNames.txid)    + delimStr; }
                 if (time)      { line += g.colTextnonl(colNames.time)    + delimStr; }
+                if (name)      { line += g.colTextnonl(colNames.name)    + delimStr; }
                 if (pfoverall) { line += g.colTextnonl(colNames.pfoverall) + delimStr; }
                 if (dtexp)     { line += g.colTextnonl(colNames.dtexp)   + delimStr; }
                 if (req)       { line += g.colTextnonl(colNames.req)     + delimStr; }
@@ -439,6 +441,7 @@ namespace FENROVO {
                 if (aw1)       { line += g.colTextnonl(colNames.aw1)     + delimStr; }
                 if (aw2)       { line += g.colTextnonl(colNames.aw2)     + delimStr; }
                 if (temp)      { line += g.colTextnonl(colNames.temp)    + delimStr; }
+                if (rh)        { line += g.colTextnonl(colNames.rh)      + delimStr; }
                 // Every field is followed by the delimiter, and g.trimEnd removes the trailing one
                 // from the finished line.
                 txt.Add(g.trimEnd(line, delimStr));
@@ -450,6 +453,8 @@ namespace FENROVO {
                 // Date columns use the user's dateFormat. A null date becomes an empty field, so
                 // the column positions still line up with the header.
                 if (time)       { lineAdd(r.IsdtNull() ? "" : r.dt.ToString(dateFormat)); }
+                // The name as the log grid shows it, "Last, First Middle", a delimiter in it made a space.
+                if (name)       { lineAdd(g.lnf(r.IslnNull() ? "" : r.ln, r.IsfnNull() ? "" : r.fn, r.IsmnNull() ? "" : r.mn).Replace(delimStr, " ")); }
                 if (pfoverall)  { lineAdd(r.IspfoverallNull() ? "" : r.pfoverall); }
                 if (dtexp)      { lineAdd(r.IsdtexpNull() ? "" : r.dtexp.ToString(dateFormat)); }
                 if (req)        { lineAdd(r.IsreqNull() ? "" : r.req); }
@@ -475,6 +480,7 @@ namespace FENROVO {
                 if (aw1)        { lineAdd(r.Isaw1Null() ? "" : r.aw1); }
                 if (aw2)        { lineAdd(r.Isaw2Null() ? "" : r.aw2); }
                 if (temp)       { lineAdd(r.IstempNull() ? "" : r.temp); }
+                if (rh)         { lineAdd(r.IsrhNull() ? "" : r.rh); }
                 txt.Add(g.trimEnd(line, delimStr));
             }//fe
             g.FileWriteAllLines(dir + "\\" + fullFileName, txt, isManual ? cG.threadType.manual : cG.threadType.automated, prefString);

@@ -18,6 +18,9 @@ namespace DataSet
         public string opid { get { return Get<string>(); } set { Set(value); } }
         public string opid2 { get { return Get<string>(); } set { Set(value); } }
         public string idsource { get { return Get<string>(); } set { Set(value); } }
+        public string ln { get { return Get<string>(); } set { Set(value); } }
+        public string fn { get { return Get<string>(); } set { Set(value); } }
+        public string mn { get { return Get<string>(); } set { Set(value); } }
         public string dept { get { return Get<string>(); } set { Set(value); } }
         public string g1 { get { return Get<string>(); } set { Set(value); } }
         public string g2 { get { return Get<string>(); } set { Set(value); } }
@@ -37,6 +40,7 @@ namespace DataSet
         public string aw1 { get { return Get<string>(); } set { Set(value); } }
         public string aw2 { get { return Get<string>(); } set { Set(value); } }
         public string temp { get { return Get<string>(); } set { Set(value); } }
+        public string rh { get { return Get<string>(); } set { Set(value); } }
         public string statusstr { get { return Get<string>(); } set { Set(value); } }
         public bool IstxidNull() { return IsNull("txid"); }
         public bool IsipNull() { return IsNull("ip"); }
@@ -46,6 +50,9 @@ namespace DataSet
         public bool IsopidNull() { return IsNull("opid"); }
         public bool Isopid2Null() { return IsNull("opid2"); }
         public bool IsidsourceNull() { return IsNull("idsource"); }
+        public bool IslnNull() { return IsNull("ln"); }
+        public bool IsfnNull() { return IsNull("fn"); }
+        public bool IsmnNull() { return IsNull("mn"); }
         public bool IsdeptNull() { return IsNull("dept"); }
         public bool Isg1Null() { return IsNull("g1"); }
         public bool Isg2Null() { return IsNull("g2"); }
@@ -65,6 +72,7 @@ namespace DataSet
         public bool Isaw1Null() { return IsNull("aw1"); }
         public bool Isaw2Null() { return IsNull("aw2"); }
         public bool IstempNull() { return IsNull("temp"); }
+        public bool IsrhNull() { return IsNull("rh"); }
         public bool IsstatusstrNull() { return IsNull("statusstr"); }
     }
 }
