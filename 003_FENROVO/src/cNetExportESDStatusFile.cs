@@ -177,8 +177,10 @@ namespace FENROVO {
 				p.set(prefString, val);
 				schs.save();
 				proc.save(isManual);
+				isManual = false;
 				return true;
 			} catch (Exception ex) {  g.logIt(cG.sysLogType.err, isManual ? cG.threadType.manual : cG.threadType.automatic, nameof(cNetExportESDStatusFile), nameof(save), ex.Message); }
+			isManual = false;
 			return false;
 		}
 
@@ -187,17 +189,19 @@ namespace FENROVO {
 			// Clearing the stored high-water mark guarantees the txMax == txLast check in
 			// process() cannot skip a manual run, even when no new tests were logged.
 			p.set(proc.pid + ".txLast", "");
-			return process();
+			int ret = process();
+			isManual = false;
+			return ret;
 		}
 		public int process() {
 			// The delimiter text and the run time are fixed once per run, so every line and the
 			// daily file name share one timestamp.
 			delimStr = g.delimStr(delim);
 			dtNow = DateTime.Now;
-			proc.dtProc = dtNow;
 
 			try {
 				get();
+				proc.dtProc = dtNow;
 				proc.timeSpanStart();
 				// Schedules gate only automatic runs; a manual run ignores the schedule and always
 				// goes on to the data checks.
@@ -265,7 +269,7 @@ namespace FENROVO {
 						opp = new cOp(ref g, ref db, r.opid, 1);
 						r.dt = g.dtFirst;
 						r.dtexp = g.dtFirst;
-					}
+					} else { opp = new cOp(ref g, ref db); }
 
 					lineAdd(r.IsopidNull() ? "" : r.opid);
 					lineAdd(r.IspfoverallNull() ? "" : g.pfOverallToString(r.pfoverall));
