@@ -165,7 +165,7 @@ namespace FENROVO
             }
             string impfile = dir + fileName;
             g.FileDelete(impfile, isManual?cG.threadType.manual:cG.threadType.scheduler,prefString );
-            for (int i = 1; i < (10 < ops.opIDs.Count ? ops.opIDs.Count : 10); i++)
+            for (int i = 0; i < ops.opIDs.Count; i++)
             {
                 string line = "";
                 cOp op = new cOp(ref g,ref db,ops.opIDs[i],1);
@@ -286,6 +286,7 @@ namespace FENROVO
                             // a.txt.240305.imported. It no longer matches *.txt, so it is not read
                             // again.
                             string renameTo = fname + "." + dtNow.ToString("yyMMdd")+ ".imported";
+                            for (int n = 1; g.FileExists(renameTo); n++) renameTo = fname + "." + dtNow.ToString("yyMMdd") + "." + n + ".imported";
                             if (!g.fileRename(fname, renameTo)) throw new Exception("File rename failed " + fname+" -> "+renameTo);
                         }
                         cntLine = 0;
