@@ -225,7 +225,8 @@ namespace FENROVO
         public int processManual()
         {
             isManual = true;
-            return process();
+            try { return process(); }
+            finally { isManual = false; }
         }
 
         //...process
@@ -373,6 +374,11 @@ namespace FENROVO
                         {
                             //...rename
                             string newFile = f + "." + dtNow.ToString("yyMMdd") + ".imported";
+                            int n = 1;
+                            while (g.FileExists(newFile))
+                            {
+                                newFile = f + "." + dtNow.ToString("yyMMdd") + "." + (n++).ToString() + ".imported";
+                            }
                             if (!g.fileRename(f, newFile))
                             {throw new Exception("File rename failed " + f + " -> " + newFile);}
                         }
@@ -482,7 +488,7 @@ namespace FENROVO
                 col++;
 
                 //...leave type (optional)
-                leaveType = ss[col];
+                leaveType = colLeaveType ? ss[col] : "";
                 // An empty field takes defaultLeaveType, which may itself be empty.
                 if (leaveType =="")
                 {
