@@ -386,6 +386,7 @@ namespace FENROVO
                 countOPNew = 0;
                 countOPUpdate = 0;
                 countOPDelete = 0;
+                err = "";
                 sqlString = "";
 
                 dbio = new cDBIO(ref g, dsn, id, pw);
@@ -584,7 +585,7 @@ namespace FENROVO
                     // empty string reaches the certDays branch in opUpdate.
                     if (r.IsCertExpireDateNull())
                     {
-                        r.CertExpireDate = "20010101";
+                        r.CertExpireDate = "2001-01-01";
                     }
                     if (r.IsTestRequiredNull())
                     {
@@ -644,12 +645,16 @@ namespace FENROVO
                                 throw new Exception((err == "" ? "" : ", ") + "Duplicate Badge ID: " + opd.id2 + ", ID already assigned to: " + opd.lnf.Replace(",", " "));
                             }
                         }
-                        // A new record is always saved and counted, whatever opUpdate reports.
+                        // A new record is always saved, whatever opUpdate reports. A failed save
+                        // ends the run with the record's own error text.
                         if (opdNew)
                         {
-                            countOPNew++;
                             opUpdate(ref op, r);
-                            op.save();
+                            if (!op.save())
+                            {
+                                throw new Exception(op.err);
+                            }
+                            countOPNew++;
                         }
                         else
                         {
