@@ -382,6 +382,7 @@ namespace FENROVO
                     opCountError = 0;
                     opCountNew = 0;
                     opCountNotChanged = 0;
+                    opsDelete.Clear();
                     bool haveError = false;
                     int line = 0;
                     // Empty lines are skipped before line is incremented, so the reported line
@@ -563,8 +564,8 @@ namespace FENROVO
                 else
                 {
                     chgs = "";
-                    // Each getChanges call advances idx by one. The calls must stay in the same
-                    // order as the columns counted in process.
+                    // Each getChanges call for an imported column advances idx by one. The calls
+                    // must stay in the same order as the columns counted in process.
                     getChanges(vals, ref idx, BadgeID, ref opU.id2, ref chgs, colNames.BadgeID);
                     getChanges(vals, ref idx, FirstName, ref opU.fn, ref chgs, colNames.FirstName);
                     getChanges(vals, ref idx, LastName, ref opU.ln, ref chgs, colNames.LastName);
@@ -595,12 +596,13 @@ namespace FENROVO
                     string pk = db.sel("select id from tsd_op where fn = '" + sqlStr(opU.fn) + "' and ln = '" + sqlStr(opU.ln) + "' and mn = '" + sqlStr(opU.mn) + "'"); //only dissallow dupped when users are different
                     if ((pk != "") && (pk != opU.id)) return false;
                 }
-                // Existing operators with no changes are not saved and are not added to opsNew.
-                // Only saved or new operators land in opsNew, which getOpDeleteCount compares
+                // Existing operators with no changes are not saved but are still added to opsNew.
+                // Every operator in the file lands in opsNew, which getOpDeleteCount compares
                 // against.
                 if (!isNewOp && chgs == "")
                 {
                     msg = "No Changes to Operator\n" + opU.lnf;
+                    opsNew.Add(opU.id);
                 }
                 else
                 {
@@ -637,21 +639,23 @@ namespace FENROVO
             return true;
         }
         /// <summary>
-        /// Advances the column index, then copies the field into pVal and appends the column name
-        /// to pChangeString only when the value differs.
+        /// Advances the column index when the column is imported, then copies the field into pVal
+        /// and appends the column name to pChangeString only when the value differs.
         /// </summary>
         private void getChanges(string[] pVals, ref int pCol, bool colImport, ref string pVal, ref string pChangeString, object pChangeValue)
         {
+            if (!colImport) { return; }
             pCol++;
-            if (pVals.Count() < pCol - 1 || !colImport) { return; }
+            if (pVals.Count() <= pCol) { return; }
             if (pVal == pVals[pCol]) { return; }
             pVal = pVals[pCol];
             pChangeString += pChangeValue.ToString() + ", ";
         }
         private void getChanges(string[] pVals, ref int pCol, bool colImport, ref bool pVal, ref string pChangeString, object pChangeValue)
         {
+            if (!colImport) { return; }
             pCol++;
-            if (pVals.Count() < pCol - 1 || !colImport) { return; }
+            if (pVals.Count() <= pCol) { return; }
             bool val = g.isTrue(pVals[pCol]);
             if (pVal == val) { return; }
             pVal = val;
@@ -659,8 +663,9 @@ namespace FENROVO
         }
         private void getChanges(string[] pVals, ref int pCol, bool colImport, ref DateTime pVal, string pdtFormat, ref string pChangeString, object pChangeValue)
         {
+            if (!colImport) { return; }
             pCol++;
-            if (pVals.Count() < pCol - 1 || !colImport) { return; }
+            if (pVals.Count() <= pCol) { return; }
             // The field is parsed with the configured date format and compared with the stored
             // date as a whole, so a different time of day also counts as a change.
             DateTime dtTemp = g.sToDateTime(pVals[pCol], pdtFormat);
