@@ -386,8 +386,13 @@ namespace FENROVO
                     else
                     {
                         // Files are renamed with a yyMMdd stamp so they no longer match the import
-                        // name. A second run on the same day with the same name would collide.
+                        // name. A second run on the same day with the same name gets a counter.
                         string newName = afile + "." + dtNow.ToString("yyMMdd") + ".imported";
+                        int n = 1;
+                        while (g.FileExists(newName))
+                        {
+                            newName = afile + "." + dtNow.ToString("yyMMdd") + "." + (n++).ToString() + ".imported";
+                        }
                         if (!g.fileRename(afile, newName))
                         {
                             throw new Exception("File rename failed " + afile + " -> " + newName);
