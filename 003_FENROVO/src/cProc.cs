@@ -35,6 +35,8 @@ namespace FENROVO
 
         private string sql = "";
 
+        private bool readFailed = false;
+
         public cProc(ref cG pG, ref cDB pDB)
         {
             g = pG; db = pDB;
@@ -62,10 +64,13 @@ namespace FENROVO
         public bool get()
         {
             DataSet.procRow r;
+            bool filled = false;
+            readFailed = false;
             try
             {
                 dtCur = new DataSet.procDataTable();
                 db.getDA("select * from tsd_proc where pid ='" + (pid ?? "").Replace("'", "''") + "'").Fill(dtCur);
+                filled = true;
                 r = (DataSet.procRow)dtCur.Rows[0];
                 dt = r.dt;
 
@@ -84,6 +89,7 @@ namespace FENROVO
             }
             catch
             {
+                readFailed = !filled || dtCur.Rows.Count > 0;
                 return false;
             }
         }
@@ -194,7 +200,7 @@ namespace FENROVO
                 if (e != cG.eiType.nothing && e != cG.eiType.procs)
                 {
                     cProc oProc = new cProc(ref g, ref db, e);
-                    if (oProc.dt <= g.dtFirst)
+                    if (!oProc.readFailed && oProc.dt <= g.dtFirst)
                     {
                         db.sqlExe("delete from tsd_proc where pid = '" + e.ToString() + "'");
                         sql = "insert into tsd_proc (pid, ena, dt, typ, name, sec, reccnt, statuscnt, status) ";
