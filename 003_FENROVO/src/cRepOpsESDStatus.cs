@@ -320,6 +320,8 @@ namespace FENROVO
                             {
                                 if (rx.statuscode == "N") cntNotTested--;
                                 if (rx.statuscode == "") cntNeverTested--;
+                                if (rx.statuscode == "C") cntCertExp--;
+                                if (rx.statuscode == "Q") cntPeriodic--;
                                 rx.statuscode = "I";
                                 rx.statusstr = "Not Clocked IN";
                                 rx.color = "Gray";
