@@ -104,7 +104,8 @@ namespace FENROVO
 
             foreach (DataGridViewRow row in dg.Rows)
             {
-                bool bNext = true;
+                // The grid's empty new row is left out.
+                bool bNext = !row.IsNewRow;
 
                 if (exportCBXOnly) 
                 {
@@ -131,12 +132,11 @@ namespace FENROVO
                                     // Example: "a,b\r\nc" becomes "a b | \nc".
                                     if (pDelim == ",")
                                     {
-                                        // A null cell value throws here and is skipped with no
-                                        // delimiter, so the fields after it shift left on that
-                                        // line.
+                                        // A null cell value is written as an empty field, so the
+                                        // fields after it keep their columns.
                                         try
                                         {
-                                            sBuff2 += row.Cells[col.Index].Value.ToString().Replace("\r", " | ").Replace(',', ' ') + ",";
+                                            sBuff2 += Convert.ToString(row.Cells[col.Index].Value).Replace("\r", " | ").Replace(',', ' ') + ",";
                                         }
                                         catch
                                         {
@@ -149,7 +149,7 @@ namespace FENROVO
                                             // In other modes a carriage return becomes a comma
                                             // rather than the chosen delimiter, so multi-line
                                             // values stay on one output line.
-                                            sBuff2 += row.Cells[col.Index].Value.ToString().Replace("\r", ",") + pDelim;
+                                            sBuff2 += Convert.ToString(row.Cells[col.Index].Value).Replace("\r", ",") + pDelim;
                                         }
                                         catch
                                         {
