@@ -361,9 +361,8 @@ namespace FENROVO
 
             string s = g.getS(vals, "name");
 
-            // ItemArray returns a copy of the row's values, so this assignment does not change the
-            // row.
-            pDT.Rows[pDT.Rows.Count-1].ItemArray[pDT.Columns.Count-1] = g.getS(vals, "name");
+            // The name value is written into the last column of the new row.
+            pDT.Rows[pDT.Rows.Count-1][pDT.Columns.Count-1] = g.getS(vals, "name");
 
 
 
