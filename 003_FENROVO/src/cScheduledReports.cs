@@ -98,9 +98,8 @@ namespace FENROVO {
       // A manual run keeps the single row loaded by processManual; a reload here would replace it
       // with every report schedule.
       if (!isManual) get();
-      // The exit0 result is ignored, so a disabled processor still falls through to the loop
-      // below.
-      if (!proc.ena) exit0();
+      // A disabled processor records an empty run and returns without running any schedule.
+      if (!proc.ena) return exit0();
       if (isManual) { 
         dtNow = dtReport;
         proc.dtProc = dtNow; 
@@ -159,10 +158,10 @@ namespace FENROVO {
           string emailbody = "";
           // When several formats are on, the last true one wins: CSV over tab over fixed over
           // HTML.
-          if (doWriteHTMLFile) emailbody = html._html;
-          if (doWriteTextFixedFile) emailbody = html._textfixed;
-          if (doWriteTextTabFile) emailbody = html._texttab;
-          if (doWriteCSVFile) emailbody = html._texttab.Replace('\t', ',');
+          if (sch.getB(cG.repValues.formatHTML)) emailbody = html._html;
+          if (sch.getB(cG.repValues.formatTextFixed)) emailbody = html._textfixed;
+          if (sch.getB(cG.repValues.formatTextTab)) emailbody = html._texttab;
+          if (sch.getB(cG.repValues.formatCSV)) emailbody = html._texttab.Replace('\t', ',');
           // build the attachment(s)
           attach = "None";
           // Each matching attach option overwrites the content and appends its extension, so with
@@ -204,17 +203,16 @@ namespace FENROVO {
               // File name is report time plus schedule name, e.g. "2024-03-05 07.30.00 Daily" then
               // ".html" or ".txt".
               string n = g.dirFix(archiveDir) + dtReport.ToString("yyyy-MM-dd HH.mm.ss") + " " + sch.nameRoot;
-              // Fixed and tab archives both use the ".txt" name, so when both are on the later
-              // write goes to the same file.
-              if (sch.getB(cG.repValues.archiveFormatHTML)) n += ".html"; else n += ".txt";
-              if (sch.getB(cG.repValues.archiveFormatHTML)) g.FileWriteAllText(n, html._html, isManual ? cG.threadType.schrepManual : cG.threadType.schrep, prefString);
-              if (sch.getB(cG.repValues.archiveFormatFixed)) g.FileWriteAllText(n, html._textfixed, isManual ? cG.threadType.schrepManual : cG.threadType.schrep, prefString);
-              if (sch.getB(cG.repValues.archiveFormatTab)) g.FileWriteAllText(n, html._texttab, isManual ? cG.threadType.schrepManual : cG.threadType.schrep, prefString);
+              // Fixed and tab archives use the ".txt" name; when both are on, the tab file is
+              // named ".tab.txt".
+              if (sch.getB(cG.repValues.archiveFormatHTML)) g.FileWriteAllText(n + ".html", html._html, isManual ? cG.threadType.schrepManual : cG.threadType.schrep, prefString);
+              if (sch.getB(cG.repValues.archiveFormatFixed)) g.FileWriteAllText(n + ".txt", html._textfixed, isManual ? cG.threadType.schrepManual : cG.threadType.schrep, prefString);
+              if (sch.getB(cG.repValues.archiveFormatTab)) g.FileWriteAllText(n + (sch.getB(cG.repValues.archiveFormatFixed) ? ".tab.txt" : ".txt"), html._texttab, isManual ? cG.threadType.schrepManual : cG.threadType.schrep, prefString);
               if (sch.getB(cG.repValues.archiveFormatCSV)) {
                 // Replaces the tabs in the shared tab text, so any later use of html._texttab in
                 // this schedule gets commas.
                 html._texttab = g.replace(html._texttab, "\t", ",");
-                n = g.replace(n, ".txt", ".csv");
+                n += ".csv";
                 g.FileWriteAllText(n, html._texttab, isManual ? cG.threadType.schrepManual : cG.threadType.schrep, prefString);
               }
               g.logV(pVerbose, cG.threadType.schrep, this, "archive", "SchRep:" + sch.nameRoot + "|File|" + n);
@@ -242,9 +240,9 @@ namespace FENROVO {
               string ebody = "";
               // The one-operator body follows the same order as the main body, so tab beats fixed
               // beats HTML; CSV alone leaves it empty.
-              if (doWriteHTMLFile) ebody = html.reportHTMLOneOperator(r, opSuper);
-              if (doWriteTextFixedFile) ebody = html.reportTextFixedOneOperator(r, opSuper);
-              if (doWriteTextTabFile) ebody = html.reportTextTabOneOperator(r, opSuper);
+              if (sch.getB(cG.repValues.formatHTML)) ebody = html.reportHTMLOneOperator(r, opSuper);
+              if (sch.getB(cG.repValues.formatTextFixed)) ebody = html.reportTextFixedOneOperator(r, opSuper);
+              if (sch.getB(cG.repValues.formatTextTab)) ebody = html.reportTextTabOneOperator(r, opSuper);
               if (!emailSend(sch, ebody, doWriteHTMLFile, opSuper.email, attach)) {
                 _errors += errorEmail + "\n";
                 schlog.log(_errors, isManual, cG.threadType.schrep, pVerbose);
@@ -266,9 +264,9 @@ namespace FENROVO {
                 continue;
               }
               string ebody = "";
-              if (doWriteHTMLFile) ebody = html.reportHTMLOneOperator(r, opSuper);
-              if (doWriteTextFixedFile) ebody = html.reportTextFixedOneOperator(r, opSuper);
-              if (doWriteTextTabFile) ebody = html.reportTextTabOneOperator(r, opSuper);
+              if (sch.getB(cG.repValues.formatHTML)) ebody = html.reportHTMLOneOperator(r, opSuper);
+              if (sch.getB(cG.repValues.formatTextFixed)) ebody = html.reportTextFixedOneOperator(r, opSuper);
+              if (sch.getB(cG.repValues.formatTextTab)) ebody = html.reportTextTabOneOperator(r, opSuper);
               // Operators with no body built for them get no mail.
               if (ebody == "") continue;
               sentCount++;
@@ -442,8 +440,8 @@ namespace FENROVO {
         em.msg = pSCH.nameRoot;
         em.to = pEmail;
         em.headerText = "headerText";
-        // isAttach is true when the content is "None" or empty.
-        em.isAttach = pAttach == "None" || pAttach == "";
+        // isAttach is false when the content is "None" or empty.
+        em.isAttach = !(pAttach == "None" || pAttach == "");
         em.attachment = pAttach;
         // attachFile is the name built in the current schedule's pass, so it must be set before
         // any send.
