@@ -91,11 +91,11 @@ namespace FENROVO
             sl.opacg2 = g.getS(vals, valType.opacg2, sl.opacg2);
             sl.opacshift = g.getS(vals, valType.opacshift, sl.opacshift);
             // These read the fdept, fg1, fg2 and fshift keys and assign them over the opac values
-            // read just above. They pass no fallback, so the last assignment wins.
-            sl.opacdept = g.getS(vals, valType.fdept);
-            sl.opacg1 = g.getS(vals, valType.fg1);
-            sl.opacg2 = g.getS(vals, valType.fg2);
-            sl.opacshift = g.getS(vals, valType.fshift);
+            // read just above. They pass the opac values as fallback, so a missing key keeps them.
+            sl.opacdept = g.getS(vals, valType.fdept, sl.opacdept);
+            sl.opacg1 = g.getS(vals, valType.fg1, sl.opacg1);
+            sl.opacg2 = g.getS(vals, valType.fg2, sl.opacg2);
+            sl.opacshift = g.getS(vals, valType.fshift, sl.opacshift);
             // Read without a fallback, so a missing key does not keep the prior value.
             sl.opcertreq = g.getB(vals, valType.opcertreq);
             sl.opcertreqac = g.getB(vals, valType.opcertreqac);
