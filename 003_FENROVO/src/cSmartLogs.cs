@@ -169,7 +169,7 @@ namespace FENROVO
                         }
                     }
                     else
-                    { opUpload = pOPs; }
+                    { opUpload = new List<cOp>(pOPs); }
                     // Shift Select
                     if (sl.opacshift != "")
                     {
