@@ -23,15 +23,17 @@ namespace FENROVO
 
         /// <summary>
         /// Each line is read as "field,value". Field names are case-insensitive and unknown fields
-        /// are ignored. A line without a comma throws, and text after a second comma is lost.
+        /// are ignored. A line without a comma is skipped, and the value is all text after the first comma.
         /// </summary>
         private void get()
         {
             foreach (string aLine in g.FileReadAllLines(g.appFileSupport, cG.threadType.ui, "cSupport" ))
             {
 
-                string fld = aLine.Split(',')[0].ToLower();
-                string value = aLine.Split(',')[1];
+                string[] parts = aLine.Split(new char[] { ',' }, 2);
+                if (parts.Length < 2) continue;
+                string fld = parts[0].ToLower();
+                string value = parts[1];
 
                 switch (fld)
                 {
