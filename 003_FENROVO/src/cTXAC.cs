@@ -47,6 +47,9 @@ namespace FENROVO
             op.g1 = dr.g1;
             op.g2 = dr.g2;
             op.shift = dr.shift;
+            op.id = dr["opid"].ToString();
+            op.id2 = dr["opid2"].ToString();
+            idsource = g.sToIDSource(dr["idsource"].ToString());
             this.txid = dr.txid;
             sl = new cSmartLog(ref g, ref db, ref p);
             sl.id = dr.slid.ToString();

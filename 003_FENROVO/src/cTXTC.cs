@@ -59,6 +59,9 @@ namespace FENROVO
             op.g1 = t.g1;
             op.g2 = t.g2;
             op.shift = t.shift;
+            op.id = t["opid"].ToString();
+            op.id2 = t["opid2"].ToString();
+            idsource = g.sToIDSource(t["idsource"].ToString());
 
             txid = t.txid;
 
