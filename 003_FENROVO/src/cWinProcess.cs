@@ -78,6 +78,7 @@ namespace FENROVO
             if (dt.Rows.Count > 0)
             {
                 DataSet.winprocessesRow r = (DataSet.winprocessesRow)dt.Rows[0];
+                dtFirstRun = r.dtfirstrun;
 
                 // Compares end-of-day values, so any check on an earlier calendar day starts a new
                 // day even if less than 24 hours have passed.
@@ -97,6 +98,7 @@ namespace FENROVO
                 else
                 {
                     countToday = r.counttoday;
+                    countTotal = r.counttotal;
                     processids = g.stringToList(r.processids);
 
                     // A pid already in today's list changes nothing, so repeated saves for the
