@@ -483,9 +483,12 @@ namespace FENROVO {
                 if (rh)         { lineAdd(r.IsrhNull() ? "" : r.rh); }
                 txt.Add(g.trimEnd(line, delimStr));
             }//fe
-            g.FileWriteAllLines(dir + "\\" + fullFileName, txt, isManual ? cG.threadType.manual : cG.threadType.automated, prefString);
-            // txLast is stored only after the file write returns. If the write throws, the catch
-            // skips this line and the next run exports the same transactions again.
+            if (!g.FileWriteAllLines(dir + "\\" + fullFileName, txt, isManual ? cG.threadType.manual : cG.threadType.automated, prefString))
+            {
+                throw new Exception("Unable to write file: " + dir + "\\" + fullFileName);
+            }
+            // txLast is stored only after the file is written. A failed write throws above, the
+            // catch skips this line and the next run exports the same transactions again.
             p.set(proc.pid + ".txLast", txMax);
             // The count includes the header line when colTitles is on, so it is one more than the
             // number of data rows.

@@ -152,7 +152,9 @@ public class c_betaTXExportTEAM5
             // transactions were logged since the previous export.
             p.set(proc.pid + ".txLast", "");
 
-            return process();
+            int result = process();
+            isManual = false;
+            return result;
         }       
         public  int process()
         {
@@ -246,7 +248,10 @@ public class c_betaTXExportTEAM5
                     data += line;
                 }
                _file = dir + "\\TEAM6_TxExp_" + dtNow.ToString("yyyyMMdd-HHmmss") + ".txt"; 
-               g.FileWriteAllText(_file, data, cG.threadType.ui, this.prefString);
+               if (!g.FileWriteAllText(_file, data, cG.threadType.ui, this.prefString))
+               {
+                  throw new Exception("Unable to write file: " + _file);
+               }
                 // The last id is stored only after the file is written, so the next automatic run
                 // sees no change until new rows arrive.
                 p.set(proc.pid + ".txLast", txMax);
@@ -330,10 +335,11 @@ public class c_betaTXExportTEAM5
 
                 // Later checks override earlier ones, so within the last two characters 2 wins
                 // over 3, 3 over 1 and 1 over 0, e.g. "0012" gives "2" and so "41".
-                if (team6Result.Contains("0")) team6Result = "0";
-                if (team6Result.Contains("1")) team6Result = "1";
-                if (team6Result.Contains("3")) team6Result = "3";
-                if (team6Result.Contains("2")) team6Result = "2";
+                string pair = team6Result;
+                if (pair.Contains("0")) team6Result = "0";
+                if (pair.Contains("1")) team6Result = "1";
+                if (pair.Contains("3")) team6Result = "3";
+                if (pair.Contains("2")) team6Result = "2";
 
 
                 switch (team6Result)

@@ -230,7 +230,10 @@ namespace FENROVO {
                     if (TCLocation) { line += r.loc + delimStr; }
                     tcf.Add(g.trimEnd(line, delimStr));                    
                 }
-                g.FileWriteAllLines(dir + "\\" + fn, tcf, isManual ? cG.threadType.manual : cG.threadType.sch, prefString);      
+                if (!g.FileWriteAllLines(dir + "\\" + fn, tcf, isManual ? cG.threadType.manual : cG.threadType.sch, prefString))
+                {
+                    throw new Exception("Unable to write file: " + dir + "\\" + fn);
+                }
                 // txLast is recorded only after the file write succeeds, so a failed write leaves
                 // the next run free to retry.
                 p.set(proc.pid + ".txLast", txMax);
