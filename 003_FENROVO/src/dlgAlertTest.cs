@@ -99,6 +99,8 @@ namespace FENROVO {
             // by 150 when it shows.
             tlp.RowStyles[tlp.RowCount - 3].Height = e ? 150 : 0;
             if (e) {
+                dataGridView1.ColumnCount = 1;
+                foreach (string er in a.errors) { dataGridView1.Rows.Add(er); }
                 this.Height += 150;
                 g.formCenterToParent(this);
             }
