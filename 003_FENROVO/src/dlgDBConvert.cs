@@ -151,12 +151,14 @@ namespace FENROVO {
             }
             if(!t5Connect()) {
                 Close();
+                return;
             }
             DateTime dtBackup = g.sToDt(getReg("auto_backup_date"));
             // A backup date at or before g.dtFirst blocks the conversion.
             if(dtBackup <= g.dtFirst) {
                 g.mb("Data Conversion can not be completed until a backup is performed using TEAM5.", "No Backup");
                 Close();
+                return;
             }
             // A backup more than one day old asks before continuing.
             if(dtBackup < DateTime.Now.AddDays(-1)) {
@@ -164,6 +166,7 @@ namespace FENROVO {
                     + "\n\nDo you want to import application\npreferences from this backup?\n\nIf not, click No and perform a backup using TEAM5.", "Backup Warning") != DialogResult.Yes) {
                     this.DialogResult = DialogResult.Cancel;
                     Close();
+                    return;
                 }
             }
             getData("select min(test_date) from dl_log");
@@ -615,7 +618,7 @@ namespace FENROVO {
         /// come before doRegAndPref, which attaches the "AlertEmail.List.*" lists that doOp fills.
         /// SmartLogs come before the transaction steps, which match rows against sls. A step
         /// returning false throws convertExption; that skips every remaining step and shows the
-        /// message as an "Error" status row. A cancel returns false instead.
+        /// message as an "Error" status row, and the run returns false, as a cancel does.
         /// </summary>
         public bool convertT5ToT6() {
             cnt = 0;
@@ -717,6 +720,8 @@ namespace FENROVO {
 
             } catch(Exception fe) {
                 setStat("Error", "", fe.Message);
+                g.cursorArrow(this);
+                return false;
             }
             g.cursorArrow(this);
             conn.Close();
@@ -992,7 +997,7 @@ namespace FENROVO {
             }
 
             val = getReg("bu_dir");
-            if(val != "" || !val.ToLower().Contains("team5")) {
+            if(val != "" && !val.ToLower().Contains("team5")) {
                 p.set(valType.manualbackup, val);
             }
 
@@ -1580,7 +1585,8 @@ namespace FENROVO {
                     }
                     // retest takes the first two characters of user_auto_fail as a number; for
                     // example, "24xx" gives "24".
-                    op.retest = g.toInt(g.drGetS(t5row, "user_auto_fail").Substring(0, 2)).ToString();
+                    val = g.drGetS(t5row, "user_auto_fail");
+                    op.retest = g.toInt(val.Length > 2 ? val.Substring(0, 2) : val).ToString();
                     op.req = footWristToReq(g.drGetS(t5row, "user_foot_test") + g.drGetS(t5row, "user_wrist_test"));
                     op.email = g.drGetS(t5row, "email");
                     dts = g.drGetS(t5row, "cert");
@@ -2421,6 +2427,7 @@ namespace FENROVO {
                         t5a = g.drGetS(t5row, "test_a");
                         t5res = g.drGetS(t5row, "test_result");
                         t5fail = g.drGetS(t5row, "test_fail_code");
+                        t5uid = g.drGetS(t5row, "user_id");
                     } catch {
                     }
 
@@ -2479,7 +2486,7 @@ namespace FENROVO {
                             // row in the same group fills pfR. Result letters map L to "1", P to
                             // "2" and H to "3"; any other letter leaves the field as it was.
                             if(curTx.pfL == "") {
-                                switch(t5res[0].ToString().ToUpper()) {
+                                switch(t5res.Length > 0 ? t5res.Substring(0, 1).ToUpper() : "") {
                                     case "L":
                                         curTx.pfL = "1";
                                         break;
@@ -2493,7 +2500,7 @@ namespace FENROVO {
                                         break;
                                 }            
                             } else {
-                                switch(t5res[0].ToString().ToUpper()) {
+                                switch(t5res.Length > 0 ? t5res.Substring(0, 1).ToUpper() : "") {
                                     case "L":
                                         curTx.pfR = "1";
                                         break;
@@ -2509,7 +2516,7 @@ namespace FENROVO {
                         // A wrist row always writes pfW1, so a second wrist row in the same group
                         // overwrites the first. pfW2 is not filled from this switch.
                         case "W":
-                            switch(t5res[0].ToString().ToUpper()) {
+                            switch(t5res.Length > 0 ? t5res.Substring(0, 1).ToUpper() : "") {
                                 case "L":
                                     curTx.pfW1 = "1";
                                     break;
