@@ -98,7 +98,7 @@ namespace FENROVO {
             g.dgRowPad(dgCBX);
             g.dgColWidthSet(dgCBX, "cbx", 50);
             dgCBX.ColumnHeadersVisible = false;
-            dg.AutoResizeColumns();
+            dgCBX.AutoResizeColumns();
             g.dgRowPad(dgCBX, new Padding(2, 2, 2, 2));
             g.formResize(this, dgCBX);
             g.tsInit(ts);
