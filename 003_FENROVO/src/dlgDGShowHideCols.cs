@@ -62,7 +62,7 @@ namespace FENROVO {
             // Columns named in phiddenColumns are left out of the list entirely.
             hiddenCols = g.stringToList(phiddenColumns);
             foreach (DataGridViewColumn c in pDG.Columns) {
-                if (!hiddenCols.Contains(c.Name)) cols.Add(c.Name);
+                if (!hiddenCols.Contains(c.Name)) cols.Add(c.Name.ToLower());
             }
         }
 
@@ -81,12 +81,12 @@ namespace FENROVO {
             // The hidden name column keeps the raw header text, which the tick pass below and
             // setCol use to find the grid column.
             g.dgColVisibleSet(dgCBX, "name", false);
-            if (cols.Count > 0) {
+            if (cols == null || cols.Count > 0) {
                 // The outer loop walks display positions, so rows follow the on-screen column
                 // order rather than collection order.
                 for (int i = 0; i <= (dg.Columns.Count - 1); i++) {
                     foreach (DataGridViewColumn t in dg.Columns) {
-                        if (cols.Contains(t.Name.ToLower())) {
+                        if (cols == null || cols.Contains(t.Name.ToLower())) {
                             if (t.DisplayIndex == i) {
                                 if (t.HeaderText.Trim() != "") {
                                     // Columns whose name contains sms are listed only when
@@ -127,7 +127,7 @@ namespace FENROVO {
                 }
             }
             dgCBX.ClearSelection();
-            dg.AutoResizeColumns();
+            dgCBX.AutoResizeColumns();
             g.dgRowPad(dgCBX, new Padding(2, 2, 2, 2));
             g.formResize(this, dgCBX);
             g.tsInit(ts);
@@ -171,8 +171,8 @@ namespace FENROVO {
                 }
             }
             else {
-                foreach (var pCol in cols) {
-                    dg.Columns[pCol].Visible = true;                    
+                foreach (DataGridViewColumn c in dg.Columns) {
+                    if (cols.Contains(c.Name.ToLower())) c.Visible = true;
                 }
             }
             DialogResult = System.Windows.Forms.DialogResult.OK;
