@@ -72,7 +72,7 @@ namespace FENROVO {
         foreach (string s in depts.names) {
           cbSel.Items.Add(s);
         }
-        if (op != null) { _value = op.dept; }
+        if (op != null && string.IsNullOrEmpty(_value)) { _value = op.dept; }
         // A department cannot be cleared here, so the No button and its separator are hidden for
         // dept only.
         sep1.Visible = false;
@@ -83,21 +83,21 @@ namespace FENROVO {
         foreach (cShift s in shifts.shifts) {
           cbSel.Items.Add(s.name);
         }
-        if (op != null) { _value = op.shift; }
+        if (op != null && string.IsNullOrEmpty(_value)) { _value = op.shift; }
         break;
       case dialogType.group1:
         cGroup1s group1s = new cGroup1s(ref g, ref db);
         foreach (string s in group1s.names) {
           cbSel.Items.Add(s);
         }
-        if (op != null) { _value = op.g1; }
+        if (op != null && string.IsNullOrEmpty(_value)) { _value = op.g1; }
         break;
       case dialogType.group2:
         cGroup2s group2s = new cGroup2s(ref g, ref db);
         foreach (string s in group2s.names) {
           cbSel.Items.Add(s);
         }
-        if (op != null) { _value = op.g2; }
+        if (op != null && string.IsNullOrEmpty(_value)) { _value = op.g2; }
         break;
       }
       cbSel.SelectedIndex = g.cbFind(cbSel, _value);
@@ -150,7 +150,9 @@ namespace FENROVO {
           cDepts depts = new cDepts(ref g, ref db);
           if (!(depts.names.Contains(_value))) {
             depts.add(_value);
+            cbSel.Items.Add(_value);
           }
+          cbSel.SelectedIndex = g.cbFind(cbSel, _value);
         }
         break;
       case dialogType.shift:
