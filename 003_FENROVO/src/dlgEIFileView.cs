@@ -74,6 +74,8 @@ namespace FENROVO {
             g.formInit(this, true);
 
             gd = new cGDlg(ref g);
+            db = new cDB(ref g, false);
+            p = new cPref(ref g, ref db);
             fileName = pFileName;
             init(pFileName);
         }
