@@ -35,7 +35,7 @@ namespace FENROVO
 			if (dg.RowCount < 1)
 			{
 				g.mb("Refresh Report and try again", "No Data to Print");
-				Close();
+				Shown += (s, e) => Close();
 			}
 			else
 			{
@@ -108,7 +108,8 @@ namespace FENROVO
 
 				wb.Url = new Uri(printFile);
 			}
-			wb.Print();
+			else
+				wb.Print();
 		}
 
 
