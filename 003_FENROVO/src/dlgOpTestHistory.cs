@@ -459,12 +459,13 @@ namespace FENROVO {
         void dgSort() {
             if(!gotData) { return; }
 
-            var sortLast=p.sortGet(this.Name);
+            sortLast=p.sortGet(this.Name);
             try {
                 dt.DefaultView.Sort=(sortLast=="")?sortDefault:sortLast;
             } catch {
                 // DataView.Sort throws on a column the table lacks. The fallback is saved so that
                 // a bad stored sort fails only once.
+                sortLast="ln asc";
                 dt.DefaultView.Sort="ln asc";
                 p.sortSet(this.Name,"ln asc");
             }

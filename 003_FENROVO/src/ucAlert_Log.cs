@@ -286,6 +286,7 @@ namespace FENROVO
                 dt.DefaultView.Sort = sortDefault;
                 p.sortSet(this.Name, sortDefault);
             }
+            sortLast = dt.DefaultView.Sort;
 
             summary();
 

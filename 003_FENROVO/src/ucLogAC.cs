@@ -263,6 +263,7 @@ namespace FENROVO
             var sort = p.sortGet((object)this.Name);
             try { dt.DefaultView.Sort = sort == "" ? sortDefault : sort; }
             catch { dt.DefaultView.Sort = "ln asc"; p.sortSet(this.Name, "ln asc"); }
+            sortLast = dt.DefaultView.Sort;
             summary(); 
 
             // Rows[0] exists because gotData returned true above. This scrolls to the top row's

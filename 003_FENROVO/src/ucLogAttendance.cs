@@ -56,8 +56,8 @@ namespace FENROVO
             dtMonth = DateTime.Now;
             showMonth();
             
-            // The saved sort is read once here, with sortDefault used when none is stored. refresh
-            // applies it each time.
+            // The saved sort is read here, with sortDefault used when none is stored, and kept by
+            // dgSort after a sort is picked. refresh applies it each time.
             sortLast = p.sortGet(this.Name, sortDefault);
 
             dtMonth = DateTime.Now;
@@ -372,6 +372,7 @@ namespace FENROVO
                 dt.DefaultView.Sort = sortDefault;
                 p.sortSet(this.Name, sortDefault);
             }
+            sortLast = dt.DefaultView.Sort;
             summary();
 
             // Scrolls back to the first visible column. Rows[0] exists because gotData was checked

@@ -363,6 +363,7 @@ namespace FENROVO
                 dt.DefaultView.Sort = "ln asc";
                 p.sortSet(Name, "ln asc");
             }
+            sortLast = dt.DefaultView.Sort;
 
             summary();
 

@@ -242,6 +242,7 @@ namespace FENROVO
                 dt.DefaultView.Sort = "ln asc";
                 p.sortSet(Name, "ln asc");
             }
+            sortLast = dt.DefaultView.Sort;
             summary();
             foreach (DataGridViewColumn c in dg.Columns)
             {

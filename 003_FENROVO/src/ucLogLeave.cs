@@ -210,6 +210,7 @@ namespace FENROVO {
                 dt.DefaultView.Sort = "ln asc";
                 p.sortSet(Name, "ln asc");
             }
+            sortLast = dt.DefaultView.Sort;
             summary();
 
             // reset the current record to the first one in the list after sorting

@@ -212,6 +212,7 @@ namespace FENROVO
                 dt.DefaultView.Sort = "ln asc";
                 p.sortSet(this.Name, "ln asc");
             }
+            sortLast = dt.DefaultView.Sort;
 
             summary();
             // gotData above guarantees Rows[0] exists. The cell chosen must be in a visible

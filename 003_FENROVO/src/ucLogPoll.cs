@@ -337,6 +337,7 @@ namespace FENROVO {
 
         p.sortSet(this.Name, "ln asc");
       }
+      sortLast = dt.DefaultView.Sort;
   
       summary();
 
