@@ -297,25 +297,6 @@ namespace FENROVO
             // Compare runs once; the button is hidden afterwards.
             btnCompare.Visible = false;
 
-            bool diff = false;
-            dg.AlternatingRowsDefaultCellStyle.BackColor = System.Drawing.Color.White;
-            foreach (DataGridViewRow r in dg.Rows)
-            {
-                // Each station column from index 2 is checked against the first station. The first
-                // mismatch marks the row and ends the check.
-                string f0 = r.Cells[2].Value.ToString();
-                for (int i = 2; i < dg.Columns.Count; i++)
-                {
-                    string v = r.Cells[i].Value.ToString();
-                    if (f0 != v)
-                    {
-                        diff = true;
-                        g.dgSetVal(r, "diference", "< = >");
-                        g.dgCellBackColor(r, "diference", g.colOrange);
-                        break;
-                    }
-                }
-            }
             if (!fromDB)
             {
                 foreach (DataGridViewRow r in dg.Rows)
@@ -332,7 +313,27 @@ namespace FENROVO
                     }
                 }
             }
-
+            bool diff = false;
+            dg.AlternatingRowsDefaultCellStyle.BackColor = System.Drawing.Color.White;
+            foreach (DataGridViewRow r in dg.Rows)
+            {
+                // Each visible station column from index 2 is checked against the first visible
+                // station. The first mismatch marks the row and ends the check.
+                string f0 = null;
+                for (int i = 2; i < dg.Columns.Count; i++)
+                {
+                    if (!dg.Columns[i].Visible) continue;
+                    string v = r.Cells[i].Value.ToString();
+                    if (f0 == null) f0 = v;
+                    if (f0 != v)
+                    {
+                        diff = true;
+                        g.dgSetVal(r, "diference", "< = >");
+                        g.dgCellBackColor(r, "diference", g.colOrange);
+                        break;
+                    }
+                }
+            }
             if (!diff)
             {
                 g.mb("All Settings Match", "No Differences");
@@ -356,7 +357,7 @@ namespace FENROVO
 
         private void dg_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex < 0) return;
+            if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
             // Colons around the value make leading or trailing spaces visible.
             g.mb($":{dg.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString()}:", "cell value");
         }
