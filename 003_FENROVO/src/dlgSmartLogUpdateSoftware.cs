@@ -247,6 +247,7 @@ namespace FENROVO
                     if (!ok)
                     {
                         celUpdt(celStatus, "ERROR - Client did not respond to File Delete");
+                        btnClose.Visible = true;
                         continue;
                     }
                     
@@ -261,6 +262,7 @@ namespace FENROVO
                     if (!ok)
                     {
                         celUpdt(celStatus, "Error - Client did not respond to File Delete");
+                        btnClose.Visible = true;
                         continue;
                     }
 
@@ -290,7 +292,7 @@ namespace FENROVO
                             break;
                         }
                     }
-                    if (!status) continue;
+                    if (!status) { btnClose.Visible = true; continue; }
                     celUpdt(celStatus, "100 %, Upload Time: " + new TimeSpan(DateTime.Now.Ticks - dtStart.Ticks).TotalSeconds.ToString("0.0") + " sec");
                 }
 
@@ -316,7 +318,8 @@ namespace FENROVO
                             if (!ok)
                             {
                                 celUpdt(celStatus, "Error - Client did not respond to File Delete");
-                                break;
+                                btnClose.Visible = true;
+                                continue;
                             }
 
                             for (int i = 0; i < data.Length; i += blocksize)
@@ -331,9 +334,15 @@ namespace FENROVO
                                 if (!cmdok)
                                 {
                                     celUpdt(celStatus, "Client did not respond to File Append");
+                                    slFilesUpdatedOk = false;
                                     break;
                                 }
 
+                            }
+                            if (!slFilesUpdatedOk)
+                            {
+                                btnClose.Visible = true;
+                                continue;
                             }
                             celUpdt(celStatus, "Language File Update 100 %, Upload Time: " +
                                 new TimeSpan(DateTime.Now.Ticks - dtStart.Ticks).TotalSeconds.ToString("0.0") + " sec");
@@ -358,7 +367,8 @@ namespace FENROVO
                             if (!ok)
                             {
                                 celUpdt(celStatus, "Client did not respond to File Delete");
-                                break;
+                                btnClose.Visible = true;
+                                continue;
                             }
 
                             for (int i = 0; i < data.Length; i += blocksize)
@@ -373,8 +383,14 @@ namespace FENROVO
                                 if (!cmdok)
                                 {
                                     celUpdt(celStatus, "Client did not respond to File Append");
+                                    slFilesUpdatedOk = false;
                                     break;
                                 }
+                            }
+                            if (!slFilesUpdatedOk)
+                            {
+                                btnClose.Visible = true;
+                                continue;
                             }
                             celUpdt(celStatus, "WatchDog Application 100 %, Upload Time: " +
                                 new TimeSpan(DateTime.Now.Ticks - dtStart.Ticks).TotalSeconds.ToString("0.0") + " sec");
@@ -399,7 +415,8 @@ namespace FENROVO
                             if (!ok)
                             {
                                 celUpdt(celStatus, "Client did not respond to File Delete");
-                                break;
+                                btnClose.Visible = true;
+                                continue;
                             }
 
                             for (int i = 0; i < data.Length; i += blocksize)
@@ -414,8 +431,14 @@ namespace FENROVO
                                 if (!cmdok)
                                 {
                                     celUpdt(celStatus, "Client did not respond to File Append");
+                                    slFilesUpdatedOk = false;
                                     break;
                                 }
+                            }
+                            if (!slFilesUpdatedOk)
+                            {
+                                btnClose.Visible = true;
+                                continue;
                             }
                             celUpdt(celStatus, "ProxSetup Application 100 %, Upload Time: " +
                                 new TimeSpan(DateTime.Now.Ticks - dtStart.Ticks).TotalSeconds.ToString("0.0") + " sec");
@@ -438,12 +461,13 @@ namespace FENROVO
                     string[] tokens = ipFns.rcvS.Split('.');
                     if (tokens.Length == 3)
                     {
-                        sl_avc = ((g.toInt(tokens[0]) >= 6) && (g.toInt(tokens[1]) >= 6) && (g.toIntLeft(tokens[2]) >= 27));
+                        int maj = g.toInt(tokens[0]), min = g.toInt(tokens[1]), bld = g.toIntLeft(tokens[2]);
+                        sl_avc = (maj > 6) || (maj == 6 && (min > 6 || (min == 6 && bld >= 27)));
                     }
 
                     // Keep the local copy's full path for reading and checksumming. updateAppName
                     // is switched below to the bare name the unit stores.
-                    string currentName = updateAppName;
+                    string currentName = g.appPath + (rbSL6.Checked ? "PRIVALIO_New.exe" : "SL7_New.exe");
 
                     updateAppName = rbSL6.Checked ? "PRIVALIO_New.exe" : "SL7_New.exe";
 
@@ -476,6 +500,7 @@ namespace FENROVO
                             if (!cmdok)
                             {
                                 celUpdt(celStatus, "Client did not respond to File Append");
+                                ok1 = false;
                                 break;
                             }
 
@@ -484,6 +509,12 @@ namespace FENROVO
                             // The whole upload runs on the UI thread. This lets the grid repaint
                             // between chunks.
                             Application.DoEvents();
+                        }
+
+                        if (!ok1)
+                        {
+                            btnClose.Visible = true;
+                            continue;
                         }
 
                         // Only units that report their version get the checksum check. Others go
@@ -499,17 +530,19 @@ namespace FENROVO
                             if (!ok)
                             {
                                 celUpdt(celStatus, "Client did not respond to File Checksum");
-                                break;
+                                btnClose.Visible = true;
+                                continue;
                             }
 
                             string checksum2 = ipFns.rcvS;
-                            // On a mismatch the file on the unit is deleted and the loop exits
-                            // before updateProgram is sent.
+                            // On a mismatch the file on the unit is deleted and this unit is
+                            // skipped before updateProgram is sent.
                             if (checksum1 != checksum2)
                             {
                                 ipFns.sockSR(ccDataTypes.ipCMD.fileDelete, updateAppName, s.ip, 909);
                                 celUpdt(celStatus, "Checksum error");
-                                break;
+                                btnClose.Visible = true;
+                                continue;
                             }
                         }
 
