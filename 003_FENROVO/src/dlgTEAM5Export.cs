@@ -479,7 +479,7 @@ namespace FENROVO
                 // skip if smartlog already exists
                 cSmartLog sTest = new cSmartLog(ref g, ref db, ref p);
                 sTest.ip = dbio.sel("select nid from dl_machine where nid = '" + sq(s.ip) + "'");
-                if (sTest.loc == s.loc)
+                if (sTest.ip == s.ip)
                 {
                     recs++;
                     continue;
