@@ -154,6 +154,7 @@ namespace FENROVO
                         DialogResult = DialogResult.Cancel;
                         Close();
                     }
+                    else cancel = false;
                 }
                 else
                 {
