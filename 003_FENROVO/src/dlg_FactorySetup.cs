@@ -181,7 +181,7 @@ namespace FENROVO {
             g.cbSel(cbTimeZone, g.capSplit(cf.timezone.ToString()));  
             g.cbSel(cbOpMode, g.capSplit(cf.opmode.ToString()));
             g.cbSel(cbUnknowIDTest, g.ESDReqToString(cf.unknownidtest));
-            g.cbSel(cbNoLoginTest, g.ESDReqToString(cf.nologintest));
+            g.cbSel(cbNoLoginTest, cf.nologintest == "0" ? "Disabled" : g.ESDReqToString(cf.nologintest));
             g.cbSel(cbLWH, g.levelWristHighToString(cf.lwh));
             g.cbSel(cbLWL, g.levelWristLowToString(cf.lwl));
             g.cbSel(cbLFH, g.levelFootHighToString(cf.lfh));
@@ -273,7 +273,7 @@ namespace FENROVO {
             foreach (string s in cf.ips) {
                 // A row is checked when its address appears anywhere within the saved comma list,
                 // matched as a substring.
-                bool b =  (str.Contains(s));
+                bool b =  (("," + str + ",").Contains("," + s + ","));
                 dt.AddcbxListRow(b, s);
             }
             dgips.DataSource = dt;
@@ -481,7 +481,9 @@ namespace FENROVO {
             #endregion Log Header
 
             cSmartLog sl = new cSmartLog(ref g, ref db, ref p);
-            sl.timeoffset = cf.timezonehrs.ToString();
+            // The customer's zone picked in cbTimeZone ("UTC +3" gives 3); cf.timezone is this PC's.
+            int timezonehrs = g.toInt(cbTimeZone.Text.Replace("UTC ", ""));
+            sl.timeoffset = timezonehrs.ToString();
             sl.mode = cf.opmode;
             sl.nologintest = cf.nologintest;
             sl.unknownidtest = cf.unknownidtest;
@@ -504,12 +506,14 @@ namespace FENROVO {
             sl.ntp = true;
             sl.ntpServer = tbNTP.Text;
 
+            cancel = false;
+            slReboots.Clear();
+            slSNs.Clear();
             foreach (string a in ips) {
                 int i = 0;
-                // Flags start fresh for each device. opOK gates every later step, so the first
+                // opOK starts fresh for each device. It gates every later step, so the first
                 // failed command skips the remaining settings for this device and the loop moves
                 // on to the next address.
-                cancel = false;
                 opOK = true;
                 ipSelect(a);               
                 // Row keys are the address plus a step counter ("ip - 0", "ip - 1", ...), so stat
@@ -539,7 +543,7 @@ namespace FENROVO {
                 // yyMMddHHmmss string ending in 063000, followed by "|factory".
                 DateTime dt=DateTime.Now;
                 dt = dt.ToUniversalTime();
-                dt = dt.AddHours(cf.timezonehrs);
+                dt = dt.AddHours(timezonehrs);
                 if (opOK) opOK = ipf.sockSR(ccDataTypes.ipCMD.timeset , dt.ToString("yyMMddHHmmss") + "|factory", a, g.slpPortSync);
                 stat(a + " - " + i++.ToString(), "Set Time " + cbTimeZone.Text, dt.ToString("yyyy-MM-dd HH:mm.ss tt"), opOK?"OK":"Timeout");
                 if (opOK) {
@@ -746,9 +750,9 @@ namespace FENROVO {
                 dlg_FactorySN df = new dlg_FactorySN(ref g, ref slSNs, this);
                 df.ShowDialog(this);
             }
-            if (cbxPromtSN.Checked && rbPromptSLP.Checked) {
-                foreach(cSmartLog o in slSNs) {
-                    ipf.sockSR(ccDataTypes.ipCMD.snget, o.ip, g.slpPortSync);
+            if (cbxPromtSN.Checked && rbPromptSLP.Checked && !cbxReboot.Checked) {
+                foreach(string o in ips) {
+                    ipf.sockSR(ccDataTypes.ipCMD.snget, o, g.slpPortSync);
                 }
             }
 
