@@ -47,7 +47,7 @@ namespace FENROVO
             p = pP;
             // Answering No closes the dialog with Cancel, so the caller sees it as cancelled.
             bool yes = g.mbyesno("Make sure TEAM5 is not running before starting backup.\n\nIs TEAM5 Shutdown?", "Confirn TEAN5 Shutdown") == DialogResult.Yes;
-            if (!yes) { DialogResult = DialogResult.Cancel; Close(); };
+            if (!yes) { Load += (s, e) => { DialogResult = DialogResult.Cancel; Close(); }; };
         }
 
         private void dlg_SupportZIPT5_Shown(object sender, EventArgs e)
