@@ -833,7 +833,7 @@ namespace FENROVO {
             // Logs asks the user to stop polling. Answering No cancels the tab change.
             if (this.pollingOn && !this.isStartup)
             {
-                switch (this.tabsMain.SelectedTab.Name)
+                switch (e.TabPage.Name)
                 {
                     case "tpSystemMonitor":
                     case "tpOpStat":                    
