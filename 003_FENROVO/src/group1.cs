@@ -56,6 +56,8 @@ namespace FENROVO
         public int get()
         {
             string sql = "select id from tsd_op where g1 = '" + esc(name) + "'";
+            dt.Clear();
+            ids.Clear();
 
             try
             {
@@ -90,6 +92,7 @@ namespace FENROVO
             // the group first would not change this, but both steps must use the same old name.
             db.sqlExe("update tsd_op set g1 = '" + esc(pNewName) + "' where g1 = '" + esc(name) + "'");
             db.sqlExe("update tsd_group1 set name = '" + esc(pNewName) + "' where name = '" + esc(name) + "'");
+            name = pNewName;
             setUpdate();
         }
 
