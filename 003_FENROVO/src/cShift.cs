@@ -79,12 +79,12 @@ namespace FENROVO {
     }
 
     /// <summary>
-    /// Operators are moved first, then the shift is renamed; the name field on this object is not
-    /// changed.
+    /// Operators are moved first, then the shift is renamed, and this object takes the new name.
     /// </summary>
     public void changeName(string pNewName) {
       db.sqlExe("update tsd_op set shift = '" + sqlEsc(pNewName) + "' where shift = '" + sqlEsc(name) + "'");
       db.sqlExe("update tsd_shift set name = '" + sqlEsc(pNewName) + "' where name = '" + sqlEsc(name) + "'");
+      name = pNewName;
       setUpdate();
     }
 

@@ -58,6 +58,9 @@ namespace FENROVO
         {
             string sql = "select id from tsd_op where g2 = '" + esc(name) + "'";
 
+            dt.Clear();
+            ids.Clear();
+
             try
             {
                 // A failed query leaves ids empty, stores the message in err and returns 0, so 0
@@ -91,6 +94,7 @@ namespace FENROVO
             // fails, tsd_op already holds the new name.
             db.sqlExe("update tsd_op set g2 = '" + esc(pNewName) + "' where g2 = '" + esc(name) + "'");
             db.sqlExe("update tsd_group2 set name = '" + esc(pNewName) + "' where name = '" + esc(name) + "'");
+            name = pNewName;
             setUpdate();
         }
 
