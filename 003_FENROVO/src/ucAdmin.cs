@@ -441,9 +441,9 @@ namespace FENROVO {
 			// Layout is suspended so the move and the resize are applied in one pass.
 			tlp.SuspendLayout ( ) ;
 			// The content moves up by the scroll value and grows taller by the same amount. A
-			// Value of 50 puts tlp at y = -50 and adds 50 to its height.
+			// Value of 50 puts tlp at y = -50 and makes it 50 taller than this control.
 			tlp.Location = new Point ( 0 , 0 - vsb.Value ) ;
-			tlp.Height += vsb.Value ;
+			tlp.Height = Height + vsb.Value ;
 			_resize ( ) ;
 			tlp.ResumeLayout ( ) ;
 		}
