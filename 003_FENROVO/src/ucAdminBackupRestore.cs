@@ -142,8 +142,8 @@ namespace FENROVO
             FileInfo f1 = new FileInfo(file);
             FileInfo f2 = new FileInfo(loc + bakfil);
             g.cursorArrow(this);
-            // Success is judged only by equal file sizes of source and copy.
-            if (f1.Length == f2.Length)
+            // Success is judged only by the copy existing with the same file size as the source.
+            if (f2.Exists && f1.Length == f2.Length)
             {
                 g.mbMultiLine("Database backed up to:\n\nLocation:\n" + loc + "\n\nFile Name:\n" + bakfil, "Backup Complete");
             }
