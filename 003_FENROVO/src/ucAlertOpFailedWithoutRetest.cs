@@ -204,13 +204,13 @@ namespace FENROVO {
         }
 
         private void btnReset_Click(object sender, EventArgs e) {
-            string sql = "select * from tsd_logESD where alert = '' and dt > '" + g.dt0000(g.dtNow).ToString() + "'";
+            string sql = "select count(*) from tsd_logESD where alert = '' and dt > '" + g.dt0000(g.dtNow).ToString() + "'";
             int ctr0 = db.selInt(sql);
 
             // A negative result counts as zero, so it cannot make cnt larger.
             ctr0 = ctr0 < 0 ? 0 : ctr0;
 
-            sql = "select * from tsd_logESD where dt > '" + g.dt0000(g.dtNow).ToString() + "'";
+            sql = "select count(*) from tsd_logESD where dt > '" + g.dt0000(g.dtNow).ToString() + "'";
             int ctr = db.selInt(sql);
 
 
