@@ -22,6 +22,7 @@ namespace FENROVO
         string reportName = "Alert Log";
         string sortDefault = "dt desc";
         string sortLast = "";
+        bool recipientsResolved = false;
 
         #endregion
 
@@ -114,6 +115,7 @@ namespace FENROVO
         {
             // A new table each time also drops any row filter set on the previous table's view.
             dt = new DataSet.alertlogDataTable();
+            recipientsResolved = false;
 
             System.Data.Common.DbDataAdapter aEvtSum = db.getDA(
                     "select * from tsd_alertlog where dt >= '" + dtStart.ToString() + "' " +
@@ -172,20 +174,24 @@ namespace FENROVO
                 g.dgSetVal(r, "typ", g.dgGetValS(r, "typ"));
                 g.dgSetVal(r, "desc", g.alertDesc(g.dgGetValS(r, "typ")));
 
-                string sRec = "";
-                string sTo = g.dgGetValS(r, "recipients");
-                foreach (string sr in sTo.Split(','))
+                if (!recipientsResolved)
                 {
-                    string l =  el.getListName(sr.Trim());
-                    sRec += l + ", ";
+                    string sRec = "";
+                    string sTo = g.dgGetValS(r, "recipients");
+                    foreach (string sr in sTo.Split(','))
+                    {
+                        string l =  el.getListName(sr.Trim());
+                        sRec += l + ", ";
+                    }
+                    // Example: recipients "a, b" become "NameA, NameB, "; TrimEnd drops the last
+                    // space, leaving the trailing comma for trimEndChar, and the remaining commas turn
+                    // into line breaks so each list sits on its own line.
+                    g.dgSetVal(r, "recipients", g.trimEndChar(sRec.TrimEnd(' '), ",").Replace(",", g.crlf));
                 }
-                // Example: recipients "a, b" become "NameA, NameB, "; TrimEnd drops the last
-                // space, leaving the trailing comma for trimEndChar, and the remaining commas turn
-                // into line breaks so each list sits on its own line.
-                g.dgSetVal(r, "recipients", g.trimEndChar(sRec.TrimEnd(' '), ",").Replace(",", g.crlf));
 
                 g.dgSetVal(r, "msg", g.dgGetValS(r, "msg").Replace(",", g.crlf));
             }
+            recipientsResolved = true;
 
             showDTRange();
             lCount.Text = dg.RowCount.ToString() + " Alerts";
