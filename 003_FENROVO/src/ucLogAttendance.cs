@@ -194,7 +194,7 @@ namespace FENROVO
 
             //create data for each row
             dtStart = new DateTime(dtMonth.Year, dtMonth.Month, 1, 0, 0, 0);
-            dtEnd = g.dt2359(dtStart.AddDays(daysInMonth));
+            dtEnd = g.dt2359(dtStart.AddDays(daysInMonth - 1));
 
             foreach (DataGridViewRow r in dg.Rows)
             {
