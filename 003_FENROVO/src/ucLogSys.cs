@@ -98,9 +98,10 @@ namespace FENROVO {
                     // Lines with fewer than four comma fields are skipped without notice.
                     if (sllog.Length >= 4) {
                         // Log lines hold only a time of day, so the viewed date's short-date
-                        // string is put in front, e.g. "15/03/2024 12:01:05". A first field that
-                        // does not parse as a time makes Parse throw, and nothing here catches it.
-                        DateTime dtEntry = DateTime.Parse(dtDate + " " + sllog[0]);
+                        // string is put in front, e.g. "15/03/2024 12:01:05". A line whose first
+                        // field does not parse as a time is skipped.
+                        DateTime dtEntry;
+                        if (!DateTime.TryParse(dtDate + " " + sllog[0], out dtEntry)) continue;
                         // Only the first letter of the source field is read. Letters other than
                         // 's' and 'e' leave the source empty, and an empty field throws on [0].
                         switch (sllog[1][0]) {
@@ -280,7 +281,8 @@ namespace FENROVO {
                 string slSource = "", slThread = "";
                 string dtDate = dtLog.ToShortDateString();
                 if (sllog.Length >= 4) {
-                    DateTime dtEntry = DateTime.Parse(dtDate + " " + sllog[0]);
+                    DateTime dtEntry;
+                    if (!DateTime.TryParse(dtDate + " " + sllog[0], out dtEntry)) continue;
                     switch (sllog[1][0]) {
                         case 's': slSource = "System"; break;
                         case 'e': slSource = "Error"; break;
@@ -313,6 +315,8 @@ namespace FENROVO {
             get(g.dtNow);
         }
         private void get(DateTime pDT) {
+            DateTime dtLogPrev = dtLog;
+            DataSet.sysLogDataTable dtPrev = dt;
             dtLog = pDT;
             showLogDate();
             g.cursorWait(this);
@@ -332,6 +336,7 @@ namespace FENROVO {
             }
             // When every file is filtered out, the grid and count keep showing the previous load.
             if (logFiles < 1) {
+                dtLog = dtLogPrev; dt = dtPrev; showLogDate();
                 g.cursorArrow(this);
                 System.Windows.Forms.MessageBox.Show("Check log filters", "No Logs");
                 return;
