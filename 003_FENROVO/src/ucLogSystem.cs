@@ -53,6 +53,7 @@ namespace FENROVO
             dlgNumberEdit d = new dlgNumberEdit(ref g, "Retain System Logs Days", "Days to retain system logs ( 7 to 365)", tbSystemLogRetainDays.Text, 7, 365, dlgNumberEdit.btnText.Continue);
             if (d.ShowDialog(this) != DialogResult.OK) return false;
             days = d._val;
+            p.systemLogRetainDays = days;
             return true;
         }
 
