@@ -333,7 +333,8 @@ namespace FENROVO
             // flag guards both. For example, with only UserID and LastName set and deletion off,
             // the columns are "act, UserID, LastName" and the values are ("", id, ln).
             List<object> l = new List<object>();
-            l.Add(pDelete ? "D" : "");
+            if (!oid.deleteCurNotInImportTable)
+                l.Add(pDelete ? "D" : "");
 
             if (oid.colUserID)
                 l.Add(pOP.id);
