@@ -159,7 +159,7 @@ namespace FENROVO {
 
     private void dg_CellClick(object sender, DataGridViewCellEventArgs e) {
       // A negative row index is the header row.
-      if (e.RowIndex < 0) { return; }
+      if (e.RowIndex < 0 || e.ColumnIndex < 0) { return; }
       string sCol = dg.Columns[e.ColumnIndex].Name;
       if (sCol == "cbx") {
         g.dgCBXToggle(dg, e.RowIndex);
@@ -173,6 +173,7 @@ namespace FENROVO {
       sch.id = g.dgGetValS(dg.Rows[e.RowIndex], "id");
       sch.tod = g.dgGetValS(dg.Rows[e.RowIndex], "tod");
       sch.dow = g.dgGetValS(dg.Rows[e.RowIndex], "dow");
+      sch.ena = g.dgGetValB(dg.Rows[e.RowIndex], "ena");
 
       switch (sCol) {
         case "ena":
