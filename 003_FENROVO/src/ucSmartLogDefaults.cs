@@ -177,6 +177,7 @@ namespace FENROVO {
 			// sl.tempC tracks which scale nudTemp currently holds, so each click converts the
 			// existing value rather than reinterpreting it. DecimalPlaces is set before Value so a
 			// Celsius result keeps its tenth.
+			if (rbTempScaleC.Checked == sl.tempC) return;
 			if (sl.tempC == false) {
 				nudTemp.DecimalPlaces = 1;
 				nudTemp.Increment = 0.1M;
