@@ -543,6 +543,8 @@ namespace FENROVO
 				return;
 			if (g.mbyesno("Remove " + ids.Count.ToString() + " SmartLogs?","Confirm") != DialogResult.Yes)
 				return;
+			foreach (DataGridViewRow r in dg.Rows)
+				r.Cells["cbx"].Value = ids.Contains(g.dgGetValS(r, "id"));
 			remove();
 		}
 
@@ -1185,6 +1187,8 @@ namespace FENROVO
 				{
 					passed += 1;
 				}
+				else
+					failed += sl.ip + "\r\n";
 			}
 			msg = "close";
 			if (failed != "")
