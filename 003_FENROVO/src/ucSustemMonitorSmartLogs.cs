@@ -113,7 +113,7 @@ namespace FENROVO
         }
         public void _messageTX(string pMessage)
         {
-            // The lowercased message is kept in msg for the "col|" check in _updateCol.
+            // The lowercased message is kept in msg.
             msg = pMessage.ToLower();
             if (msg == "started" || msg == "refresh")
             {
@@ -189,15 +189,14 @@ namespace FENROVO
                 // Expected form is "col|<ip>|<column>|<value>". For example, "col|<ip>|status|1"
                 // marks the row with that ip online.
                 string ip = a.Length > 1 ? a[1] : "";
-                // This tests the field msg, which only _messageTX sets, lowercased, and not
-                // pMessage. The parts in a keep their original case, so the column name is
-                // lowercased separately.
-                if (msg.StartsWith("col|"))
+                // This tests pMessage, lowercased. The parts in a keep their original case, so the
+                // column name is lowercased separately.
+                if (pMessage.ToLower().StartsWith("col|"))
                 {
                     string col = a[2].ToLower();
                     foreach (DataGridViewRow r in dg.Rows)
                     {
-                        if (g.dgGetValS(r, "ip") == ip || col == "loc")
+                        if (g.dgGetValS(r, "ip") == ip)
                         {
                             switch (col)
                             {
