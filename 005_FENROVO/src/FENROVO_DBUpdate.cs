@@ -44,11 +44,11 @@ public class Database {
     public bool drBool(string pColName, DataRow pRow) { try { return g.isTrue(pRow[pColName].ToString()); }catch(Exception e) { return false; } }
     public DateTime GetRowDateTime(string pColName, DataRow pRow) { return pRow.Field<DateTime>(pColName); }
     public bool sqlExe(string pSQL) { try{cmd = new SqlCeCommand(pSQL, connection); rowCount = cmd.ExecuteNonQuery();} catch(Exception e){err = e.Message; return false;} return true;}
-    public string values(string[] pS) { string r = " values ('"; for (int n = 0; n < pS.Length; n++) r += pS[n] + ((n < pS.Length - 1) ? "','" : "'");return r + ")"; }
+    public string values(string[] pS) { string r = " values ('"; for (int n = 0; n < pS.Length; n++) r += (pS[n] ?? "").Replace("'", "''") + ((n < pS.Length - 1) ? "','" : "'");return r + ")"; }
     public string values(object[] pS) { string r = " values ('";
         for (int n = 0; n < pS.Length; n++) { if (pS[n] == null) pS[n] = "";
             string d = pS[n].GetType().ToString();
-            if (d.Contains("String") || d.Contains("TEAM")) { if (g.nvl(pS) == "") { r = r.TrimEnd('\'') + "NULL" + ((n < pS.Length - 1) ? ",'" : ""); } else { r += pS[n] + ((n < pS.Length - 1) ? "','" : "'"); } }
+            if (d.Contains("String") || d.Contains("TEAM")) { if (g.nvl(pS) == "") { r = r.TrimEnd('\'') + "NULL" + ((n < pS.Length - 1) ? ",'" : ""); } else { r += pS[n].ToString().Replace("'", "''") + ((n < pS.Length - 1) ? "','" : "'"); } }
             else if (d.Contains("Bool")) { r += pS[n].ToString() + ((n < pS.Length - 1) ? "','" : "'"); }
             else if (d.Contains("Date")) { if (((DateTime)pS[n]) < new DateTime(200, 1, 1, 1, 1, 1)) { r = r.TrimEnd('\'') + "NULL" + ((n < pS.Length - 1) ? ",'" : "");} else { r += pS[n].ToString() + ((n < pS.Length - 1) ? "','" : "'");} }
             else
