@@ -1590,7 +1590,7 @@ namespace FENROVO
 				return "";
 			return pObj.ToString();
 		}
-		public string dtFormats { get { return "yyyyMMdd,yyyy-MM-dd,yyyy/MM/yy,ddMMyyyy,dd-MM-yyyy,dd/MM/yyyy,mmDDyyyy,mm-DD-yyyy,mm/DD/yyyy"; } }
+		public string dtFormats { get { return "yyyyMMdd,yyyy-MM-dd,yyyy/MM/dd,ddMMyyyy,dd-MM-yyyy,dd/MM/yyyy,mmDDyyyy,mm-DD-yyyy,mm/DD/yyyy"; } }
 		public string dtTimeFormats { get { return "yyyy/MM/dd HH:mm:ss,yy/MM/dd HH:mm:ss,dd/MM/yyyy HH:mm:ss,dd/MM/yy HH:mm:ss,mm/DD/yyyy HH:mm:ss,mm/DD/yy HH:mm:ss"; } }
 		/// <summary>
 		/// Format names match without regard to case. Each branch rearranges the input to yyyyMMdd
@@ -3418,9 +3418,9 @@ namespace FENROVO
 		{
 			try
 			{
-				// SortOrder names are cut to three letters for the DataView sort text. With no
+				// SortOrder is mapped to ASC or DESC for the DataView sort text. With no
 				// sorted column SortedColumn is null, and the exception is swallowed.
-				pDT.DefaultView.Sort = pDG.SortedColumn.Name + " " + pDG.SortOrder.ToString().Substring(0, 3);
+				pDT.DefaultView.Sort = pDG.SortedColumn.Name + " " + (pDG.SortOrder == SortOrder.Descending ? "DESC" : "ASC");
 			}
 			catch
 			{
