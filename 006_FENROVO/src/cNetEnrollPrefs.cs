@@ -66,6 +66,7 @@ namespace FENROVO
                         param = items[0].Trim();
                         val = items[1].Trim();
 
+                        if (param == ps(PrefKey.esdreq)) { esdreq = val; continue; }
                         if (param == ps(PrefKey.dept)) { dept = val; continue; }
                         if (param == ps(PrefKey.depts))
                         {
