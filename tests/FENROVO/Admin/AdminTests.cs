@@ -234,6 +234,58 @@ namespace Tests.FENROVO.Admin
             Assert.Equal(2, ab.archive(DateTime.Today.AddDays(1)));
         }
 
+        // Archive Data of an access-control transaction keeps its operator's IDs and ID source in
+        // the archive, from which the archived row is read back after its removal here.
+        [Fact]
+        public void ArchivedAccessControlTransactionKeepsItsOperatorIDs()
+        {
+            Assert.True(db.sqlExe("insert into tsd_logac (txid, slid, ip, loc, dt, code, opid, opid2, idsource, ln, fn, mn, dept, g1, g2, shift, raw) "
+                + db.values(1, 1, "127.0.0.1", "Door 1", DateTime.Now.AddHours(-1), "1", "1001", "B1001", "barcode", "Abbott", "Ann", "", "QA", "", "", "", "1")));
+            cAutoBackup ab = new cAutoBackup(ref g, ref db, ref p) { txArchAC = true };
+            Assert.Equal(1, ab.archive(DateTime.Today.AddDays(1)));
+            Assert.Equal(0, db.selInt("select count(*) from tsd_logac"));
+            cDBArchive dba = new cDBArchive(ref g);
+            Assert.True(dba.connect());
+            Assert.Equal("1001,B1001,barcode", dba.SelectString("select opid from tsd_logac where txid = '1'") + "," + dba.SelectString("select opid2 from tsd_logac where txid = '1'") + "," + dba.SelectString("select idsource from tsd_logac where txid = '1'"));
+            dba.disconnect();
+        }
+
+        // Convert TEAM5 Data where no TEAM5 database is found, answered No to looking elsewhere:
+        // the dialog closes as cancelled, with no further question.
+        [Fact]
+        public void TEAM5ConvertWithoutItsDatabaseClosesAsCancelled()
+        {
+            List<string> msgs = new List<string>();
+            using (dlgDBConvert d = new dlgDBConvert(ref g, ref db, ref p))
+            using (Timer t = new Timer { Interval = 50 })
+            {
+                t.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms)
+                        if (f is dlgMessageBox) { msgs.Add(((Label)f.GetType().GetField("lMessage", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f)).Text); f.Close(); return; }
+                    if (msgs.Count > 5) foreach (Form f in Application.OpenForms) if (f is dlgDBConvert) f.Close();
+                };
+                t.Start();
+                Assert.Equal(DialogResult.Cancel, d.ShowDialog());
+            }
+            Assert.Single(msgs);
+            Assert.StartsWith("Unable to locate TEAM5 database:", msgs[0]);
+        }
+
+        // ZIP Backup for Support of TEAM5, answered No to "Is TEAM5 Shutdown?": the dialog the page
+        // then shows returns Cancel.
+        [Fact]
+        public void TEAM5SupportZipAnsweredNoReturnsCancel()
+        {
+            using (Timer t = new Timer { Interval = 50 })
+            {
+                t.Tick += (s, e) => { foreach (Form f in Application.OpenForms) if (f is dlgMessageBox) { f.Close(); return; } };
+                t.Start();
+                using (dlg_SupportZIPT5 d = new dlg_SupportZIPT5(ref g, ref db, ref p))
+                    Assert.Equal(DialogResult.Cancel, d.ShowDialog());
+            }
+        }
+
         /// <summary>
         /// Clicks OK (or pHandler's button); message boxes it opens are closed and their text returned.
         /// </summary>
