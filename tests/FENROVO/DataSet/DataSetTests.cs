@@ -58,6 +58,30 @@ namespace Tests.FENROVO.DataSet
         }
     
 
+        // TEAM5 Export of SmartLogs: a SmartLog TEAM5 already lists is skipped, one it lacks (here
+        // one with no location) is exported. TEAM5's database is an ODBC DSN of the test's.
+        [Fact]
+        public void TEAM5ExportSkipsTheSmartLogsTEAM5HasAndExportsTheOthers()
+        {
+            using (ExportImport.OdbcDsn dsn = new ExportImport.OdbcDsn())
+            using (T6App app = new T6App())
+            {
+                Assert.True(new cSmartLog(ref app.g, ref app.db, ref app.p) { ip = "127.0.0.5", loc = "Line 1" }.save());
+                Assert.True(new cSmartLog(ref app.g, ref app.db, ref app.p) { ip = "127.0.0.6", loc = "" }.save());
+                cDBIO t5 = new cDBIO(ref app.g, dsn.Name, "", "");
+                Assert.True(t5.sqlExe("create table dl_machine (nid, dis, loc, ac, tc, pin, pinretry, relay, port, ver, sn, prof)"), t5.err);
+                Assert.True(t5.sqlExe("insert into dl_machine (nid, loc) values ('127.0.0.5', 'Line 1')"), t5.err);
+                using (dlgTEAM5Export d = new dlgTEAM5Export(ref app.g, ref app.db, ref app.p, dsn.Name))
+                {
+                    typeof(dlgTEAM5Export).GetField("dbio", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(d, t5);
+                    d.Show();
+                    Application.DoEvents();
+                    Assert.True((bool)typeof(dlgTEAM5Export).GetMethod("slExport", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(d, null));
+                    Assert.Equal("1 1", t5.sel("select count(*) from dl_machine where nid = '127.0.0.5'") + " " + t5.sel("select count(*) from dl_machine where nid = '127.0.0.6'"));
+                }
+            }
+        }
+
         // The operator import file's settings show whether each column is included, required, its
         // text and data type; the column name and nullable columns stay hidden.
         [Fact]
