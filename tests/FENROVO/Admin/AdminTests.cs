@@ -81,6 +81,17 @@ namespace Tests.FENROVO.Admin
             Assert.Equal("Late", new cOp(ref g, ref db, "1001", 1).shift);
         }
 
+        // A department renamed keeps its managers under the new name.
+        [Fact]
+        public void DepartmentRenameKeepsItsManagers()
+        {
+            op("1001", "Abbott", "QA");
+            new cDept(ref g, ref db, ref p).newDept("QA");
+            Assert.True(new cDept(ref g, ref db, ref p, "QA").managerAdd("1001"));
+            new cDept(ref g, ref db, ref p, "QA").changeName("Assembly");
+            Assert.Equal(new List<string> { "1001" }, new cDept(ref g, ref db, ref p, "Assembly").mgrs);
+        }
+
         // Web Pages: the status pages are written from the operators in the database.
         [Fact]
         public void WebStatusPageListsTheDatabaseOperators()
