@@ -196,6 +196,25 @@ namespace Tests.FENROVO.Admin
             finally { admin.Dispose(); }
         }
 
+        // Scrolling the Admin tab down by 50 (its scroll bar raises Scroll more than once) moves
+        // the pages up by 50, their bottom staying at the tab's bottom.
+        [Fact]
+        public void AdminTabScrollMovesThePagesOnce()
+        {
+            ucAdmin admin = new ucAdmin();
+            try
+            {
+                VScrollBar vsb = (VScrollBar)typeof(ucAdmin).GetField("vsb", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(admin);
+                Control tlp = (Control)typeof(ucAdmin).GetField("tlp", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(admin);
+                new Form { Controls = { admin } }.Show();
+                vsb.Value = 50;
+                for (int i = 0; i < 2; i++) typeof(ucAdmin).GetMethod("vsb_Scroll", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(admin, new object[] { vsb, new ScrollEventArgs(ScrollEventType.ThumbTrack, 50) });
+                Assert.Equal(-50, tlp.Top);
+                Assert.Equal(admin.Height, tlp.Bottom);
+            }
+            finally { admin.FindForm()?.Dispose(); admin.Dispose(); }
+        }
+
         // An ESD test of operator 1001 at Line 1, pPF hours ago: its result pPF (2 a pass, 1 a fail).
         private void esdRow(int pTxID, string pPF)
         {
