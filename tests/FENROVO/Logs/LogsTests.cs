@@ -257,6 +257,31 @@ namespace Tests.FENROVO.Logs
                 Assert.Contains("Bell,Line 2", lines);
             }
         }
+
+        // Save As keeps each field in its column when a cell of an unbound grid is empty (its
+        // value null).
+        [Fact]
+        public void SaveAsKeepsTheColumnsOfARowWithAnEmptyCell()
+        {
+            using (var env = new T6App())
+            using (var form = new Form())
+            {
+                var dg = new DataGridView();
+                form.Controls.Add(dg);
+                dg.Columns.Add("ln", "Last Name");
+                dg.Columns.Add("fn", "First Name");
+                dg.Columns.Add("loc", "Location");
+                dg.Rows.Add("Ames", null, "Line 1");
+                form.CreateControl();
+                dg.CreateControl();
+
+                var dlg = new dlgExportSaveAs(ref env.g, ref env.p, dg, cG.logType.ESDTestLog, DateTime.Today, DateTime.Now, "", false);
+                string file = env.dir + "saved.csv";
+                Assert.True(dlg.save(file));
+
+                Assert.Contains("Ames,,Line 1", File.ReadAllLines(file));
+            }
+        }
     
 
         // Leave Time refreshed for the range from d to three days on, operator 1001 on leave on d,
