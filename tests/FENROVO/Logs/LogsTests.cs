@@ -81,6 +81,24 @@ namespace Tests.FENROVO.Logs
             }
         }
 
+        // Operator Attendance counts the month's own tests only, not those on the next month's
+        // first day.
+        [Fact]
+        public void AttendanceCountsTheTestsOfTheMonthOnly()
+        {
+            using (var env = new T6App())
+            {
+                Assert.True(new cOp(ref env.g, ref env.db) { id = "1001", id2 = "71", ln = "Ames", fn = "Ann", dept = "QA", req = "1" }.save());
+                saveTX(env, new DateTime(2020, 1, 31, 9, 0, 0), "1001", "Ames");
+                saveTX(env, new DateTime(2020, 2, 1, 9, 0, 0), "1001", "Ames");
+                var uc = new ucLogAttendance(ref env.g, ref env.db, ref env.p, "ucLogAttendance");
+                set(uc, "dtMonth", new DateTime(2020, 1, 15));
+                call(uc, "refresh");
+
+                Assert.Equal(1, Convert.ToInt32(dg(uc).Rows[0].Cells["totaltests"].Value));
+            }
+        }
+
         // The daily purge deletes the log files in the program's own log folder older than the
         // retain days and keeps the newer ones; an audit only counts them.
         [Fact]
