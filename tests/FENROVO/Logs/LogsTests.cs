@@ -123,6 +123,31 @@ namespace Tests.FENROVO.Logs
             }
         }
 
+        // System Logs' retain days, confirmed in its box, becomes the preference the purge uses.
+        [Fact]
+        public void RetainDaysConfirmedInTheBoxIsKeptForThePurge()
+        {
+            using (var env = new T6App())
+            using (var t = new Timer { Interval = 50 })
+            {
+                var uc = new ucLogSystem(ref env.g, ref env.db, ref env.p, "ucLogSystem");
+                t.Tick += (o, e) =>
+                {
+                    foreach (Form f in Application.OpenForms)
+                        if (f is dlgNumberEdit)
+                        {
+                            ((NumericUpDown)field(f, "nud").GetValue(f)).Value = 10;
+                            ((ToolStripButton)field(f, "btnOK").GetValue(f)).PerformClick();
+                            return;
+                        }
+                };
+                t.Start();
+                call(uc, "btnDaysDelete_Click", null, EventArgs.Empty);
+
+                Assert.Equal(10, env.p.systemLogRetainDays);
+            }
+        }
+
         // The log views' own lists: System Logs' Select Log Date lists each day that has files in the
         // program's own log folder, Polling Logs' Select Month each month that has a poll log, once;
         // the day or month picked there (its OK pressed) shows its entries, the other's are left out.
