@@ -69,6 +69,29 @@ namespace Tests.FENROVO.Alerts
         }
 
         [Fact]
+        public void CertExpiringAlertIsNotRepeatedTheNextDay()
+        {
+            op("110", "", DateTime.Now.AddDays(10));
+            cAlertOpESDCertExpiring a = new cAlertOpESDCertExpiring(ref app.g, ref app.db, ref app.p);
+            a.days = 30;
+            a.emailList = true;
+            a.alert.enabled = true;
+            a.alert.emaillists = new List<string> { list("mgr@t6.example") };
+            a.save();
+            app.p.alertEna = true;
+            cycle();
+            // a check on the alert page that sends nothing, then the next day's run
+            new cAlertOpESDCertExpiring(ref app.g, ref app.db, ref app.p).processManual(false);
+            cAlertOpESDCertExpiring b = new cAlertOpESDCertExpiring(ref app.g, ref app.db, ref app.p);
+            b.alert.dtLast = DateTime.Now.AddDays(-1).AddMinutes(-1);
+            b.alert.save();
+
+            cycle();
+
+            Assert.Single(smtp.Messages);
+        }
+
+        [Fact]
         public void OnlyEnabledAlertsRunAndEachSendsOnceAtItsTime()
         {
             // an operator clocked in two minutes ago and has not tested since
@@ -88,6 +111,56 @@ namespace Tests.FENROVO.Alerts
             a.alert.enabled = true;
             a.save();
             cycle();
+            cycle();
+            Assert.Single(smtp.Messages);
+        }
+
+        [Fact]
+        public void ClockInCheckWithoutSendingMailsNobodyAndTheRunStillSends()
+        {
+            op("410", "", DateTime.Now.AddDays(100));
+            cTXTC tc = new cTXTC(ref app.g, ref app.db, ref app.p) { op = new cOp(ref app.g, ref app.db, "410", 1), code = "I", dt = DateTime.Now.AddMinutes(-2) };
+            Assert.True(tc.save(), tc.err);
+            cAlertOpNoESDTestAfterClockIn a = new cAlertOpNoESDTestAfterClockIn(ref app.g, ref app.db, ref app.p);
+            a.emailList = true;
+            a.alert.enabled = true;
+            a.alert.emaillists = new List<string> { list("mgr@t6.example") };
+            a.save();
+            app.p.alertEna = true;
+
+            Assert.Equal(1, a.processManual(false));
+            Assert.Empty(smtp.Messages);
+
+            cycle();
+            Assert.Single(smtp.Messages);
+        }
+
+        [Fact]
+        public void FailedWithoutRetestCheckWithoutSendingMarksNothing()
+        {
+            op("600", "", DateTime.Now.AddDays(100));
+            cSmartLog sl = new cSmartLog(ref app.g, ref app.db, ref app.p) { ip = "127.0.0.1", loc = "Line 1" };
+            Assert.True(sl.save());
+            cTXESD tx = new cTXESD(ref app.g, ref app.db, ref app.p);
+            tx.parseDemo("dt=" + DateTime.Now.AddMinutes(-40).ToString("yyMMddHHmmss") + ",id2=B600,ip=127.0.0.1,ids=keypad,overall=LOW");
+            Assert.True(tx.save(), tx.err);
+            cAlertOpFailedWithoutRetest a = new cAlertOpFailedWithoutRetest(ref app.g, ref app.db, ref app.p);
+            a.emailList = true;
+            a.alert.enabled = true;
+            a.alert.emaillists = new List<string> { list("mgr@t6.example") };
+            a.save();
+            app.p.alertEna = true;
+
+            Assert.Equal(1, a.processManual(false));
+            Assert.Empty(smtp.Messages);
+            cycle();
+            Assert.Single(smtp.Messages);
+
+            // a check after the alert went out, then a run a few minutes on
+            Assert.Equal(1, new cAlertOpFailedWithoutRetest(ref app.g, ref app.db, ref app.p).processManual(false));
+            cAlertOpFailedWithoutRetest b = new cAlertOpFailedWithoutRetest(ref app.g, ref app.db, ref app.p);
+            b.alert.dtLast = DateTime.Now.AddMinutes(-2);
+            b.alert.save();
             cycle();
             Assert.Single(smtp.Messages);
         }
@@ -196,6 +269,20 @@ namespace Tests.FENROVO.Alerts
             string html = File.ReadAllText(Directory.GetFiles(arch, "*Daily.html").Single());
             Assert.Contains("Lee200", html);
             Assert.True(new cSchedule(ref app.g, ref app.db, app.db.sel("select max(id) from tsd_schedule")).dtlastproc > DateTime.Today);
+        }
+
+        [Fact]
+        public void EachArchiveFormatKeepsItsOwnFile()
+        {
+            op("210", "", DateTime.Now.AddDays(100));
+            string arch = app.dir + "archive/";
+            Directory.CreateDirectory(arch);
+            report("name=Daily,formatHTML=True,archive=True,archiveFormatHTML=True,archiveFormatFixed=True,archiveDir=" + arch + ",NeverTested=True,Pass=True,NotTested=True", list("boss@t6.example"));
+
+            cycle();
+
+            Assert.Contains("<table", File.ReadAllText(Directory.GetFiles(arch, "*Daily.html").Single()));
+            Assert.Contains("Lee210", File.ReadAllText(Directory.GetFiles(arch, "*Daily.txt").Single()));
         }
 
         [Fact]
