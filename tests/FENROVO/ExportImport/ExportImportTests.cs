@@ -115,6 +115,27 @@ namespace Tests.FENROVO.ExportImport
             Assert.Contains("900", File.ReadAllText(Directory.GetFiles(picked, "*_TEAM6_ESD_test_log_export.txt").Single()));
         }
 
+        // The log export file has each column its File Format lists, under its title: the
+        // operator's name and the humidity too.
+        [Fact]
+        public void LogExportFileWritesEachListedColumnUnderItsTitle()
+        {
+            esdLogRow(1, "910");
+            string dir = app.g.dirFix(app.dir + "cols");
+            Directory.CreateDirectory(dir);
+            cNetExportESDLogFile lef = new cNetExportESDLogFile(ref app.g, ref app.db, ref app.p) { dir = dir, colTitles = true };
+            lef.save(true);
+
+            new cNetExportESDLogFile(ref app.g, ref app.db, ref app.p).processManual();
+
+            string[] lines = File.ReadAllLines(Directory.GetFiles(dir, "*_TEAM6_ESD_test_log_export.txt").Single());
+            string[] titles = lines[0].Split('\t'), row = lines[1].Split('\t');
+            Assert.Equal(lef.dtGet().Rows.Count, titles.Length);
+            Assert.Equal(titles.Length, row.Length);
+            Assert.Equal("Lee, Ann", row[Array.IndexOf(titles, "Name")]);
+            Assert.Equal("40", row[Array.IndexOf(titles, "Humidity")]);
+        }
+
         [Fact]
         public void LogIsExportedToADSN()
         {
@@ -155,6 +176,72 @@ namespace Tests.FENROVO.ExportImport
             tests(3); tests(4);
             Assert.Equal("2,2,2", exportNow());
             Assert.Equal("4", odbcSel("select count(*) from ted"));
+        }
+
+        // A row of the import table with no certificate expiry date is imported.
+        [Fact]
+        public void OperatorWithoutACertExpiryDateIsImportedFromADSN()
+        {
+            cNetImportOpDB oid = new cNetImportOpDB(ref app.g, ref app.db, ref app.p) { dsn = dsn.Name, tableName = "oid" };
+            oid.save(true);
+            odbc(oid.sqlCreateString);
+            odbc("insert into oid (Act, UserID, BadgeID, FirstName, LastName, Department) values ('A', '610', 'B610', 'Di', 'Roe', 'Assembly')");
+
+            new cNetImportOpDB(ref app.g, ref app.db, ref app.p).processManual();
+
+            Assert.Equal("Roe", new cOp(ref app.g, ref app.db, "610", 1).ln);
+        }
+
+        // With "delete operators not in the import file" on, a file that lists an operator as
+        // he stands keeps him.
+        [Fact]
+        public void OperatorFileImportKeepsTheUnchangedOperatorsItLists()
+        {
+            string dir = app.g.dirFix(app.dir + "import");
+            Directory.CreateDirectory(dir);
+            new cNetImportOpFile(ref app.g, ref app.db, ref app.p, cNetImportOpFile.importTypes.automaticOpImportFile) { dir = dir, fileName = "ops.txt", deleteFile = true, deleteOpsNotInImportFile = true, dateFormat = "yyyy/MM/dd HH:mm:ss" }.save(true);
+            for (int i = 0; i < 2; i++)
+            {
+                File.WriteAllText(dir + "ops.txt", "500\tB500\tBob\tSmith\t\tAssembly\tDay\t\t\tbob@t6.example\t2030/01/01 23:59:59\tFalse\tFalse\tW\t4\r\n");
+                new cNetImportOpFile(ref app.g, ref app.db, ref app.p, cNetImportOpFile.importTypes.automaticOpImportFile).processManual();
+            }
+
+            Assert.Equal("Smith", new cOp(ref app.g, ref app.db, "500", 1).ln);
+        }
+
+        // A leave time file without the leave type column (turned off on its File Format) is
+        // imported, each day with the default leave type.
+        [Fact]
+        public void LeaveTimeFileWithoutTheLeaveTypeColumnIsImported()
+        {
+            Assert.True(new cOp(ref app.g, ref app.db) { id = "700", id2 = "B700", ln = "Lee", fn = "Ann", dept = "QA" }.save());
+            string dir = app.g.dirFix(app.dir + "ltimport");
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(dir + "lt.txt", "700\tB700\t2030/01/02 00:00:00\r\n");
+            new cNetImportLTFile(ref app.g, ref app.db, ref app.p) { dir = dir, fileName = "lt.txt", colLeaveType = false, defaultLeaveType = "Vacation" }.save(true);
+
+            Assert.Equal(1, new cNetImportLTFile(ref app.g, ref app.db, ref app.p).processManual());
+
+            Assert.Equal(1, app.db.selInt("select count(*) from tsd_opleave where typ = 'Vacation'"));
+        }
+
+        // A second Time Clock file of the same name on the same day is imported and put aside as
+        // the first one was.
+        [Fact]
+        public void TimeClockFileOfTheSameNameIsImportedAgainTheSameDay()
+        {
+            Assert.True(new cOp(ref app.g, ref app.db) { id = "700", id2 = "B700", ln = "Lee", fn = "Ann", dept = "QA" }.save());
+            string dir = app.g.dirFix(app.dir + "tcimport");
+            Directory.CreateDirectory(dir);
+            new cNetImportTCFile(ref app.g, ref app.db, ref app.p) { dir = dir, fileName = "tc.txt" }.save(true);
+            for (int i = 1; i <= 2; i++)
+            {
+                File.WriteAllText(dir + "tc.txt", "700\tB700\t" + DateTime.Now.AddHours(-i).ToString("yyyy/MM/dd HH:mm:ss") + "\tI\tDoor\r\n");
+                Assert.Equal(1, new cNetImportTCFile(ref app.g, ref app.db, ref app.p).processManual());
+            }
+
+            Assert.False(File.Exists(dir + "tc.txt"));
+            Assert.Equal(2, app.db.selInt("select count(*) from tsd_logtc"));
         }
 
         // Import DB > Leave Time and Time Clock bring in the DSN's rows, leave days with their

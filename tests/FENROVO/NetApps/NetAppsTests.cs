@@ -116,6 +116,14 @@ namespace Tests.FENROVO.NetApps
             Assert.False(File.Exists(ra.dirNet + "NEWOP.opn"));
         }
 
+        // Enroll's options keep the ESD test required they were saved with.
+        [Fact]
+        public void EnrollOptionsKeepTheirESDTestRequired()
+        {
+            new cNetEnrollPrefs(ref g, new cCipher(), true, true) { esdreq = "1" }.save();
+            Assert.Equal("1", new cNetEnrollPrefs(ref g, new cCipher(), true, true).esdreq);
+        }
+
         // The web status page has a cell under each header in every row, for the operator last
         // tested at a location and for the one never tested; on the page grouped by shift these
         // operators, who have no shift, stand inside a group.
