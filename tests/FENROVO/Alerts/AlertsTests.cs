@@ -286,6 +286,18 @@ namespace Tests.FENROVO.Alerts
         }
 
         [Fact]
+        public void HTMLReportTheServerDoesNotTakeFailsTheRun()
+        {
+            op("220", "", DateTime.Now.AddDays(100));
+            cSchedule s = report("name=Daily,formatHTML=True,NeverTested=True,Pass=True,NotTested=True", list("boss@t6.example"));
+            smtp.Dispose();
+            cScheduledReports sr = new cScheduledReports(ref app.g, ref app.db, ref app.p);
+
+            Assert.False(sr.processManual(s.id, DateTime.Now, false));
+            Assert.NotEqual("", sr._errors);
+        }
+
+        [Fact]
         public void InvalidOperatorAddressIsRefused()
         {
             op("300", "not-an-address", DateTime.Now.AddDays(100));
