@@ -160,6 +160,29 @@ namespace Tests.PRIVALIO
             }
         }
 
+        // Logging in by user ID: FENROVO's userupdate keeps the badge without its leading zeros and
+        // a pointer file holding the badge as FENROVO has it.
+        [Fact]
+        public void OperatorWhoseBadgeHasLeadingZerosLogsInByItsUserId()
+        {
+            Station s = station();
+            using (var fen = new Tests.FENROVO.T6App(new cG(), dir + "fenrovo/"))
+            {
+                cG cg = fen.g; cDB db = fen.db; cPref p = fen.p;
+                var d = new dlgSmartLogEdit(ref cg, ref db, ref p, null, false);
+                ctl<TextBox>(d, "tbIP").Text = "127.0.0.1";
+                click(d, "btnOK_Click");
+                var sl = new cSmartLog(ref cg, ref db, ref p, "127.0.0.1", true) { loginid = true };
+                Assert.True(sl.save());
+                Assert.True(new cOp(ref cg, ref db) { id = "1003", id2 = "04503", ln = "Lee", fn = "Cy", dept = "QA", req = "1" }.save());
+                new cBWPoll(ref cg, ref db, ref p, cBWPoll.pollTypes.pollSync).pollSyncManual();
+
+                ask(909, "timeget"); // once answered, f has taken up all the sync sent
+                s.run("scanned", "1003", ccTX.idSrources.barcode);
+                Assert.Equal("ucTestWrist", s.shown());
+            }
+        }
+
         [Fact]
         public void UnknownIdIsTestedAndKeptUnderItsOwnIdAlsoForTeam5()
         {
