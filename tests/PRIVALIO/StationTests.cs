@@ -234,6 +234,24 @@ namespace Tests.PRIVALIO
             Assert.Contains("locationName=Bench 9", File.ReadAllText(dir + "SLPXI.pref"));
         }
 
+        // FENROVO's polls on 909 are served one after another, also after a client that connects and
+        // sends nothing; a client that sends its command a moment after connecting is served.
+        [Fact]
+        public void Port909ServesTheNextClientAfterOneThatSendsNothing()
+        {
+            station();
+            using (new TcpClient("127.0.0.1", 909))
+            {
+                var next = System.Threading.Tasks.Task.Run(() => ask(909, "timeget"));
+                Assert.True(next.Wait(10000));
+            }
+            using (var c = new TcpClient("127.0.0.1", 909))
+            {
+                Thread.Sleep(300);
+                Assert.Equal(14, say(c.GetStream(), "timeget", "\x04").Length);
+            }
+        }
+
         [Fact]
         public void Port808AnswersAgainAfterARequestWithNoIndexPage()
         {
