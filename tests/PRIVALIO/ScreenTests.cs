@@ -73,6 +73,18 @@ namespace Tests.PRIVALIO
         }
 
         [Fact]
+        public void TouchingTheTemperatureScaleAlreadyChosenKeepsTheLimit()
+        {
+            psx.tempC = true;
+            psx.limitTemp = 21;
+            var u = new ucAdminPref();
+            u._init(ref g, ref psx, ref l, Cursor.Current);
+            click(u, "rbCelsius_Click");
+            click(u, "btnSave_Click");
+            Assert.Equal(21, new ccPrefSLPXi(dir, true).limitTemp);
+        }
+
+        [Fact]
         public void EachAdminPageFillsTheAreaUnderTheMenu()
         {
             using (var u = shown(new ucAdminPref { Size = new System.Drawing.Size(800, 480) }))
