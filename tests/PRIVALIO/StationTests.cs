@@ -234,6 +234,15 @@ namespace Tests.PRIVALIO
             Assert.Contains("locationName=Bench 9", File.ReadAllText(dir + "SLPXI.pref"));
         }
 
+        // FENROVO asks a new station, which has no users folder yet, for its status.
+        [Fact]
+        public void AStationWithNoUsersYetAnswersItsStatusAndGoesOnServing909()
+        {
+            station();
+            Assert.EndsWith("|IdCount=0", ask(909, "statuspref"));
+            Assert.Equal(14, ask(909, "timeget").Length);
+        }
+
         // FENROVO's polls on 909 are served one after another, also after a client that connects and
         // sends nothing; a client that sends its command a moment after connecting is served.
         [Fact]
