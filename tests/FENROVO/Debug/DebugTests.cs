@@ -307,5 +307,42 @@ namespace Tests.FENROVO.Debug
                 TimeZoneInfo.ClearCachedData();
             }
         }
+
+        // Run Setup, on a machine at UTC with the customer's zone (Cust. Time Zone) set to
+        // "UTC +3", sets the tester's time three hours ahead of UTC, as its Setup Log shows.
+        [Fact]
+        public void RunSetupSetsTheTimeOfTheCustomersZone()
+        {
+            string tz = Environment.GetEnvironmentVariable("TZ");
+            Environment.SetEnvironmentVariable("TZ", "UTC");
+            TimeZoneInfo.ClearCachedData();
+            try
+            {
+                using (var app = T6App.windowsFolder())
+                {
+                    File.WriteAllText(app.dir + "factory.pref", "ips=127.0.0.1");
+                    app.p.set(cPref.gps.factoryips, "127.0.0.1");
+                    station();
+                    var d = new dlg_FactorySetup(ref app.g, ref app.db, ref app.p);
+                    d.Show();
+                    Application.DoEvents();
+                    ctl<ComboBox>(d, "cbTimeZone").SelectedItem = "UTC +3";
+                    ctl<CheckBox>(d, "cbxPromtSN").Checked = false;
+                    ctl<CheckBox>(d, "cbxReboot").Checked = false;
+                    string before = DateTime.UtcNow.AddHours(3).ToString("yyyy-MM-dd HH:mm");
+                    click(d, "btnRunSetup_Click");
+                    string after = DateTime.UtcNow.AddHours(3).ToString("yyyy-MM-dd HH:mm");
+                    DataGridViewRow r = ctl<DataGridView>(d, "dgF").Rows.Cast<DataGridViewRow>().First(x => x.Cells["msg"].Value.ToString().StartsWith("Set Time"));
+                    Assert.Equal("Set Time UTC +3 OK", r.Cells["msg"].Value + " " + r.Cells["result"].Value);
+                    Assert.Contains(r.Cells["value"].Value.ToString().Substring(0, 16), new[] { before, after });
+                    d.Close();
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("TZ", tz);
+                TimeZoneInfo.ClearCachedData();
+            }
+        }
     }
 }
