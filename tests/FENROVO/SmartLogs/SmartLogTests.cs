@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -71,6 +72,35 @@ namespace Tests.FENROVO.SmartLogs
             // operators sent (else the time is set and the pass ends).
             poll(cBWPoll.pollTypes.pollSync);
             Assert.Equal(new[] { "71.tid", "72.tid" }, Directory.GetFiles(g.appPathUsers).Select(Path.GetFileName).OrderBy(f => f));
+        }
+
+        // Polling started with no SmartLogs goes on: a SmartLog added afterwards is polled.
+        [Fact]
+        public void PollingWithNoSmartLogsGoesOnAndPollsOneAddedLater()
+        {
+            new cSmartLog(ref cg, ref db, ref p, "1").delete(true);
+            wristTest("1001", "71");
+            startTester();
+            cBWPoll bw = new cBWPoll(ref cg, ref db, ref p, cBWPoll.pollTypes.pollTX);
+            // The SmartLog's status as the System Monitor tab gets it: online at the start of its
+            // poll, and again once its transactions are in.
+            int online = 0;
+            var polled = new ManualResetEventSlim();
+            bw._statusMessagePollTX += (o, e) => { if (bw._msg == "col|127.0.0.1|status|1" && ++online == 2) polled.Set(); };
+            // Started outside this test's context, so that its end is not posted to it.
+            SynchronizationContext sc = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(null);
+            bw._start();
+            SynchronizationContext.SetSynchronizationContext(sc);
+            Thread.Sleep(1500); // a pass over the empty list
+            Assert.True(new cSmartLog(ref cg, ref db, ref p) { ip = "127.0.0.1" }.save());
+            bw._reloadSLS = true;
+            bool b = polled.Wait(10000);
+            bw._stop();
+            BackgroundWorker w = (BackgroundWorker)typeof(cBWPoll).GetField("bw", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(bw);
+            for (int i = 0; i < 200 && w.IsBusy; i++) Thread.Sleep(50);
+            Assert.True(b);
+            Assert.Equal("1001", db.sel("select opid from tsd_logesd"));
         }
 
         [Fact]
