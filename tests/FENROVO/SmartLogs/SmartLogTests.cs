@@ -185,6 +185,33 @@ namespace Tests.FENROVO.SmartLogs
             Assert.True(r.Height >= 30);
         }
 
+        // Remove with one SmartLog ticked asks again which to remove: the SmartLog picked there
+        // is removed, the one unticked there stays.
+        [Fact]
+        public void RemoveRemovesTheSmartLogPickedInItsDialog()
+        {
+            Assert.True(new cSmartLog(ref cg, ref db, ref p) { ip = "127.0.0.2" }.save());
+            ucSmartLogs page = smartLogsTab(out DataGridView dg);
+            page._slsChange += (o, e) => { };
+            string ticked = dg.Rows[0].Cells["ip"].Value.ToString();
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 50 };
+            t.Tick += (o, e) =>
+            {
+                Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible);
+                if (d is dlgSmartLogSelect)
+                {
+                    call(d, "dg_CellClick", new DataGridViewCellEventArgs(0, 0));
+                    call(d, "dg_CellClick", new DataGridViewCellEventArgs(0, 1));
+                    call(d, "btnSave_Click", EventArgs.Empty);
+                }
+                else if (d != null) d.DialogResult = DialogResult.Yes; // Remove 1 SmartLogs?
+            };
+            t.Start();
+            try { call(page, "btnRemove_Click", EventArgs.Empty); }
+            finally { t.Dispose(); }
+            Assert.Equal(new[] { ticked }, new cSmartLogs(ref cg, ref db, ref p).sls.Select(sl => sl.ip));
+        }
+
         // Upload IDs lists the tester ticked on the SmartLogs tab; Upload sends it the operators
         // and keeps the tester's location and its serial number, set with snset as Factory Setup
         // sets it.
