@@ -274,6 +274,18 @@ namespace Tests.PRIVALIO
             Assert.Equal("<html>station</html>", page);
         }
 
+        // FENROVO's Restart falls back to the V5 restart (H on 2101), after which 2101 answers again.
+        [Fact]
+        public void Port2101AnswersAgainAfterFenrovoRestartsIt()
+        {
+            station();
+            Assert.True(new cV5IP().restart("127.0.0.1"));
+            string sel = null;
+            for (int i = 0; sel == null; i++)
+                try { using (var c = new TcpClient("127.0.0.1", 2101)) sel = say(c.GetStream(), "\x1bS00\r", "\r"); } catch (Exception) when (i < 50) { Thread.Sleep(100); }
+            Assert.Equal("S00", sel);
+        }
+
         [Fact]
         public void StationPinLastsARestartAndIsAskedToChangeOnlyWhileUnset()
         {
