@@ -160,6 +160,29 @@ namespace Tests.PRIVALIO
             }
         }
 
+        // Logging in by user ID: FENROVO's userupdate keeps the badge without its leading zeros and
+        // a pointer file holding the badge as FENROVO has it.
+        [Fact]
+        public void OperatorWhoseBadgeHasLeadingZerosLogsInByItsUserId()
+        {
+            Station s = station();
+            using (var fen = new Tests.FENROVO.T6App(new cG(), dir + "fenrovo/"))
+            {
+                cG cg = fen.g; cDB db = fen.db; cPref p = fen.p;
+                var d = new dlgSmartLogEdit(ref cg, ref db, ref p, null, false);
+                ctl<TextBox>(d, "tbIP").Text = "127.0.0.1";
+                click(d, "btnOK_Click");
+                var sl = new cSmartLog(ref cg, ref db, ref p, "127.0.0.1", true) { loginid = true };
+                Assert.True(sl.save());
+                Assert.True(new cOp(ref cg, ref db) { id = "1003", id2 = "04503", ln = "Lee", fn = "Cy", dept = "QA", req = "1" }.save());
+                new cBWPoll(ref cg, ref db, ref p, cBWPoll.pollTypes.pollSync).pollSyncManual();
+
+                ask(909, "timeget"); // once answered, f has taken up all the sync sent
+                s.run("scanned", "1003", ccTX.idSrources.barcode);
+                Assert.Equal("ucTestWrist", s.shown());
+            }
+        }
+
         [Fact]
         public void UnknownIdIsTestedAndKeptUnderItsOwnIdAlsoForTeam5()
         {
@@ -211,6 +234,33 @@ namespace Tests.PRIVALIO
             Assert.Contains("locationName=Bench 9", File.ReadAllText(dir + "SLPXI.pref"));
         }
 
+        // FENROVO asks a new station, which has no users folder yet, for its status.
+        [Fact]
+        public void AStationWithNoUsersYetAnswersItsStatusAndGoesOnServing909()
+        {
+            station();
+            Assert.EndsWith("|IdCount=0", ask(909, "statuspref"));
+            Assert.Equal(14, ask(909, "timeget").Length);
+        }
+
+        // FENROVO's polls on 909 are served one after another, also after a client that connects and
+        // sends nothing; a client that sends its command a moment after connecting is served.
+        [Fact]
+        public void Port909ServesTheNextClientAfterOneThatSendsNothing()
+        {
+            station();
+            using (new TcpClient("127.0.0.1", 909))
+            {
+                var next = System.Threading.Tasks.Task.Run(() => ask(909, "timeget"));
+                Assert.True(next.Wait(10000));
+            }
+            using (var c = new TcpClient("127.0.0.1", 909))
+            {
+                Thread.Sleep(300);
+                Assert.Equal(14, say(c.GetStream(), "timeget", "\x04").Length);
+            }
+        }
+
         [Fact]
         public void Port808AnswersAgainAfterARequestWithNoIndexPage()
         {
@@ -222,6 +272,18 @@ namespace Tests.PRIVALIO
             for (int i = 0; page == null; i++)
                 try { page = ask(808, get, ""); } catch (Exception) when (i < 50) { Thread.Sleep(100); }
             Assert.Equal("<html>station</html>", page);
+        }
+
+        // FENROVO's Restart falls back to the V5 restart (H on 2101), after which 2101 answers again.
+        [Fact]
+        public void Port2101AnswersAgainAfterFenrovoRestartsIt()
+        {
+            station();
+            Assert.True(new cV5IP().restart("127.0.0.1"));
+            string sel = null;
+            for (int i = 0; sel == null; i++)
+                try { using (var c = new TcpClient("127.0.0.1", 2101)) sel = say(c.GetStream(), "\x1bS00\r", "\r"); } catch (Exception) when (i < 50) { Thread.Sleep(100); }
+            Assert.Equal("S00", sel);
         }
 
         [Fact]

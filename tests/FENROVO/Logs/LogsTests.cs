@@ -81,6 +81,24 @@ namespace Tests.FENROVO.Logs
             }
         }
 
+        // Operator Attendance counts the month's own tests only, not those on the next month's
+        // first day.
+        [Fact]
+        public void AttendanceCountsTheTestsOfTheMonthOnly()
+        {
+            using (var env = new T6App())
+            {
+                Assert.True(new cOp(ref env.g, ref env.db) { id = "1001", id2 = "71", ln = "Ames", fn = "Ann", dept = "QA", req = "1" }.save());
+                saveTX(env, new DateTime(2020, 1, 31, 9, 0, 0), "1001", "Ames");
+                saveTX(env, new DateTime(2020, 2, 1, 9, 0, 0), "1001", "Ames");
+                var uc = new ucLogAttendance(ref env.g, ref env.db, ref env.p, "ucLogAttendance");
+                set(uc, "dtMonth", new DateTime(2020, 1, 15));
+                call(uc, "refresh");
+
+                Assert.Equal(1, Convert.ToInt32(dg(uc).Rows[0].Cells["totaltests"].Value));
+            }
+        }
+
         // The daily purge deletes the log files in the program's own log folder older than the
         // retain days and keeps the newer ones; an audit only counts them.
         [Fact]
@@ -102,6 +120,31 @@ namespace Tests.FENROVO.Logs
                 Assert.Equal(1, purge.processManual(false));
                 Assert.False(File.Exists(old));
                 Assert.True(File.Exists(recent));
+            }
+        }
+
+        // System Logs' retain days, confirmed in its box, becomes the preference the purge uses.
+        [Fact]
+        public void RetainDaysConfirmedInTheBoxIsKeptForThePurge()
+        {
+            using (var env = new T6App())
+            using (var t = new Timer { Interval = 50 })
+            {
+                var uc = new ucLogSystem(ref env.g, ref env.db, ref env.p, "ucLogSystem");
+                t.Tick += (o, e) =>
+                {
+                    foreach (Form f in Application.OpenForms)
+                        if (f is dlgNumberEdit)
+                        {
+                            ((NumericUpDown)field(f, "nud").GetValue(f)).Value = 10;
+                            ((ToolStripButton)field(f, "btnOK").GetValue(f)).PerformClick();
+                            return;
+                        }
+                };
+                t.Start();
+                call(uc, "btnDaysDelete_Click", null, EventArgs.Empty);
+
+                Assert.Equal(10, env.p.systemLogRetainDays);
             }
         }
 
@@ -255,6 +298,31 @@ namespace Tests.FENROVO.Logs
                 Assert.Equal(3, lines.Length);
                 Assert.Contains("Ames,Line 1", lines);
                 Assert.Contains("Bell,Line 2", lines);
+            }
+        }
+
+        // Save As keeps each field in its column when a cell of an unbound grid is empty (its
+        // value null).
+        [Fact]
+        public void SaveAsKeepsTheColumnsOfARowWithAnEmptyCell()
+        {
+            using (var env = new T6App())
+            using (var form = new Form())
+            {
+                var dg = new DataGridView();
+                form.Controls.Add(dg);
+                dg.Columns.Add("ln", "Last Name");
+                dg.Columns.Add("fn", "First Name");
+                dg.Columns.Add("loc", "Location");
+                dg.Rows.Add("Ames", null, "Line 1");
+                form.CreateControl();
+                dg.CreateControl();
+
+                var dlg = new dlgExportSaveAs(ref env.g, ref env.p, dg, cG.logType.ESDTestLog, DateTime.Today, DateTime.Now, "", false);
+                string file = env.dir + "saved.csv";
+                Assert.True(dlg.save(file));
+
+                Assert.Contains("Ames,,Line 1", File.ReadAllLines(file));
             }
         }
     

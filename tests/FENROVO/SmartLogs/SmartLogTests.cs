@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -71,6 +72,35 @@ namespace Tests.FENROVO.SmartLogs
             // operators sent (else the time is set and the pass ends).
             poll(cBWPoll.pollTypes.pollSync);
             Assert.Equal(new[] { "71.tid", "72.tid" }, Directory.GetFiles(g.appPathUsers).Select(Path.GetFileName).OrderBy(f => f));
+        }
+
+        // Polling started with no SmartLogs goes on: a SmartLog added afterwards is polled.
+        [Fact]
+        public void PollingWithNoSmartLogsGoesOnAndPollsOneAddedLater()
+        {
+            new cSmartLog(ref cg, ref db, ref p, "1").delete(true);
+            wristTest("1001", "71");
+            startTester();
+            cBWPoll bw = new cBWPoll(ref cg, ref db, ref p, cBWPoll.pollTypes.pollTX);
+            // The SmartLog's status as the System Monitor tab gets it: online at the start of its
+            // poll, and again once its transactions are in.
+            int online = 0;
+            var polled = new ManualResetEventSlim();
+            bw._statusMessagePollTX += (o, e) => { if (bw._msg == "col|127.0.0.1|status|1" && ++online == 2) polled.Set(); };
+            // Started outside this test's context, so that its end is not posted to it.
+            SynchronizationContext sc = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(null);
+            bw._start();
+            SynchronizationContext.SetSynchronizationContext(sc);
+            Thread.Sleep(1500); // a pass over the empty list
+            Assert.True(new cSmartLog(ref cg, ref db, ref p) { ip = "127.0.0.1" }.save());
+            bw._reloadSLS = true;
+            bool b = polled.Wait(10000);
+            bw._stop();
+            BackgroundWorker w = (BackgroundWorker)typeof(cBWPoll).GetField("bw", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(bw);
+            for (int i = 0; i < 200 && w.IsBusy; i++) Thread.Sleep(50);
+            Assert.True(b);
+            Assert.Equal("1001", db.sel("select opid from tsd_logesd"));
         }
 
         [Fact]
@@ -153,6 +183,33 @@ namespace Tests.FENROVO.SmartLogs
             r = ctl<DataGridView>(monitor, "dg").Rows[0];
             Assert.Equal("Line 2 127.0.0.1 Offline", r.Cells["loc"].Value + " " + r.Cells["ip"].Value + " " + r.Cells["slstatusstr"].Value);
             Assert.True(r.Height >= 30);
+        }
+
+        // Remove with one SmartLog ticked asks again which to remove: the SmartLog picked there
+        // is removed, the one unticked there stays.
+        [Fact]
+        public void RemoveRemovesTheSmartLogPickedInItsDialog()
+        {
+            Assert.True(new cSmartLog(ref cg, ref db, ref p) { ip = "127.0.0.2" }.save());
+            ucSmartLogs page = smartLogsTab(out DataGridView dg);
+            page._slsChange += (o, e) => { };
+            string ticked = dg.Rows[0].Cells["ip"].Value.ToString();
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 50 };
+            t.Tick += (o, e) =>
+            {
+                Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible);
+                if (d is dlgSmartLogSelect)
+                {
+                    call(d, "dg_CellClick", new DataGridViewCellEventArgs(0, 0));
+                    call(d, "dg_CellClick", new DataGridViewCellEventArgs(0, 1));
+                    call(d, "btnSave_Click", EventArgs.Empty);
+                }
+                else if (d != null) d.DialogResult = DialogResult.Yes; // Remove 1 SmartLogs?
+            };
+            t.Start();
+            try { call(page, "btnRemove_Click", EventArgs.Empty); }
+            finally { t.Dispose(); }
+            Assert.Equal(new[] { ticked }, new cSmartLogs(ref cg, ref db, ref p).sls.Select(sl => sl.ip));
         }
 
         // Upload IDs lists the tester ticked on the SmartLogs tab; Upload sends it the operators
