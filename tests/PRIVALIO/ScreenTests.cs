@@ -137,7 +137,6 @@ namespace Tests.PRIVALIO
         public void DemoWristTestSetHighIsSavedAsAFailedDemoTransaction()
         {
             File.WriteAllText(dir + "t6demo", "");
-            var g1 = g;
             var u = user("777", "42");
             u.save(true);
             var d = shown(new dlgDemoESD(Cursor.Current, ref g, ref psx, f.testTypes.wrist));
