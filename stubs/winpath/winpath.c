@@ -1,7 +1,7 @@
 /* Stand-in for Windows' path rules (LD_PRELOAD for FENROVO, FENROVO_DBRepair and the tests): the
  * programs name their folders Windows' way (C:\Program Files\FENROVO\log\...), where `\` parts the
- * folders; on Linux `\` is an ordinary character, so every file was a single name in the working
- * folder and a folder listing found none. Here, for every path that holds a backslash, the libc calls
+ * folders; on Linux `\` is an ordinary character, so each file would be one name in the working
+ * folder and a folder listing would find none. Here, for every path that holds a backslash, the libc calls
  * that take paths and that Mono's file calls and SQLite use see it with each `\` turned into `/`:
  * C:\Program Files\FENROVO\log\x.log is the file x.log in the folder C:/Program Files/FENROVO/log
  * under the working folder. mkdir also makes the missing parents, as Directory.CreateDirectory does
