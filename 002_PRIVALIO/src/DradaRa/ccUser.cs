@@ -135,26 +135,26 @@ namespace DradaRa
         {
             g= pG;
 
-            try { uid = (String) pR.Field<String>("uid").ToString(); } catch { }
-            try { uid2 = (String) pR.Field<String>("uid2").ToString(); } catch { try { uid2 = (String)pR.Field<String>("uid2").ToString(); } catch { } }
+            try { uid = pR.Field<String>("uid").ToString(); } catch { }
+            try { uid2 = pR.Field<String>("uid2").ToString(); } catch { try { uid2 = pR.Field<String>("uid2").ToString(); } catch { } }
             // Flags are true only when the text equals g.bTrue exactly; anything else, including a
             // null column, gives false.
-            try { admin = (String) pR.Field<String>("admin").ToString() == g.bTrue; } catch { }
-            try { cert = g.sToDt( (String) pR.Field<String>("cert")); } catch { }
-            try { dept = (String) pR.Field<String>("dept"); } catch { }
-            try { ereq = (String) pR.Field<String>("ereq"); } catch { }
-            try { eret = (String) pR.Field<String>("eret"); } catch { }
-            try { fn = (String) pR.Field<String>("fn"); } catch { }
-            try { g1 = (String) pR.Field<String>("g1"); } catch { }
-            try { g2 = (String) pR.Field<String>("g2"); } catch { }
-            try { keypad = (String) pR.Field<String>("keypad").ToString() == g.bTrue; } catch { }
-            try { ln = (String) pR.Field<String>("ln"); } catch { }
-            try { mn = (String) pR.Field<String>("mn"); } catch { }
-            try { pin = (String) pR.Field<String>("pin"); } catch { }
-            try { pinex = g.sToDt( (String) pR.Field<String>("pinex")); } catch { }
-            try { pinretry = g.toInt((String) pR.Field<String>("pinretry")); } catch { }
-            try { shift = (String) pR.Field<String>("shift"); } catch { }
-            try { smock = (String) pR.Field<String>("smock").ToString() == g.bTrue; } catch { }
+            try { admin = pR.Field<String>("admin").ToString() == g.bTrue; } catch { }
+            try { cert = g.sToDt(pR.Field<String>("cert")); } catch { }
+            try { dept = pR.Field<String>("dept"); } catch { }
+            try { ereq = pR.Field<String>("ereq"); } catch { }
+            try { eret = pR.Field<String>("eret"); } catch { }
+            try { fn = pR.Field<String>("fn"); } catch { }
+            try { g1 = pR.Field<String>("g1"); } catch { }
+            try { g2 = pR.Field<String>("g2"); } catch { }
+            try { keypad = pR.Field<String>("keypad").ToString() == g.bTrue; } catch { }
+            try { ln = pR.Field<String>("ln"); } catch { }
+            try { mn = pR.Field<String>("mn"); } catch { }
+            try { pin = pR.Field<String>("pin"); } catch { }
+            try { pinex = g.sToDt(pR.Field<String>("pinex")); } catch { }
+            try { pinretry = g.toInt(pR.Field<String>("pinretry")); } catch { }
+            try { shift = pR.Field<String>("shift"); } catch { }
+            try { smock = pR.Field<String>("smock").ToString() == g.bTrue; } catch { }
         }
 
         public ccUser(ref ccGlobal pG, String pS) // Constructor

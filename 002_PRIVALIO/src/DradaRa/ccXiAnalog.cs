@@ -110,8 +110,8 @@ namespace DradaRa
             double pC2;
             double pAD2;
 
-            pC2 = (double)Convert.ToDouble(pC);
-            pAD2 = (double)Convert.ToDouble(pAD);
+            pC2 = Convert.ToDouble(pC);
+            pAD2 = Convert.ToDouble(pAD);
 
             // Wrist channels use codes 1 to 3 and foot channels codes 0 to 4; any other code gives
             // a reference of 0 and so a resistance of 0.
@@ -119,15 +119,15 @@ namespace DradaRa
             {
                 if (pC2 == 1)
                 {
-                    pC2 = (double)w1;
+                    pC2 = w1;
                 }             
                 else if (pC2 == 2)
                 {
-                    pC2 = (double)w2;
+                    pC2 = w2;
                 }
                 else if (pC2 == 3)
                 {
-                    pC2 = (double)w3;
+                    pC2 = w3;
                 }
                 else
                 {
@@ -138,23 +138,23 @@ namespace DradaRa
             {
                 if (pC2 == 0)
                 {
-                    pC2 = (double)f0;
+                    pC2 = f0;
                 }
                 else if (pC2 == 1)
                 {
-                    pC2 = (double)f1;
+                    pC2 = f1;
                 }
                 else if (pC2 == 2)
                 {
-                    pC2 = (double)f2;
+                    pC2 = f2;
                 }
                 else if (pC2 == 3)
                 {
-                    pC2 = (double)f3;
+                    pC2 = f3;
                 }
                 else if (pC2 == 4)
                 {
-                    pC2 = (double)f4;
+                    pC2 = f4;
                 }
                 else
                 {
@@ -166,7 +166,7 @@ namespace DradaRa
             // times AD over (5/factor - AD). For example, AD 100 with reference 261000 gives
             // about 261000 * 100 / 152.65, roughly 171 K.
             double div = (5.0 / (factor * (pAD2))) - 1;
-            ohm = div > 0 ? pC2 * (double)(1 / div) : (pC2 > 0 ? double.PositiveInfinity : 0);
+            ohm = div > 0 ? pC2 * (1 / div) : (pC2 > 0 ? double.PositiveInfinity : 0);
 
             // Lower display limit: below 5 K in foot10K mode, otherwise below 50 K. This also
             // catches the zero result of an unknown channel code.
@@ -189,7 +189,7 @@ namespace DradaRa
 
             // Matches every wrist value by its name, so a new enum member containing "wrist" also
             // gets the 50 M cap.
-            if (((String)(pWF.ToString().ToLower())).Contains("wrist"))
+            if (pWF.ToString().ToLower().Contains("wrist"))
             {
                 if (ohm > 50000000)
                 {
