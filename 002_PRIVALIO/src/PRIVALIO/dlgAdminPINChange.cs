@@ -130,7 +130,7 @@ namespace PRIVALIO
                     mbOK("Admin PIN changed.", "PIN Change Complete");
                     // Closing through btnCancel_Click gives DialogResult.Cancel even after a
                     // change.
-                    btnCancel_Click((object)this, e);
+                    btnCancel_Click(this, e);
                     return;
                 }
 
@@ -195,7 +195,7 @@ namespace PRIVALIO
         public void mbOK(string pMsg, string pTitle)
         {
             dlgMessageBox mb = new dlgMessageBox(Cursor.Current, ref l, pMsg, pTitle, MessageBoxButtons.OK);
-            mb.ShowDialog((IWin32Window)this);
+            mb.ShowDialog(this);
         }
     }
 }

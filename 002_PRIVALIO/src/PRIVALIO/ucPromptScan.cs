@@ -75,7 +75,7 @@ namespace PRIVALIO {
       try {     //-- Show the proper scan image images --
         switch (psx.imagescan) {
           case ccPrefSLPXi.imageScanType.BarCode:
-            pbScanImage.Image = (Image)Resources.IScan_BarCode;
+            pbScanImage.Image = Resources.IScan_BarCode;
             break;
           case ccPrefSLPXi.imageScanType.Custom:
             string sPath = g.appPathImages + psx.fileName(psx.imageScanFile);
@@ -84,11 +84,11 @@ namespace PRIVALIO {
             if (File.Exists(sPath)) {
               try { if (pbScanImage.ImageLocation != sPath)  pbScanImage.ImageLocation = sPath; } catch { }    // this causes the form to grow larger when using Custom pictures!
             } else {
-              pbScanImage.Image = (Image)Resources.IScan_Custom;
+              pbScanImage.Image = Resources.IScan_Custom;
             }
             break;
           case ccPrefSLPXi.imageScanType.HID:
-            pbScanImage.Image = (Image)Resources.IScan_Prox;
+            pbScanImage.Image = Resources.IScan_Prox;
             break;
         }
         pbScanImage.Refresh();
@@ -181,7 +181,7 @@ namespace PRIVALIO {
       lID.TextAlign = ContentAlignment.MiddleCenter;
 
       // pbScanImage
-      pbScanImage.Image = (Image)Resources.IScan_Custom;
+      pbScanImage.Image = Resources.IScan_Custom;
       pbScanImage.Location = new Point(22, 179);
       pbScanImage.Name = "pbScanImage";
       pbScanImage.Size = new Size(375, 250);
