@@ -281,8 +281,7 @@ namespace DradaRa {
 
         void sockSendNoLog(string pS) {
             pS += g.eot;
-            byte[] bytes = Encoding.ASCII.GetBytes(pS);
-            socket.Send(bytes);
+            socket.Send(Encoding.ASCII.GetBytes(pS));
         }
 
         void sockSend(string pS) {
@@ -291,8 +290,7 @@ namespace DradaRa {
                 eventSnd(pS);
             } catch {
             }
-            byte[] bytes = Encoding.ASCII.GetBytes(pS);
-            socket.Send(bytes);
+            socket.Send(Encoding.ASCII.GetBytes(pS));
         }
 
         void sockSendBytes(byte[] pBytes) {
@@ -518,8 +516,7 @@ namespace DradaRa {
                                         else {
                                             fileGetBytes = File.ReadAllBytes(fileName);
                                             fileGetIdx = 0;
-                                            int tlen = fileGetBytes.Length;
-                                            sockSend(tlen.ToString());
+                                            sockSend(fileGetBytes.Length.ToString());
                                             path = "";
                                         }
                                     }
@@ -548,8 +545,7 @@ namespace DradaRa {
                                         else {
                                             List<string> foundFiles = new List<string>();
                                             foreach (string foundFile in Directory.GetFiles(path, Tx[2])) {
-                                                FileInfo fif = new FileInfo(foundFile);
-                                                foundFiles.Add(fif.Name);
+                                                foundFiles.Add(new FileInfo(foundFile).Name);
                                             }
 
                                             foundFiles.Sort();
@@ -1061,8 +1057,7 @@ namespace DradaRa {
                                         if (g.T6Demo)
                                             sockSend("A");
                                         else {
-                                            DirectoryInfo dUsers = new DirectoryInfo(g.appPathUsers);
-                                            foreach (FileInfo file in dUsers.EnumerateFiles("*.uid"))
+                                            foreach (FileInfo file in new DirectoryInfo(g.appPathUsers).EnumerateFiles("*.uid"))
                                                 file.Delete();
                                             sockSend("A");
                                         }
@@ -1240,8 +1235,7 @@ namespace DradaRa {
             get {
                 string ss = "";
                 try {
-                    List<ccNIC> nics = new ccNICReader().getNics();
-                    foreach (ccNIC nic in nics) {
+                    foreach (ccNIC nic in new ccNICReader().getNics()) {
                         if (nic.ip == psx.netIPAddress) {
                             psx.netMac = nic.mac;
                             break;

@@ -1235,11 +1235,8 @@ namespace DradaRa
          // present. Carriage returns in the message become '|' so the result stays on one line.
          try
             {
-            var _ret = "";
-            var st = new StackTrace(x,true);
-            var f = st.GetFrame(0);
-            _ret = "Line:" + f.GetFileLineNumber().ToString() + ": Error:" + x.Message.Replace('\r','|');
-            return _ret;
+            var f = new StackTrace(x,true).GetFrame(0);
+            return "Line:" + f.GetFileLineNumber().ToString() + ": Error:" + x.Message.Replace('\r','|');
             }
          catch
             {
@@ -1393,8 +1390,7 @@ namespace DradaRa
             {
             return false;
             }
-         var _fi = new FileInfo(pFile);
-         if(_fi.Length < 1)
+         if(new FileInfo(pFile).Length < 1)
             {
             return false;
             }

@@ -260,14 +260,11 @@ namespace DradaRa
         public void parse(string pDat)
         {
             this.u = new ccUser(ref g);
-            string b = pDat;
             // Each field is "key=value". A field with no "=" throws when index 1 is read, which
             // stops the parse. Unknown keys are ignored.
-            string[] m = b.Split(new[] { ',' });
-            foreach (string n in m)
+            foreach (string n in pDat.Split(new[] { ',' }))
             {
-                string c = n;
-                string[] d = c.Split(new[] { '=' });
+                string[] d = n.Split(new[] { '=' });
                 switch (d[0])
                 {
                     case "dt":
@@ -390,7 +387,6 @@ namespace DradaRa
                 {
                     r += "Time=" + dt.ToString("yyyy-MM-dd HH:mm:ss");
                     r += ", TX Type=";
-                    string duh;
                     switch (type)
                     {
                         case txTypes.ac:
@@ -424,8 +420,7 @@ namespace DradaRa
                         case txTypes.tc:
                             try
                             {
-                                duh = dat[0].ToString();
-                                switch (duh)
+                                switch (dat[0].ToString())
                                 {
                                     case "C":
                                         r += "CLOCK IN";
@@ -685,7 +680,7 @@ namespace DradaRa
                 int padleft = (u.uid2.Length >= 4) ? 0 : (4 - u.uid2.Length);
                 v5raw = dt.ToString("yyMMddHHmmss") + "".PadLeft(padleft, '0') + u.uid2;
 
-                string s, f1, w1;
+                string f1, w1;
                 switch (pType)
                 {
                     case txTypes.ac:
@@ -694,8 +689,7 @@ namespace DradaRa
                     case txTypes.tc:
                         // This throws when dat is empty. The empty catch below then leaves v5raw
                         // with only its prefix.
-                        s = dat[0].ToString().ToUpper();
-                        switch (s)
+                        switch (dat[0].ToString().ToUpper())
                         {
                             case "I":
                                 // Clock in and clock out wrap the record as "T" + prefix + "1" or

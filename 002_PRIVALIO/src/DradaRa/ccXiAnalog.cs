@@ -437,8 +437,7 @@ namespace DradaRa
                     return;
                 }
 
-                String p2 = psx.raw.Substring(0, 2);
-                if (p2 == "TO")
+                if (psx.raw.Substring(0, 2) == "TO")
                 {
                     return; // New command status formats do not have delimiters; ignore
                 }
@@ -446,8 +445,7 @@ namespace DradaRa
 
                 // Characters 1 to 4 are the flags for wrist1, wrist2, left and right: 0=N, 1=L,
                 // 2=P, 3=H; character 0 is not read.
-                char p0 = psx.raw[1];
-                switch (p0)
+                switch (psx.raw[1])
                 {                   
                     case '0':
                         psx.hlpW1 = "N";
@@ -463,8 +461,7 @@ namespace DradaRa
                         break;                       
                 }
 
-                char p1 = psx.raw[2];
-                switch (p1)
+                switch (psx.raw[2])
                 {
                     
                     case '0':
@@ -481,8 +478,7 @@ namespace DradaRa
                         break;                       
                 }
 
-                char p2a = psx.raw[3];
-                switch (p2a)
+                switch (psx.raw[3])
                 {
                     
                     case '0':
@@ -499,8 +495,7 @@ namespace DradaRa
                         break;                       
                 }
 
-                char p3 = psx.raw[4];
-                switch (p3)
+                switch (psx.raw[4])
                 {                    
                     case '0':
                         psx.hlpR = "N";
