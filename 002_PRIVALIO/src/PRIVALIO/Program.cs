@@ -68,10 +68,8 @@ namespace PRIVALIO
             try
             {
 
-                FileInfo TestFile = new FileInfo(SysLog);
-
                 // Over 10K
-                if (TestFile.Length > 10 * 1024)
+                if (new FileInfo(SysLog).Length > 10 * 1024)
                 {
                     File.Delete(SysLog);
                 }

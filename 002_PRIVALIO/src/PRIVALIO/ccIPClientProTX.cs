@@ -363,8 +363,7 @@ namespace PRIVALIO
             catch (Exception ex)
             {
                 try {
-                    string el = g.errLine(ex);
-                    g.logErr(ex, el, "wp=" + wp.ToString() + ":" + "ccIPClientPro:CMDSwitch5");
+                    g.logErr(ex, g.errLine(ex), "wp=" + wp.ToString() + ":" + "ccIPClientPro:CMDSwitch5");
                     _reStartNet(this, e); 
                 }
                 catch { ;}

@@ -194,8 +194,7 @@ namespace PRIVALIO
         /// </summary>
         public void mbOK(string pMsg, string pTitle)
         {
-            dlgMessageBox mb = new dlgMessageBox(Cursor.Current, ref l, pMsg, pTitle, MessageBoxButtons.OK);
-            mb.ShowDialog(this);
+            new dlgMessageBox(Cursor.Current, ref l, pMsg, pTitle, MessageBoxButtons.OK).ShowDialog(this);
         }
     }
 }
