@@ -29,15 +29,15 @@ namespace PRIVALIO {
     public string _value = "";
     public bool _ad = false;
     public int blinkCount = 0;
-    event EventHandler fa;
+    event EventHandler scanEnter;
     public event EventHandler _scanEnter {
-      add { fa += value; }
-      remove { fa -= value; }
+      add { scanEnter += value; }
+      remove { scanEnter -= value; }
     }
-    event EventHandler fb;
+    event EventHandler debug;
     public event EventHandler _debug {
-      add { fb += value; }
-      remove { fb -= value; }
+      add { debug += value; }
+      remove { debug -= value; }
     }
 
     /// <summary>
@@ -131,9 +131,9 @@ namespace PRIVALIO {
         // Clearing re-enters this handler and blanks lID, so _scanEnter subscribers must read
         // _value, not _getID().
         tbIDInput.Text = "";                         // we shouldn't stay in the box, so reset
-        // fa is null until _scanEnter has a subscriber, so one must be attached before a
+        // scanEnter is null until _scanEnter has a subscriber, so one must be attached before a
         // terminated ID can arrive.
-        fa.Invoke(sender, e);
+        scanEnter.Invoke(sender, e);
       }
     }
     private void timerShown_Tick(object sender, EventArgs e) {
