@@ -121,7 +121,7 @@ namespace PRIVALIO {
         lPrompt.Visible = true;
       } catch { }
     }
-    private void textBox1_TextChanged(object sender, EventArgs e) {     // physical keyboard wedge
+    private void tbIDInput_TextChanged(object sender, EventArgs e) {     // physical keyboard wedge
       //-- entering the character into the input "registers" the ID, so we need to display it and then invoke the scan enter!
       lID.Text = tbIDInput.Text;
       // The box is multiline, so a scanner's trailing Enter arrives as CR/LF text and marks the ID
@@ -197,7 +197,7 @@ namespace PRIVALIO {
       tbIDInput.Size = new Size(150, 15);
       tbIDInput.TabIndex = 1;
       tbIDInput.Visible = false;
-      tbIDInput.TextChanged += new EventHandler(textBox1_TextChanged);
+      tbIDInput.TextChanged += new EventHandler(tbIDInput_TextChanged);
 
       // timerShown
       timerShown.Tick += new EventHandler(timerShown_Tick);
