@@ -80,13 +80,13 @@ namespace PRIVALIO
                 {
                     if (bFound) { break; }
                     nic = n;
-                    foreach (var IPAddress in nic.GetIPProperties().UnicastAddresses)
+                    foreach (var unicastAddress in nic.GetIPProperties().UnicastAddresses)
                     {
-                        if (IPAddress.Address.AddressFamily ==
+                        if (unicastAddress.Address.AddressFamily ==
                             AddressFamily.InterNetwork)
                         {
                             psx.netMac = nic.GetPhysicalAddress().ToString();
-                            psx.netIPAddress = IPAddress.Address.ToString();
+                            psx.netIPAddress = unicastAddress.Address.ToString();
                             bFound = true;
                         }
                     }
