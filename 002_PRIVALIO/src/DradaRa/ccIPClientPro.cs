@@ -1255,28 +1255,28 @@ namespace DradaRa {
                 string ss = "";
                 try {
                     string[] f;
-                    int qq = 0;
+                    int iTotalTX = 0;
 
                     f = Directory.GetFiles(g.appPathTxs, "*.ATX");
-                    qq += f.Length;
+                    iTotalTX += f.Length;
                     ss += "TransactionCountAccessControl=" + f.Length.ToString() + "|";
                     f = Directory.GetFiles(g.appPathTxs, "*.MTX");
-                    qq += f.Length;
+                    iTotalTX += f.Length;
                     ss += "TransactionCountAdminLogin=" + f.Length.ToString() + "|";
                     f = Directory.GetFiles(g.appPathTxs, "*.ETX");
-                    qq += f.Length;
+                    iTotalTX += f.Length;
                     ss += "TransactionCountESDTest=" + f.Length.ToString() + "|";
                     f = Directory.GetFiles(g.appPathTxs, "*.PTX");
-                    qq += f.Length;
+                    iTotalTX += f.Length;
                     ss += "TransactionCountPINChange=" + f.Length.ToString() + "|";
                     f = Directory.GetFiles(g.appPathTxs, "*.TTX");
-                    qq += f.Length;
+                    iTotalTX += f.Length;
                     ss += "TransactionCountTimeClock=" + f.Length.ToString() + "|";
                     f = Directory.GetFiles(g.appPathTxs, "*.UTX");
-                    qq += f.Length;
+                    iTotalTX += f.Length;
                     ss += "TransactionCountUnknownIDs=" + f.Length.ToString() + "|";
 
-                    ss += "TransactionCountTotal=" + qq.ToString() + "|";
+                    ss += "TransactionCountTotal=" + iTotalTX.ToString() + "|";
                     ss += "TransactionMeter=" + g.toInt(File.ReadAllText(g.appFileTxCount)).ToString() + "|";
                 } catch {
                 }
