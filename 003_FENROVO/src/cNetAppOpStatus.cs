@@ -212,7 +212,7 @@ namespace FENROVO
                 DateTime days = DateTime.Now.AddDays(0-historyDays); //Refresh historyDays
 
                 dtLog = new DataSet.txESDDataTable();
-                System.Data.Common.DbDataAdapter da = (System.Data.Common.DbDataAdapter)db.getDA("select * from tsd_logESD where dt > @dt");
+                System.Data.Common.DbDataAdapter da = db.getDA("select * from tsd_logESD where dt > @dt");
                 System.Data.Common.DbParameter prm = da.SelectCommand.CreateParameter();
                 prm.ParameterName = "@dt";
                 prm.Value = days;

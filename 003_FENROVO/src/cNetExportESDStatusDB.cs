@@ -302,7 +302,7 @@ namespace FENROVO
                 s = new List<string>();
                 List<string> t = new List<string>();
                 DataSet.txESDDataTable d = new DataSet.txESDDataTable();
-                ((DbDataAdapter)db.getDA("select * from tsd_logESD where txid > " + txLast)).Fill(d);
+                db.getDA("select * from tsd_logESD where txid > " + txLast).Fill(d);
                 foreach (DataSet.txESDRow row in d.Rows)
                 {
                     opid = row.opid;
@@ -323,7 +323,7 @@ namespace FENROVO
                 {
                     string sq = "";
                     d = new DataSet.txESDDataTable();
-                    ((DbDataAdapter)db.getDA("select * from tsd_logESD where txid = " + t[i])).Fill(d);
+                    db.getDA("select * from tsd_logESD where txid = " + t[i]).Fill(d);
                     DataSet.txESDRow row = d[0];
 
                     // Deleting before inserting keeps one row per operator, which the primary key

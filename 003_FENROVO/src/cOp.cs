@@ -77,9 +77,9 @@ namespace FENROVO
             try
                 {
                     if (pID1or2 == 1) { id = pID;
-                        ((System.Data.Common.DbDataAdapter)db.getDA("select * from tsd_op where id = '" + g.sqlapostrophe(id) + "'")).Fill(dtOp); }
+                        db.getDA("select * from tsd_op where id = '" + g.sqlapostrophe(id) + "'").Fill(dtOp); }
                     else { id2 = pID.TrimStart(new Char[] { '0' });
-                        ((System.Data.Common.DbDataAdapter)db.getDA("select * from tsd_op where id2 = '" + g.sqlapostrophe(id2) + "'")).Fill(dtOp); }
+                        db.getDA("select * from tsd_op where id2 = '" + g.sqlapostrophe(id2) + "'").Fill(dtOp); }
                 }
             catch (Exception ex) { err = ex.Message; return false; }
             if (dtOp.Rows.Count < 1) { return false; } else return true;
@@ -121,7 +121,7 @@ namespace FENROVO
                     syncid = dr["syncid"].ToString();
 
                     dtMgrDept = new DataSet.cbxDataTable();
-                    ((System.Data.Common.DbDataAdapter)db.getDA("select dept from tsd_deptmgr where id = '" + g.sqlapostrophe(id) + "'")).Fill(dtMgrDept);
+                    db.getDA("select dept from tsd_deptmgr where id = '" + g.sqlapostrophe(id) + "'").Fill(dtMgrDept);
                     mgrDept = new List<string>();
                     foreach (DataRow dr1 in dtMgrDept.Rows) { mgrDept.Add(dr1.Field<string>("dept")); }
                     break;
@@ -199,7 +199,7 @@ namespace FENROVO
         public DataSet.leaveDataTable leaveCurDT()
             { dtOpLeaveCurrent = new DataSet.leaveDataTable();
             sql = "select * from tsd_opleave where id = '" + g.sqlapostrophe(id) + "' and dt >= '" + DateTime.Now.ToString() + "'";
-            ((System.Data.Common.DbDataAdapter)db.getDA(sql)).Fill(dtOpLeaveCurrent);
+            db.getDA(sql).Fill(dtOpLeaveCurrent);
             return dtOpLeaveCurrent; }
         public DateTime lastClockIN { get { return db.selDateTime("select max(dt) from tsd_logtc where opid = '" + g.sqlapostrophe(id) + "' and code = 'I'"); } }
         public string uString
@@ -215,7 +215,7 @@ namespace FENROVO
                 if (maxID != "") {
                     DataSet.logESDDataTable dt1 = new DataSet.logESDDataTable();
                     string sql = "select * from tsd_logESD where txid = '" + g.sqlapostrophe(maxID) + "'";
-                    ((System.Data.Common.DbDataAdapter)db.getDA(sql)).Fill(dt1);
+                    db.getDA(sql).Fill(dt1);
                     if (dt1.Rows.Count > 0) { DataSet.logESDRow dr = (DataSet.logESDRow)dt1.Rows[0];
                         if (dr.IsdtexpNull() == false) { s_ += addVal(parm.etdt, g.dtToS(dr.dtexp)); }
                         if (dr.IsstatusstrNull() == false) { s_ += addVal(parm.estat, dr.statusstr); }

@@ -117,7 +117,7 @@ namespace FENROVO
             db = pDB;
             p = pP;
             DataTable dt = new DataTable();
-            ((DbDataAdapter)db.getDA("select * from tsd_smartlog where " + (pByIP ? "ip" : "id") + " = '" + g.sqlapostrophe(pID) + "'")).Fill(dt);
+            db.getDA("select * from tsd_smartlog where " + (pByIP ? "ip" : "id") + " = '" + g.sqlapostrophe(pID) + "'").Fill(dt);
             if (dt.Rows.Count == 0)
             {
                 if (pByIP) ip = pID;

@@ -27,7 +27,7 @@ namespace FENROVO
             db = pDB;
             sl = pSL;
             DataTable dt = new DataTable();
-            ((DbDataAdapter)db.getDA("select * from tsd_smartlogmonitor where id = '" + g.sqlapostrophe(sl.id) + "'")).Fill(dt);
+            db.getDA("select * from tsd_smartlogmonitor where id = '" + g.sqlapostrophe(sl.id) + "'").Fill(dt);
             if (dt.Rows.Count == 0)
                 return;
             DataRow r = dt.Rows[0];

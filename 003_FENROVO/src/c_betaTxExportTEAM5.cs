@@ -192,7 +192,7 @@ public class c_betaTXExportTEAM5
                 // 14:30 on the 5th gives a point on the 4th, passed through g.dt0000.
                 DateTime dt0 = g.dt0000(dtNow.AddDays(0 - historyDays));                                 
                 dt = new DataSet.logESDDataTable();
-                DbDataAdapter da = (DbDataAdapter)db.getDA("select * from tsd_logESD where dt >= @dtFrom and dt <= @dtTo");
+                DbDataAdapter da = db.getDA("select * from tsd_logESD where dt >= @dtFrom and dt <= @dtTo");
                // A manual run uses the caller's range; an automatic run uses the history window
                // ending now.
                if (isManual) 
