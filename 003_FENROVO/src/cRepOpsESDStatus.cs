@@ -102,7 +102,7 @@ namespace FENROVO
                     if (dtX.Rows.Count < 1)
                         continue;
 
-                    DataSet.opESDStatusRow rH = (DataSet.opESDStatusRow)dtX[0];
+                    DataSet.opESDStatusRow rH = dtX[0];
 
 
                     //verify name is valid

@@ -86,8 +86,8 @@ namespace FENROVO
                 {
                     // Adds the ids collected so far to the stored total, then restarts the day's
                     // list with only the current pid.
-                    countTotal = r.counttotal + (Int32)processids.Count;
-                    countToday = (Int32)processids.Count;
+                    countTotal = r.counttotal + processids.Count;
+                    countToday = processids.Count;
                     dtLastCheck = dtUpdate;
                     processids.Clear();
                     processids.Add(pid);

@@ -1444,7 +1444,7 @@ namespace FENROVO {
             if (flag & !pPollinOn) {
                 int milliseconds = this.p.pollTxFreqMs;
                 DateTime now = DateTime.Now;
-                now = now.AddMilliseconds((double)milliseconds);
+                now = now.AddMilliseconds(milliseconds);
                 bool flag3 = true;
                 do {
                     if (this.bwPollEI != null) {
