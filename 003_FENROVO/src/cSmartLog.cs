@@ -361,19 +361,19 @@ namespace FENROVO
         public string getSLSettings()
         {
             ccIPFns ipf = new ccIPFns(ref g);
-            return ipf.sockSR(ccDataTypes.ipCMD.slpPrefString, ip, 909) ? ipf.rcvS : "";
+            return ipf.sockSR(ccDataTypes.ipCMD.slpPrefString, ip, g.slpPortSync) ? ipf.rcvS : "";
         }
         /// <summary>Reads location, mac, version and serial number from the station.</summary>
         public bool getSLValues()
         {
             ccIPFns ipf = new ccIPFns(ref g);
-            if (!ipf.sockSR(ccDataTypes.ipCMD.statuspref, ip, 909))
+            if (!ipf.sockSR(ccDataTypes.ipCMD.statuspref, ip, g.slpPortSync))
                 return false;
             string s = ipf.rcvS.Replace('|', ',');
             loc = g.getS(s, "locationName", loc);
             mac = g.getS(s, "NetworkMACAddress", mac);
             ver = g.getS(s, "clientVer", ver);
-            if (ipf.sockSR(ccDataTypes.ipCMD.statusinfo, ip, 909))
+            if (ipf.sockSR(ccDataTypes.ipCMD.statusinfo, ip, g.slpPortSync))
             {
                 s = ipf.rcvS.Replace('|', ',');
                 footplatever = g.getS(s, "footPlateVersion", footplatever);

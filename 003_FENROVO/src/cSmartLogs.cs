@@ -259,7 +259,7 @@ namespace FENROVO
                     isOnLine(ipf.sockSR(ccDataTypes.ipCMD.idSyncSet, lastSyncID, sl.ip, portSync));
                 }
                 // Get Basic Information
-                isOnLine(ipf.sockSR(ccDataTypes.ipCMD.statuspref, sl.ip, 909));
+                isOnLine(ipf.sockSR(ccDataTypes.ipCMD.statuspref, sl.ip, portSync));
                 ipf.rcvS = ipf.rcvS.Replace('|', ',');
                 sl.loc = g.getS(ipf.rcvS, "locationName");
                 sl.mac = g.macAddDashes(g.getS(ipf.rcvS, "NetworkMACAddress"));
@@ -267,7 +267,7 @@ namespace FENROVO
                 // Leading zeros are ignored. For example, "06.1" gives "Pro" and "7.0" gives
                 // "SL7".
                 sl.model = sl.ver.TrimStart(new Char[] { '0' }).StartsWith("6") ? "Pro" : "SL7";
-                isOnLine(ipf.sockSR(ccDataTypes.ipCMD.statusinfo, sl.ip, 909));
+                isOnLine(ipf.sockSR(ccDataTypes.ipCMD.statusinfo, sl.ip, portSync));
                 ipf.rcvS = ipf.rcvS.Replace('|', ',');
                 sl.footplatever = g.getS(ipf.rcvS, "footPlateVersion");
                 sl.sn = g.getS(ipf.rcvS, "SLP SN");

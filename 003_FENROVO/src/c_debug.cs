@@ -245,7 +245,7 @@ namespace FENROVO
             string s = ""; int cnt = 0;
             cSmartLog sl = new cSmartLog(ref g, ref db, ref p, "6");
             string v = sl.loc + " (" + sl.ip + ")";
-            if (ip.sockSR(ccDataTypes.ipCMD.userclear, sl.ip, 909))
+            if (ip.sockSR(ccDataTypes.ipCMD.userclear, sl.ip, g.slpPortSync))
             {
                 cnt++;
                 s += "Deleted OK - " + v;
@@ -767,7 +767,7 @@ namespace FENROVO
 
             cSmartLog sl = new cSmartLog(ref g, ref db, ref p, "6");
             string v = sl.loc + " (" + sl.ip + ")";
-            if (ip.sockSR(ccDataTypes.ipCMD.syncGet, sl.ip, 909))
+            if (ip.sockSR(ccDataTypes.ipCMD.syncGet, sl.ip, g.slpPortSync))
             {
                 // The counts are read from the reply by the keys idcount and uidcount. When there
                 // is a reply, the method returns early and skips the "end" debug log.
@@ -886,7 +886,7 @@ namespace FENROVO
             string s = ""; int cnt = 0;
             cSmartLog sl = new cSmartLog(ref g, ref db, ref p, "6");
             string v = sl.loc + " (" + sl.ip + ")";
-            if (ip.sockSR(ccDataTypes.ipCMD.userclear, sl.ip, 909))
+            if (ip.sockSR(ccDataTypes.ipCMD.userclear, sl.ip, g.slpPortSync))
             {
                 cnt++;
                 s += "Deleted OK - " + v;
@@ -905,7 +905,7 @@ namespace FENROVO
             ccIPFns ip = new ccIPFns(ref g);
             cSmartLog sl = new cSmartLog(ref g, ref db, ref p, "6");
             string v = sl.loc + " (" + sl.ip + ")";
-            if (ip.sockSR(ccDataTypes.ipCMD.syncGet, sl.ip, 909))
+            if (ip.sockSR(ccDataTypes.ipCMD.syncGet, sl.ip, g.slpPortSync))
             {
                 g.mb("Badge ID Count = " + g.getS(ip.rcvS, "idcount") + "\r\n" + "Operator ID Count = " + g.getS(ip.rcvS, "uidcount"), "ID Count");
                 return;
