@@ -90,8 +90,7 @@ namespace FENROVO
         }
         public void fileView(string pFileName, Control pParent)
         {
-            dlgEIFileView fregedVw = new dlgEIFileView(g.appIcon, pFileName);
-            fregedVw.ShowDialog(pParent);
+            new dlgEIFileView(g.appIcon, pFileName).ShowDialog(pParent);
         }
         public DialogResult mbMultiLine(string pMessage, string pTitle, Control pParent)
         {

@@ -211,8 +211,7 @@ namespace FENROVO
         /// </summary>
         public string get(object pEnglish)
         {
-            string s = pEnglish.ToString();
-            return s;
+            return pEnglish.ToString();
         }
 
     }

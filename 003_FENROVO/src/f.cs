@@ -406,8 +406,7 @@ namespace FENROVO {
             string str = ((pIP == "") ? this.p.get(cPref.gps.ipserver) : pIP);
             if ((str != "")) {
                 bool flag = false;
-                List<cNIC> list = this.g.ipNICs();
-                foreach (cNIC current in list) {
+                foreach (cNIC current in this.g.ipNICs()) {
                     if ((str == current.ip)) {
                         flag = true;
                         break;
@@ -549,8 +548,7 @@ namespace FENROVO {
                 }
                 this.env = new cEnvironment(ref this.g);
                 try {
-                    List<string> list = this.env._memoryAll;
-                    using (List<string>.Enumerator enumerator = list.GetEnumerator()) {
+                    using (List<string>.Enumerator enumerator = this.env._memoryAll.GetEnumerator()) {
                         while (enumerator.MoveNext()) {
                             string current = enumerator.Current;
                             this.g.logIt(cG.sysLogType.sys, cG.threadType.ui, "f:initSysLog", "Startup,Memory ", current);
@@ -561,8 +559,7 @@ namespace FENROVO {
                     this.g.logIt(cG.sysLogType.sys, cG.threadType.ui, "f:initSysLog", "Startup,Memory:", ex.Message);
                 }
                 try {
-                    List<string> list2 = this.env._sysSummary;
-                    using (List<string>.Enumerator enumerator2 = list2.GetEnumerator()) {
+                    using (List<string>.Enumerator enumerator2 = this.env._sysSummary.GetEnumerator()) {
                         while (enumerator2.MoveNext()) {
                             string current2 = enumerator2.Current;
                             this.g.logIt(cG.sysLogType.sys, cG.threadType.ui, "f:initSysLog", "Startup,System ", current2);
@@ -618,8 +615,7 @@ namespace FENROVO {
             // Background workers raise this event. The handler re-posts itself to the UI thread
             // before touching controls or flags the pollers read.
             if (this.InvokeRequired) {
-                EventHandler method = new EventHandler(this.eventSLSChange);
-                base.Invoke(method, new object[]{
+                base.Invoke(new EventHandler(this.eventSLSChange), new object[]{
                         sender,
                         e
                     });
@@ -637,8 +633,7 @@ namespace FENROVO {
         }
         private void eventTempScaleChange(object sender, EventArgs e) {
             if (this.InvokeRequired) {
-                EventHandler method = new EventHandler(this.eventTempScaleChange);
-                base.Invoke(method, new object[]{
+                base.Invoke(new EventHandler(this.eventTempScaleChange), new object[]{
                         sender,
                         e
                     });
@@ -675,8 +670,7 @@ namespace FENROVO {
         }
         private void eventOpUpdateEI(object sender, EventArgs e) {
             if (this.InvokeRequired) {
-                EventHandler method = new EventHandler(this.eventOpUpdateEI);
-                base.Invoke(method, new object[]{
+                base.Invoke(new EventHandler(this.eventOpUpdateEI), new object[]{
                         sender,
                         e
                     });
@@ -696,8 +690,7 @@ namespace FENROVO {
         }
         private void eventClose(object sender, EventArgs e) {
             if (this.InvokeRequired) {
-                EventHandler method = new EventHandler(this.eventClose);
-                base.Invoke(method, new object[]{
+                base.Invoke(new EventHandler(this.eventClose), new object[]{
                         sender,
                         e
                     });
@@ -707,21 +700,19 @@ namespace FENROVO {
         }
         private void eventPollingOff(object sender, EventArgs e) {
             if (this.InvokeRequired) {
-                EventHandler method = new EventHandler(this.eventPollingOff);
-                base.Invoke(method, new object[]{
+                base.Invoke(new EventHandler(this.eventPollingOff), new object[]{
                         sender,
                         e
                     });
                 return;
             }
             DateTime dateTime = this.g.dtNow;
-            bool flag = this.polling(false, false, pollReason.eventPollOff);
+            this.polling(false, false, pollReason.eventPollOff);
             this.g.mb("Polling Stopped: " + new TimeSpan(this.g.dtNow.Ticks - dateTime.Ticks).TotalSeconds.ToString("0.0"), "debug");
         }
         private void eventCloseWithMessage(object sender, EventArgs e) {
             if (this.InvokeRequired) {
-                EventHandler method = new EventHandler(this.eventCloseWithMessage);
-                base.Invoke(method, new object[]{
+                base.Invoke(new EventHandler(this.eventCloseWithMessage), new object[]{
                         sender,
                         e
                     });
@@ -1167,8 +1158,7 @@ namespace FENROVO {
         }
         private void eventExportImportMessage(object sender, EventArgs e) {
             if (this.InvokeRequired) {
-                EventHandler method = new EventHandler(this.eventExportImportMessage);
-                base.Invoke(method, new object[]{
+                base.Invoke(new EventHandler(this.eventExportImportMessage), new object[]{
                         sender,
                         e
                     });
@@ -1178,8 +1168,7 @@ namespace FENROVO {
         }
         private void eventPollMessageSync(object sender, EventArgs e) {
             if (this.InvokeRequired) {
-                EventHandler method = new EventHandler(this.eventPollMessageSync);
-                base.Invoke(method, new object[]{
+                base.Invoke(new EventHandler(this.eventPollMessageSync), new object[]{
                         sender,
                         e
                     });
@@ -1189,8 +1178,7 @@ namespace FENROVO {
         }
         private void eventPollMessageTX(object sender, EventArgs e) {
             if (this.InvokeRequired) {
-                EventHandler method = new EventHandler(this.eventPollMessageTX);
-                base.Invoke(method, new object[]{
+                base.Invoke(new EventHandler(this.eventPollMessageTX), new object[]{
                         sender,
                         e
                     });
@@ -1210,8 +1198,7 @@ namespace FENROVO {
                     return;
                 }
                 try {
-                    List<string> list = this.env._memoryAvailable;
-                    using (List<string>.Enumerator enumerator = list.GetEnumerator()) {
+                    using (List<string>.Enumerator enumerator = this.env._memoryAvailable.GetEnumerator()) {
                         while (enumerator.MoveNext()) {
                             string current = enumerator.Current;
                             this.g.logIt(cG.sysLogType.sys, cG.threadType.ui, "f:statusLog", "15Min,Memory ", current);
@@ -1340,8 +1327,7 @@ namespace FENROVO {
             string text = this.g.appPathLog + this.dtNow.ToString("yy-MM") + ".poll.log";
             // Writes one tab-separated line per polling change, with time stamp, reason, new state
             // and version. The file is monthly, for example "24-03.poll.log".
-            string pData = this.dtNow.ToString("yyMMddHHmmss") + this.g.tab + pReason.ToString() + this.g.tab + this.pollingOn.ToString() + this.g.tab + this.g.appVer + this.g.crlf;
-            this.g.FileAppendAllText(text, pData, cG.threadType.ui, this);
+            this.g.FileAppendAllText(text, this.dtNow.ToString("yyMMddHHmmss") + this.g.tab + pReason.ToString() + this.g.tab + this.pollingOn.ToString() + this.g.tab + this.g.appVer + this.g.crlf, cG.threadType.ui, this);
         }
         private bool polling(bool pPollinOn, bool pIsManual, pollReason pReason) {
             bool flag = false;
@@ -1350,19 +1336,16 @@ namespace FENROVO {
                 // even if starting the workers fails.
                 this.pollingOn = pPollinOn;
                 this.pollingLog(pReason);
-                ToolStripStatusLabel toolStripStatusLabel = this.btnPolling;
                 Image image;
                 if (!this.pollingOn) {
-                    ToolStripStatusLabel toolStripStatusLabel2 = this.btnPolling;
                     Bitmap img_pollingOFF = FENROVO.Properties.Resources.img_pollingOFF;
-                    Image image2 = img_pollingOFF;
-                    toolStripStatusLabel2.Image = img_pollingOFF;
-                    image = image2;
+                    this.btnPolling.Image = img_pollingOFF;
+                    image = img_pollingOFF;
                 }
                 else {
                     image = FENROVO.Properties.Resources.img_pollingON;
                 }
-                toolStripStatusLabel.Image = image;
+                this.btnPolling.Image = image;
                 this.btnPolling.Text = this.pollingOn ? "Polling  ON" : "Polling OFF";
                 if (pPollinOn) {
                     List<cSmartLog> list = new cSmartLogs(ref this.g, ref this.db, ref this.p).slMacs();
@@ -1547,8 +1530,7 @@ namespace FENROVO {
             this.lDebugCmdArg.Visible = pShow;
         }
         private void dbNewDemoData(object sender, EventArgs e) {
-            c_debug c_debug = new c_debug(ref this.g, ref this.db, ref this.p, this);
-            if (c_debug.dbNewDemoData() != DialogResult.OK) {
+            if (new c_debug(ref this.g, ref this.db, ref this.p, this).dbNewDemoData() != DialogResult.OK) {
                 this.g.mb("Demonstration Data Creation Canceled", "Canceled");
                 return;
             }
@@ -1594,8 +1576,7 @@ namespace FENROVO {
             if (this.InvokeRequired) {
                 // This marshals to eventSLSChange rather than to itself, so a call from another
                 // thread runs the SLS refresh instead of f_ReInit.
-                EventHandler method = new EventHandler(this.eventSLSChange);
-                base.Invoke(method, new object[]{
+                base.Invoke(new EventHandler(this.eventSLSChange), new object[]{
                         sender,
                         e
                     });
