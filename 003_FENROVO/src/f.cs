@@ -157,16 +157,16 @@ namespace FENROVO {
                 if (this.startupRestore) {
                     this.g.mb("Database restored to: " + this.g.sToDt(this.dtRestore).ToString("dd-MMM-yyyy  HH:mm:ss"), "Restore Complete - Final Restart");
                 }
-                string text = this.p.get(cPref.gps.pos.ToString() + ".f");
+                string pos = this.p.get(cPref.gps.pos.ToString() + ".f");
                 // A saved position containing "-" is ignored. This means negative coordinates, or
                 // a value that cannot be parsed, fall back to a centred 1024x768 window.
-                if (!text.Contains("-") & text != "") {
+                if (!pos.Contains("-") & pos != "") {
                     try {
-                        string[] array = this.p.get(cPref.gps.pos.ToString() + ".f").Split(new char[]{
+                        string[] parts = this.p.get(cPref.gps.pos.ToString() + ".f").Split(new char[]{
                                 ','
                             });
-                        this.Location = new Point(this.g.toInt(array[0]), this.g.toInt(array[1]));
-                        this.Size = new Size(this.g.toInt(array[2]), this.g.toInt(array[3]));
+                        this.Location = new Point(this.g.toInt(parts[0]), this.g.toInt(parts[1]));
+                        this.Size = new Size(this.g.toInt(parts[2]), this.g.toInt(parts[3]));
                     }
                     catch {
                     }
@@ -316,17 +316,17 @@ namespace FENROVO {
         }
         private void autoShutdown(string pDuration, bool pPollingON) {
             try {
-                string str = this.g.appPath + "FENROVO_Restart.exe";
-                this.g.logIt(cG.sysLogType.sys, cG.threadType.ui, "f:autoShutdown", "Command Line", str + "|" + (pPollingON ? "P" : "N") + "," + pDuration);
-                if (this.g.FileExists(str)) {
+                string restartExe = this.g.appPath + "FENROVO_Restart.exe";
+                this.g.logIt(cG.sysLogType.sys, cG.threadType.ui, "f:autoShutdown", "Command Line", restartExe + "|" + (pPollingON ? "P" : "N") + "," + pDuration);
+                if (this.g.FileExists(restartExe)) {
                     // The argument has the form "<P|N>,<duration>", for example "P,00:01". The
                     // restarted instance reads the letter as its startup argument, where P means
                     // start polling.
-                    ProcessStartInfo psi = new ProcessStartInfo(str, (pPollingON ? "P" : "N") + "," + pDuration);
+                    ProcessStartInfo psi = new ProcessStartInfo(restartExe, (pPollingON ? "P" : "N") + "," + pDuration);
                     Process.Start(psi);
                 }
                 else {
-                    this.g.logIt(cG.sysLogType.err, cG.threadType.ui, "f:autoShutdown", this.g.str(cPref.gps.autoshutdown), "Unable to locate (" + str + ")");
+                    this.g.logIt(cG.sysLogType.err, cG.threadType.ui, "f:autoShutdown", this.g.str(cPref.gps.autoshutdown), "Unable to locate (" + restartExe + ")");
                 }
                 // The app closes even when the restart helper is missing, so a scheduled shutdown
                 // always ends this instance.
@@ -403,29 +403,29 @@ namespace FENROVO {
         private void initIP(string pIP, bool pReset) {
             // A saved server IP is kept only if it matches a local network adapter. Otherwise the
             // IP selection dialog is shown.
-            string str = ((pIP == "") ? this.p.get(cPref.gps.ipserver) : pIP);
-            if ((str != "")) {
-                bool flag = false;
+            string ip = ((pIP == "") ? this.p.get(cPref.gps.ipserver) : pIP);
+            if ((ip != "")) {
+                bool found = false;
                 foreach (cNIC current in this.g.ipNICs()) {
-                    if ((str == current.ip)) {
-                        flag = true;
+                    if ((ip == current.ip)) {
+                        found = true;
                         break;
                     }
                 }
-                if (!flag) {
-                    str = "";
+                if (!found) {
+                    ip = "";
                 }
             }
             // pReset forces the dialog even for a valid IP. Cancelling leaves the value found
             // above unchanged and does not save it.
-            if (str == "" | pReset) {
-                dlgIPSelect dlgIPSelect = new dlgIPSelect(ref this.g, ref this.p, pIP);
-                if (dlgIPSelect.ShowDialog(this) == DialogResult.OK) {
-                    str = dlgIPSelect._ip;
-                    this.p.set(cPref.gps.ipserver, str);
+            if (ip == "" | pReset) {
+                dlgIPSelect dlg = new dlgIPSelect(ref this.g, ref this.p, pIP);
+                if (dlg.ShowDialog(this) == DialogResult.OK) {
+                    ip = dlg._ip;
+                    this.p.set(cPref.gps.ipserver, ip);
                 }
             }
-            this.lIP.Text = str;
+            this.lIP.Text = ip;
             if (this.lIP.Text == "") {
                 this.lIP.Text = "NO IP Address";
             }
@@ -509,12 +509,12 @@ namespace FENROVO {
             // The admin password prompt appears only for manual starts, so unattended restarts
             // never block on a dialog.
             if ((this.startupArg == "M")) {
-                cAdminPassword cAdminPassword = new cAdminPassword(ref this.g);
-                cAdminPassword.parse(this.p.adminPW);
-                if ((cAdminPassword.adminPasswordEnabled & cAdminPassword.adminPassword != "")) {
+                cAdminPassword pw = new cAdminPassword(ref this.g);
+                pw.parse(this.p.adminPW);
+                if ((pw.adminPasswordEnabled & pw.adminPassword != "")) {
                     try {
-                        dlgAdminPW dlgAdminPW = new dlgAdminPW(ref this.g, ref this.p);
-                        if ((dlgAdminPW.ShowDialog(this) != DialogResult.OK)) {
+                        dlgAdminPW dlg = new dlgAdminPW(ref this.g, ref this.p);
+                        if ((dlg.ShowDialog(this) != DialogResult.OK)) {
                             // A cancelled login does not throw. It sets a flag, and f_Shown closes
                             // the window once it has been shown.
                             this.startupLoginFail = true;
@@ -527,16 +527,16 @@ namespace FENROVO {
         }
         private void initDirs() {
             if ((this.startupErrorString == "")) {
-                string text = this.g.appPath + ",";
-                text = text + this.g.appPath + "DB,";
-                text = text + this.g.appPath + "Enroll,";
-                text = text + this.g.appPath + "RA,";
-                text = text + this.g.appPath + "RS,";
-                text = text + this.g.appPath + "SD,";
-                text += this.g.appPath + "LOG";
-                string text2 = this.g.FileReadWriteModifyTest(text);
-                if (text2 != "") {
-                    this.startupErrorString = "The current Windows User: " + Environment.UserName + "\r\n\r\n" + text2;
+                string dirs = this.g.appPath + ",";
+                dirs = dirs + this.g.appPath + "DB,";
+                dirs = dirs + this.g.appPath + "Enroll,";
+                dirs = dirs + this.g.appPath + "RA,";
+                dirs = dirs + this.g.appPath + "RS,";
+                dirs = dirs + this.g.appPath + "SD,";
+                dirs += this.g.appPath + "LOG";
+                string err = this.g.FileReadWriteModifyTest(dirs);
+                if (err != "") {
+                    this.startupErrorString = "The current Windows User: " + Environment.UserName + "\r\n\r\n" + err;
                 }
             }
         }
@@ -640,12 +640,12 @@ namespace FENROVO {
                 return;
             }
             this.pageAdmin._update();
-            cSmartLogs cSmartLogs = new cSmartLogs(ref this.g, ref this.db, ref this.p);
+            cSmartLogs sls = new cSmartLogs(ref this.g, ref this.db, ref this.p);
             // tempScale defaults to "F". Only "C" switches the devices to Celsius, and each device
             // is saved individually.
-            bool pVal = this.p.get(cPref.gps.tempScale, "F") == "C";
-            foreach (cSmartLog current in cSmartLogs.sls) {
-                current.tempC = pVal;
+            bool celsius = this.p.get(cPref.gps.tempScale, "F") == "C";
+            foreach (cSmartLog current in sls.sls) {
+                current.tempC = celsius;
                 current.save("eventTempScaleChange");
             }
             this.eventSmartLogRefresh(this, e);
@@ -706,9 +706,9 @@ namespace FENROVO {
                     });
                 return;
             }
-            DateTime dateTime = this.g.dtNow;
+            DateTime dtStart = this.g.dtNow;
             this.polling(false, false, pollReason.eventPollOff);
-            this.g.mb("Polling Stopped: " + new TimeSpan(this.g.dtNow.Ticks - dateTime.Ticks).TotalSeconds.ToString("0.0"), "debug");
+            this.g.mb("Polling Stopped: " + new TimeSpan(this.g.dtNow.Ticks - dtStart.Ticks).TotalSeconds.ToString("0.0"), "debug");
         }
         private void eventCloseWithMessage(object sender, EventArgs e) {
             if (this.InvokeRequired) {
@@ -1031,85 +1031,85 @@ namespace FENROVO {
             }
         }
         private bool dirCheckWrite() {
-            string text = "";
-            text = this.g.FileWriteTest(this.g.appPath);
-            if (text != "") {
-                this.dirErrMB(text);
+            string err = "";
+            err = this.g.FileWriteTest(this.g.appPath);
+            if (err != "") {
+                this.dirErrMB(err);
                 return false;
             }
-            text = this.g.FileWriteTest(this.g.appPath);
-            if (text != "") {
-                this.dirErrMB(text);
+            err = this.g.FileWriteTest(this.g.appPath);
+            if (err != "") {
+                this.dirErrMB(err);
                 return false;
             }
-            text = this.g.FileWriteTest(this.g.appPathAutoBackup);
-            if (text != "") {
-                this.dirErrMB(text);
+            err = this.g.FileWriteTest(this.g.appPathAutoBackup);
+            if (err != "") {
+                this.dirErrMB(err);
                 return false;
             }
-            text = this.g.FileWriteTest(this.g.appPathDB);
-            if (text != "") {
-                this.dirErrMB(text);
+            err = this.g.FileWriteTest(this.g.appPathDB);
+            if (err != "") {
+                this.dirErrMB(err);
                 return false;
             }
-            text = this.g.FileWriteTest(this.g.appPathDesktop);
-            if (text != "") {
-                this.dirErrMB(text);
+            err = this.g.FileWriteTest(this.g.appPathDesktop);
+            if (err != "") {
+                this.dirErrMB(err);
                 return false;
             }
-            text = this.g.FileWriteTest(this.g.appPathFactory);
-            if (text != "") {
-                this.dirErrMB(text);
+            err = this.g.FileWriteTest(this.g.appPathFactory);
+            if (err != "") {
+                this.dirErrMB(err);
                 return false;
             }
-            text = this.g.FileWriteTest(this.g.appPathImage);
-            if (text != "") {
-                this.dirErrMB(text);
+            err = this.g.FileWriteTest(this.g.appPathImage);
+            if (err != "") {
+                this.dirErrMB(err);
                 return false;
             }
-            text = this.g.FileWriteTest(this.g.appPathInstall);
-            if (text != "") {
-                this.dirErrMB(text);
+            err = this.g.FileWriteTest(this.g.appPathInstall);
+            if (err != "") {
+                this.dirErrMB(err);
                 return false;
             }
-            text = this.g.FileWriteTest(this.g.appPathLog);
-            if (text != "") {
-                this.dirErrMB(text);
+            err = this.g.FileWriteTest(this.g.appPathLog);
+            if (err != "") {
+                this.dirErrMB(err);
                 return false;
             }
-            text = this.g.FileWriteTest(this.g.appPathNetEnroll);
-            if (text != "") {
-                this.dirErrMB(text);
+            err = this.g.FileWriteTest(this.g.appPathNetEnroll);
+            if (err != "") {
+                this.dirErrMB(err);
                 return false;
             }
-            text = this.g.FileWriteTest(this.g.appPathNetOpAdmin);
-            if (text != "") {
-                this.dirErrMB(text);
+            err = this.g.FileWriteTest(this.g.appPathNetOpAdmin);
+            if (err != "") {
+                this.dirErrMB(err);
                 return false;
             }
-            text = this.g.FileWriteTest(this.g.appPathNetStatus);
-            if (text != "") {
-                this.dirErrMB(text);
+            err = this.g.FileWriteTest(this.g.appPathNetStatus);
+            if (err != "") {
+                this.dirErrMB(err);
                 return false;
             }
-            text = this.g.FileWriteTest(this.g.appPathNetStatusDisplay);
-            if (text != "") {
-                this.dirErrMB(text);
+            err = this.g.FileWriteTest(this.g.appPathNetStatusDisplay);
+            if (err != "") {
+                this.dirErrMB(err);
                 return false;
             }
-            text = this.g.FileWriteTest(this.g.appPathSupport);
-            if (text != "") {
-                this.dirErrMB(text);
+            err = this.g.FileWriteTest(this.g.appPathSupport);
+            if (err != "") {
+                this.dirErrMB(err);
                 return false;
             }
-            text = this.g.FileWriteTest(this.g.appPathUpdate);
-            if (text != "") {
-                this.dirErrMB(text);
+            err = this.g.FileWriteTest(this.g.appPathUpdate);
+            if (err != "") {
+                this.dirErrMB(err);
                 return false;
             }
-            text = this.g.FileWriteTest(this.g.appPathDebugESD);
-            if (text != "") {
-                this.dirErrMB(text);
+            err = this.g.FileWriteTest(this.g.appPathDebugESD);
+            if (err != "") {
+                this.dirErrMB(err);
                 return false;
             }
             return true;
@@ -1188,11 +1188,11 @@ namespace FENROVO {
         }
         private void statusLog() {
             try {
-                string str = "";
-                str = str + "EI:" + ((this.bwPollEI == null) ? "Null" : (this.bwPollEI._status + ", "));
-                str = str + "SL:" + ((this.bwPollSync == null) ? "Null" : (this.bwPollSync._status + ", "));
-                str += "TX:" + ((this.bwPollTX == null) ? "Null" : this.bwPollTX._status);
-                this.g.logIt(cG.sysLogType.sys, cG.threadType.ui, "f:statusLog", "15Min,Thread ", str);
+                string status = "";
+                status = status + "EI:" + ((this.bwPollEI == null) ? "Null" : (this.bwPollEI._status + ", "));
+                status = status + "SL:" + ((this.bwPollSync == null) ? "Null" : (this.bwPollSync._status + ", "));
+                status += "TX:" + ((this.bwPollTX == null) ? "Null" : this.bwPollTX._status);
+                this.g.logIt(cG.sysLogType.sys, cG.threadType.ui, "f:statusLog", "15Min,Thread ", status);
                 // Memory is logged every 15 minutes only when the SysLog15MinMem pref is set.
                 if (!this.p.getB("SysLog15MinMem", false)) {
                     return;
@@ -1213,37 +1213,37 @@ namespace FENROVO {
             }
         }
         private void schinit() {
-            cScheduledReports cScheduledReports = new cScheduledReports(ref this.g, ref this.db, ref this.p);
-            foreach (DataSet.schReportRow current in cScheduledReports.dt.Rows) {
-                cSchedule cSchedule = new cSchedule(ref this.g, ref this.db, current.id);
+            cScheduledReports reports = new cScheduledReports(ref this.g, ref this.db, ref this.p);
+            foreach (DataSet.schReportRow current in reports.dt.Rows) {
+                cSchedule sch = new cSchedule(ref this.g, ref this.db, current.id);
                 this.dtNow = DateTime.Now;
-                int num = this.dtNow.Minute;
+                int minute = this.dtNow.Minute;
                 // Rounds the current minute down to the quarter hour. For example, 10:37 becomes
                 // "10:30" and 10:14 becomes "10:00".
-                if (num < 15) {
-                    num = 0;
+                if (minute < 15) {
+                    minute = 0;
                 }
                 else {
-                    if (num < 30) {
-                        num = 15;
+                    if (minute < 30) {
+                        minute = 15;
                     }
                     else {
-                        if (num < 45) {
-                            num = 30;
+                        if (minute < 45) {
+                            minute = 30;
                         }
                         else {
-                            num = 45;
+                            minute = 45;
                         }
                     }
                 }
-                cSchedule.tod = this.dtNow.Hour.ToString("00") + ":" + num.ToString("00");
+                sch.tod = this.dtNow.Hour.ToString("00") + ":" + minute.ToString("00");
                 // Setting the last run 25 hours back makes every report schedule look overdue, so
                 // it fires at its next check.
-                cSchedule.dtlastproc = DateTime.Now.AddHours(-25.0);
-                cSchedule.save();
+                sch.dtlastproc = DateTime.Now.AddHours(-25.0);
+                sch.save();
             }
-            cScheduledReports.proc.ena = true;
-            cScheduledReports.save();
+            reports.proc.ena = true;
+            reports.save();
             this.pageAdmin._update();
             this.pageSysteMonitor._update();
         }
@@ -1261,7 +1261,7 @@ namespace FENROVO {
                         this.g.logIt(cG.sysLogType.sys, cG.threadType.ui, "f:autoBackup", "Auto Shutdown - After Auto Backup - Restart with Polling " + (wasOn ? "On" : "Off"), "Time " + this.g.timeStamp(this.dtNow) + ", Duration 00:01");
                         this.w8Init();
                         this.polling(false, false, pollReason.autoBackup);
-                        DateTime dt1Minute = this.g.dtNow.AddMinutes(1.0);
+                        DateTime dtGiveUp = this.g.dtNow.AddMinutes(1.0);
                         // Waits for every worker to report stopped before the backup touches the
                         // database. The check repeats every 500 ms and gives up after one minute.
                         // On timeout it logs an error and returns with polling left off, and no
@@ -1269,7 +1269,7 @@ namespace FENROVO {
                         while (!this.isPollingStopped()) {
                             this.w8Update("Backup Waiting for Polling to Stop");
                             Thread.Sleep(500);
-                            if (dt1Minute < this.g.dtNow) {
+                            if (dtGiveUp < this.g.dtNow) {
                                 this.g.logIt(cG.sysLogType.err, cG.threadType.ui, "auto backup", "timeout-ispollingstopped", "");
                                 this.w8Close();
                                 return;
@@ -1324,13 +1324,13 @@ namespace FENROVO {
             return true;
         }
         private void pollingLog(pollReason pReason) {
-            string text = this.g.appPathLog + this.dtNow.ToString("yy-MM") + ".poll.log";
+            string file = this.g.appPathLog + this.dtNow.ToString("yy-MM") + ".poll.log";
             // Writes one tab-separated line per polling change, with time stamp, reason, new state
             // and version. The file is monthly, for example "24-03.poll.log".
-            this.g.FileAppendAllText(text, this.dtNow.ToString("yyMMddHHmmss") + this.g.tab + pReason.ToString() + this.g.tab + this.pollingOn.ToString() + this.g.tab + this.g.appVer + this.g.crlf, cG.threadType.ui, this);
+            this.g.FileAppendAllText(file, this.dtNow.ToString("yyMMddHHmmss") + this.g.tab + pReason.ToString() + this.g.tab + this.pollingOn.ToString() + this.g.tab + this.g.appVer + this.g.crlf, cG.threadType.ui, this);
         }
         private bool polling(bool pPollinOn, bool pIsManual, pollReason pReason) {
-            bool flag = false;
+            bool txWasRunning = false;
             try {
                 // pollingOn is set first, so the log line and the button show the requested state
                 // even if starting the workers fails.
@@ -1348,24 +1348,24 @@ namespace FENROVO {
                 this.btnPolling.Image = image;
                 this.btnPolling.Text = this.pollingOn ? "Polling  ON" : "Polling OFF";
                 if (pPollinOn) {
-                    List<cSmartLog> list = new cSmartLogs(ref this.g, ref this.db, ref this.p).slMacs();
-                    if (list.Count > 0) {
+                    List<cSmartLog> sls = new cSmartLogs(ref this.g, ref this.db, ref this.p).slMacs();
+                    if (sls.Count > 0) {
                         cARP arp = new cARP(ref this.g);
-                        foreach (cSmartLog current in list) {
-                            string text = arp.getIP(current.mac);
-                            if (this.g.isIPValid(text)) {
-                                bool flag2 = false;
+                        foreach (cSmartLog current in sls) {
+                            string ip = arp.getIP(current.mac);
+                            if (this.g.isIPValid(ip)) {
+                                bool ipChanged = false;
                                 // A device record is saved only when ARP gives a valid IP that
                                 // differs from the stored one, or when no IP is stored yet.
                                 if (current.ip == null) {
-                                    current.ip = text;
-                                    flag2 = true;
+                                    current.ip = ip;
+                                    ipChanged = true;
                                 }
-                                if ((current.ip != text)) {
-                                    current.ip = text;
-                                    flag2 = true;
+                                if ((current.ip != ip)) {
+                                    current.ip = ip;
+                                    ipChanged = true;
                                 }
-                                if (flag2) {
+                                if (ipChanged) {
                                     current.save("f:polling:isIPValid");
                                 }
                             }
@@ -1411,7 +1411,7 @@ namespace FENROVO {
                         if (this.bwPollTX != null) {
                             // Records whether TX was still running, so the wait below is skipped
                             // when there is nothing to wait for.
-                            flag = !this.bwPollTX.stopped;
+                            txWasRunning = !this.bwPollTX.stopped;
                             this.bwPollTX._stop();
                         }
                     }
@@ -1424,25 +1424,25 @@ namespace FENROVO {
             // Waits here only if the TX worker was running before the stop request. The loop spins
             // until every non-null worker reports a status starting with "stop", or until
             // pollTxFreqMs has passed, whichever comes first.
-            if (flag & !pPollinOn) {
+            if (txWasRunning & !pPollinOn) {
                 int milliseconds = this.p.pollTxFreqMs;
-                DateTime now = DateTime.Now;
-                now = now.AddMilliseconds(milliseconds);
-                bool flag3 = true;
+                DateTime dtEnd = DateTime.Now;
+                dtEnd = dtEnd.AddMilliseconds(milliseconds);
+                bool waiting = true;
                 do {
                     if (this.bwPollEI != null) {
-                        flag3 = !this.bwPollEI._status.ToLower().StartsWith("stop");
+                        waiting = !this.bwPollEI._status.ToLower().StartsWith("stop");
                     }
-                    if (flag3 & this.bwPollSync != null) {
-                        flag3 = !this.bwPollSync._status.ToLower().StartsWith("stop");
+                    if (waiting & this.bwPollSync != null) {
+                        waiting = !this.bwPollSync._status.ToLower().StartsWith("stop");
                     }
-                    if (flag3 & this.bwPollTX != null) {
-                        flag3 = !this.bwPollTX._status.ToLower().StartsWith("stop");
+                    if (waiting & this.bwPollTX != null) {
+                        waiting = !this.bwPollTX._status.ToLower().StartsWith("stop");
                     }
-                    if (flag3) {
-                        flag3 = (now > DateTime.Now);
+                    if (waiting) {
+                        waiting = (dtEnd > DateTime.Now);
                     }
-                } while (flag3);
+                } while (waiting);
             }
             return true;
         }
@@ -1560,17 +1560,17 @@ namespace FENROVO {
                     return;
                 }
             }
-            dlg___DebugMenu dlg___DebugMenu = new dlg___DebugMenu(ref this.g, ref this.db, ref this.p, this);
-            dlg___DebugMenu._updateAdmin += new EventHandler(this.eventUIRefresh);
-            dlg___DebugMenu._updateAlerts += new EventHandler(this.eventUIRefresh);
-            dlg___DebugMenu._updateUI += new EventHandler(this.eventUIRefresh);
-            dlg___DebugMenu._updateDev += new EventHandler(this.eventDevUpdate);
-            dlg___DebugMenu._updateDebugHide += new EventHandler(this.eventDebugHide);
-            dlg___DebugMenu._opUpdate += new EventHandler(this.eventOpUpdate);
-            dlg___DebugMenu._opUpdateEITest += new EventHandler(this.eventOpUpdateEI);
-            dlg___DebugMenu._closeApp += new EventHandler(this.eventClose);
-            dlg___DebugMenu._pollingOff += new EventHandler(this.eventPollingOff);
-            dlg___DebugMenu.Show();
+            dlg___DebugMenu menu = new dlg___DebugMenu(ref this.g, ref this.db, ref this.p, this);
+            menu._updateAdmin += new EventHandler(this.eventUIRefresh);
+            menu._updateAlerts += new EventHandler(this.eventUIRefresh);
+            menu._updateUI += new EventHandler(this.eventUIRefresh);
+            menu._updateDev += new EventHandler(this.eventDevUpdate);
+            menu._updateDebugHide += new EventHandler(this.eventDebugHide);
+            menu._opUpdate += new EventHandler(this.eventOpUpdate);
+            menu._opUpdateEITest += new EventHandler(this.eventOpUpdateEI);
+            menu._closeApp += new EventHandler(this.eventClose);
+            menu._pollingOff += new EventHandler(this.eventPollingOff);
+            menu.Show();
         }
         private void eventUIRefresh(object sender, EventArgs e) {
             if (this.InvokeRequired) {
@@ -1677,41 +1677,41 @@ namespace FENROVO {
                     }
                 }
                 try {
-                    string str = "";
-                    string text = "license=" + this.g.licText + this.g.crlf;
-                    text = text + "ver=" + this.g.appVer + this.g.crlf;
-                    str = new cNetAppOpAdmin(ref this.g, ref this.db, ref this.p).dirNet;
+                    string dir = "";
+                    string info = "license=" + this.g.licText + this.g.crlf;
+                    info = info + "ver=" + this.g.appVer + this.g.crlf;
+                    dir = new cNetAppOpAdmin(ref this.g, ref this.db, ref this.p).dirNet;
                     // Only folders outside the application path go into uninstall.info, because
                     // folders inside it are removed with the application anyway.
-                    if (!str.ToLower().Contains(this.g.appPath.ToLower())) {
-                        text = text + "dirra=" + str + this.g.crlf;
+                    if (!dir.ToLower().Contains(this.g.appPath.ToLower())) {
+                        info = info + "dirra=" + dir + this.g.crlf;
                     }
-                    str = new cNetAppOpStatus(ref this.g, ref this.db, ref this.p).dirNet;
-                    if (!str.ToLower().Contains(this.g.appPath.ToLower())) {
-                        text = text + "dirrs=" + str + this.g.crlf;
+                    dir = new cNetAppOpStatus(ref this.g, ref this.db, ref this.p).dirNet;
+                    if (!dir.ToLower().Contains(this.g.appPath.ToLower())) {
+                        info = info + "dirrs=" + dir + this.g.crlf;
                     }
-                    str = new cNetAppOpEnroll(ref this.g, ref this.db, ref this.p).dirNet;
-                    if (!str.ToLower().Contains(this.g.appPath.ToLower())) {
-                        text = text + "direnroll=" + str + this.g.crlf;
+                    dir = new cNetAppOpEnroll(ref this.g, ref this.db, ref this.p).dirNet;
+                    if (!dir.ToLower().Contains(this.g.appPath.ToLower())) {
+                        info = info + "direnroll=" + dir + this.g.crlf;
                     }
-                    str = new cNetAppOpStatusDisplay(ref this.g, ref this.db, ref this.p).dirNet;
-                    if (!str.ToLower().Contains(this.g.appPath.ToLower())) {
-                        text = text + "dirsd=" + str + this.g.crlf;
+                    dir = new cNetAppOpStatusDisplay(ref this.g, ref this.db, ref this.p).dirNet;
+                    if (!dir.ToLower().Contains(this.g.appPath.ToLower())) {
+                        info = info + "dirsd=" + dir + this.g.crlf;
                     }
-                    str = new cNetWebOpStatus(ref this.g, ref this.db, ref this.p).dirNet;
-                    if (!str.ToLower().Contains(this.g.appPath.ToLower())) {
-                        text = text + "dirws=" + str + this.g.crlf;
+                    dir = new cNetWebOpStatus(ref this.g, ref this.db, ref this.p).dirNet;
+                    if (!dir.ToLower().Contains(this.g.appPath.ToLower())) {
+                        info = info + "dirws=" + dir + this.g.crlf;
                     }
-                    str = new cNetWebTestLog(ref this.g, ref this.db, ref this.p).dirNet;
-                    if (!str.ToLower().Contains(this.g.appPath.ToLower())) {
-                        text = text + "dirwl=" + str + this.g.crlf;
+                    dir = new cNetWebTestLog(ref this.g, ref this.db, ref this.p).dirNet;
+                    if (!dir.ToLower().Contains(this.g.appPath.ToLower())) {
+                        info = info + "dirwl=" + dir + this.g.crlf;
                     }
                     using (List<cSchedule>.Enumerator enumerator = new cSchedules(ref this.g, ref this.db, ref this.p, cSchedule.schTyp.backup).schs.GetEnumerator()) {
                         while (enumerator.MoveNext()) {
                             cSchedule current = enumerator.Current;
-                            str = current.vals;
-                            if (!str.ToLower().Contains(this.g.appPath.ToLower())) {
-                                text = text + "dirabu=" + str + this.g.crlf;
+                            dir = current.vals;
+                            if (!dir.ToLower().Contains(this.g.appPath.ToLower())) {
+                                info = info + "dirabu=" + dir + this.g.crlf;
                             }
                         }
                     }
@@ -1719,46 +1719,46 @@ namespace FENROVO {
                         while (enumerator2.MoveNext()) {
                             string current2 = enumerator2.Current;
                             if (current2.Contains("FENROVO_")) {
-                                string[] array = current2.Split(new char[]{
+                                string[] parts = current2.Split(new char[]{
                                         '_'
                                     });
                                 // Only "FENROVO_<number>" folders are recorded. For example,
                                 // "C:\Program Files\FENROVO_2" splits on "_" into 3 parts with a
                                 // numeric last part. Any extra underscore in the path excludes the
                                 // folder.
-                                if (array.Length == 3) {
-                                    if (this.g.isNumeric(array[2])) {
-                                        text = text + "dirabu=" + current2 + this.g.crlf;
+                                if (parts.Length == 3) {
+                                    if (this.g.isNumeric(parts[2])) {
+                                        info = info + "dirabu=" + current2 + this.g.crlf;
                                     }
                                 }
                             }
                         }
                     }
-                    str = new cNetExportESDLogFile(ref this.g, ref this.db, ref this.p).dir;
-                    if (!str.ToLower().Contains(this.g.appPath.ToLower())) {
-                        text = text + "dirlef=" + str + this.g.crlf;
+                    dir = new cNetExportESDLogFile(ref this.g, ref this.db, ref this.p).dir;
+                    if (!dir.ToLower().Contains(this.g.appPath.ToLower())) {
+                        info = info + "dirlef=" + dir + this.g.crlf;
                     }
-                    str = new cNetExportESDStatusFile(ref this.g, ref this.db, ref this.p).dir;
-                    if (!str.ToLower().Contains(this.g.appPath.ToLower())) {
-                        text = text + "dirsef=" + str + this.g.crlf;
+                    dir = new cNetExportESDStatusFile(ref this.g, ref this.db, ref this.p).dir;
+                    if (!dir.ToLower().Contains(this.g.appPath.ToLower())) {
+                        info = info + "dirsef=" + dir + this.g.crlf;
                     }
-                    str = new cNetExportTCFile(ref this.g, ref this.db, ref this.p).dir;
-                    if (!str.ToLower().Contains(this.g.appPath.ToLower())) {
-                        text = text + "dirtef=" + str + this.g.crlf;
+                    dir = new cNetExportTCFile(ref this.g, ref this.db, ref this.p).dir;
+                    if (!dir.ToLower().Contains(this.g.appPath.ToLower())) {
+                        info = info + "dirtef=" + dir + this.g.crlf;
                     }
-                    str = new cNetImportACFile(ref this.g, ref this.db, ref this.p).dir;
-                    if (!str.ToLower().Contains(this.g.appPath.ToLower())) {
-                        text = text + "diraif=" + str + this.g.crlf;
+                    dir = new cNetImportACFile(ref this.g, ref this.db, ref this.p).dir;
+                    if (!dir.ToLower().Contains(this.g.appPath.ToLower())) {
+                        info = info + "diraif=" + dir + this.g.crlf;
                     }
-                    str = new cNetImportLTFile(ref this.g, ref this.db, ref this.p).dir;
-                    if (!str.ToLower().Contains(this.g.appPath.ToLower())) {
-                        text = text + "dirlif=" + str + this.g.crlf;
+                    dir = new cNetImportLTFile(ref this.g, ref this.db, ref this.p).dir;
+                    if (!dir.ToLower().Contains(this.g.appPath.ToLower())) {
+                        info = info + "dirlif=" + dir + this.g.crlf;
                     }
-                    str = new cNetImportTCFile(ref this.g, ref this.db, ref this.p).dir;
-                    if (!str.ToLower().Contains(this.g.appPath.ToLower())) {
-                        text = text + "dirtif=" + str + this.g.crlf;
+                    dir = new cNetImportTCFile(ref this.g, ref this.db, ref this.p).dir;
+                    if (!dir.ToLower().Contains(this.g.appPath.ToLower())) {
+                        info = info + "dirtif=" + dir + this.g.crlf;
                     }
-                    this.g.FileWriteAllText(this.g.appPath + "uninstall.info", text, cG.threadType.ui, "f:formclosing");
+                    this.g.FileWriteAllText(this.g.appPath + "uninstall.info", info, cG.threadType.ui, "f:formclosing");
                 }
                 catch {
                 }
