@@ -13,8 +13,8 @@ using System.Data.Common;
 
 namespace FENROVO {
     public class f : Form {
-        private string ao = "";
-        private string ac = "";
+        private string appOpen = "";
+        private string appClose = "";
         private bool autoStart = false;
         private bool dtMinuteCheck = false;
         private bool opUpdating = false;
@@ -190,20 +190,20 @@ namespace FENROVO {
                 timerShown.Start();
                 showSize();
             }
-            this.ao = this.p.get(cPref.gps.appOpen);
-            this.ac = this.p.get(cPref.gps.appClose);
+            this.appOpen = this.p.get(cPref.gps.appOpen);
+            this.appClose = this.p.get(cPref.gps.appClose);
             if (this.g.restore) {
                 this.g.FileDelete(this.g.appPath + "restore", cG.threadType.ui, this);
             }
-            else if (this.ac != "" && !this.g.appDev && !this.g.isNumeric(this.ac)) {
+            else if (this.appClose != "" && !this.g.appDev && !this.g.isNumeric(this.appClose)) {
                 this.g.mb("TEAM6 was shutdown improperly. \n\nPlease verify Operator and SmartLog lists are complete.", "Error");
                 this.g.logIt(cG.sysLogType.err, cG.threadType.ui, this, "fShown", "Improperly shutdown");
             }
             // The open stamp uses yyMMddHHmmss so it passes isNumeric. For example, 14:05:09 on 3
             // March 2024 becomes "240303140509". Changing the format would make every start look
             // like a crash.
-            this.ao = this.g.dtNow.ToString("yyMMddHHmmss");
-            this.p.set(cPref.gps.appOpen, this.ao);
+            this.appOpen = this.g.dtNow.ToString("yyMMddHHmmss");
+            this.p.set(cPref.gps.appOpen, this.appOpen);
             // Writes a placeholder close marker that is not numeric. closeit writes the numeric
             // open stamp back over it. If the next start still finds a non-numeric value, this run
             // never reached closeit, and the check above reports an improper shutdown.
@@ -1648,7 +1648,7 @@ namespace FENROVO {
                 // Marks a clean shutdown by replacing the placeholder close marker with this run's
                 // open stamp. It runs before the workers are stopped, so a later failure in
                 // closeit still counts as a clean close.
-                this.p.set(cPref.gps.appClose, this.ao);
+                this.p.set(cPref.gps.appClose, this.appOpen);
                 this.g.cursorWait(this);
                 if ((this.bwPollEI != null)) {
                     this.bwPollEI._stop();
