@@ -390,7 +390,7 @@ namespace FENROVO {
             // pending .restore file therefore replaces the database file before any connection is
             // opened.
             this.startupRestore = this.restoreDB();
-            this.Size = new Size(800, 0x1e0);
+            this.Size = new Size(800, 480);
             this.StartPosition = FormStartPosition.CenterScreen;
             this.MinimumSize = this.g.appDev ? new Size(100, 100) : new Size(1000, 700);
             if (g.licSLP) btnPolling.Visible = false;
