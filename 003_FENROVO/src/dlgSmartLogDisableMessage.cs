@@ -20,8 +20,8 @@ namespace FENROVO
                 foreach (string id in pIDs)
                 {
                     cSmartLog sl = new cSmartLog(ref gg, ref d, ref pp, id);
-                    bool ok1 = ipf.sockSR(ccDataTypes.ipCMD.disableMessage, tb.Text, sl.ip, 909)
-                        && ipf.sockSR(ccDataTypes.ipCMD.disable, tb.Text, sl.ip, 909);
+                    bool ok1 = ipf.sockSR(ccDataTypes.ipCMD.disableMessage, tb.Text, sl.ip, gg.slpPortSync)
+                        && ipf.sockSR(ccDataTypes.ipCMD.disable, tb.Text, sl.ip, gg.slpPortSync);
                     lb.Items.Add(sl.loc + " (" + sl.ip + "): " + (ok1 ? "Disabled" : "Timeout"));
                 }
             };

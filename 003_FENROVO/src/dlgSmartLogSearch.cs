@@ -303,7 +303,7 @@ namespace FENROVO
                         // use the socket library
                         stat("Polling " + ipToDo + " of " + ipTotal + " ( " + ipCurrent + " )");
 
-                        dt.AddipSearchRow(ipCurrent, (ipf.sockSR(ccDataTypes.ipCMD.timeget, ipCurrent, 909, 1000)) ? "Online" : "Timeout");
+                        dt.AddipSearchRow(ipCurrent, (ipf.sockSR(ccDataTypes.ipCMD.timeget, ipCurrent, g.slpPortSync, 1000)) ? "Online" : "Timeout");
                     }
 
                     // Scrolls to the newest row.

@@ -19,7 +19,7 @@ namespace FENROVO
                 foreach (string id in pIDs)
                 {
                     cSmartLog sl = new cSmartLog(ref gg, ref d, ref pp, id);
-                    bool ok1 = ipf.sockSR(ccDataTypes.ipCMD.timeset, gg.dtNow.ToString("yyMMddHHmmss"), sl.ip, 909);
+                    bool ok1 = ipf.sockSR(ccDataTypes.ipCMD.timeset, gg.dtNow.ToString("yyMMddHHmmss"), sl.ip, gg.slpPortSync);
                     lb.Items.Add(sl.loc + " (" + sl.ip + "): " + (ok1 ? "OK" : "Timeout"));
                 }
             };

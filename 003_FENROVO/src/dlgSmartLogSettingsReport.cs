@@ -208,7 +208,7 @@ namespace FENROVO
                     addColumn(sl, "-Status=Disabled");
                     return;
                 }
-                if (ipfn.sockSR(ccDataTypes.ipCMD.syncGet, sl.ip, 909))
+                if (ipfn.sockSR(ccDataTypes.ipCMD.syncGet, sl.ip, g.slpPortSync))
                 {
                     addColumn(sl, "-Status=Online" + "|countbadge=" + g.getS(ipfn.rcvS, "idcount") + "|countopid=" + g.getS(ipfn.rcvS, "uidcount"));
                 }
@@ -217,7 +217,7 @@ namespace FENROVO
             }
             else
             {
-                if (ipfn.sockSR(ccDataTypes.ipCMD.statuspref, sl.ip, 909))
+                if (ipfn.sockSR(ccDataTypes.ipCMD.statuspref, sl.ip, g.slpPortSync))
                 {
                     string s = ipfn.rcvS;
                     // fix the mispelling
@@ -225,7 +225,7 @@ namespace FENROVO
                     // Status info is appended only when the second request also succeeds. Apppath
                     // entries are left out, and the trailing '|' yields an empty entry that
                     // addColumn ignores.
-                    if (ipfn.sockSR(ccDataTypes.ipCMD.statusinfo, sl.ip, 909))
+                    if (ipfn.sockSR(ccDataTypes.ipCMD.statusinfo, sl.ip, g.slpPortSync))
                     {
                         string si = "";
                         foreach (string sis in ipfn.rcvS.Split('|'))

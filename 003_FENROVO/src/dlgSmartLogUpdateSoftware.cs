@@ -243,7 +243,7 @@ namespace FENROVO
                 {
                     bool ok;
                     celUpdt(celStatus, "Delete PRIVALIO_Update.exe");
-                    ok = ipFns.sockSR(ccDataTypes.ipCMD.fileDelete, file_loc + "|" + updateAppName, s.ip, 909);
+                    ok = ipFns.sockSR(ccDataTypes.ipCMD.fileDelete, file_loc + "|" + updateAppName, s.ip, g.slpPortSync);
                     if (!ok)
                     {
                         celUpdt(celStatus, "ERROR - Client did not respond to File Delete");
@@ -258,7 +258,7 @@ namespace FENROVO
                     sendData = new byte[0];
 
                     //Must delete prior to Append because if file exists when writer opens file system opens in Append mode.
-                    ok = ipFns.sockSR(ccDataTypes.ipCMD.fileDelete, file_loc + "|" + watchDogName, s.ip, 909);
+                    ok = ipFns.sockSR(ccDataTypes.ipCMD.fileDelete, file_loc + "|" + watchDogName, s.ip, g.slpPortSync);
                     if (!ok)
                     {
                         celUpdt(celStatus, "Error - Client did not respond to File Delete");
@@ -284,7 +284,7 @@ namespace FENROVO
                         Buffer.BlockCopy(b, 0, sendData, 0, b.Length);
                         Buffer.BlockCopy(data, i, sendData, b.Length, blocksize);
                         
-                        bool cmdok = ipFns.sockSR(sendData, s.ip, 909);
+                        bool cmdok = ipFns.sockSR(sendData, s.ip, g.slpPortSync);
                         if (!cmdok)
                         {
                             celUpdt(celStatus, "Error - -Client did not respond to File Append");
@@ -302,7 +302,7 @@ namespace FENROVO
                 {
                     if (g.FileExists(languageFileName))
                     {
-                        slFilesUpdatedOk = ipFns.sockSR(ccDataTypes.ipCMD.fileDelete, file_loc + "|" + languageFileName, s.ip, 909);
+                        slFilesUpdatedOk = ipFns.sockSR(ccDataTypes.ipCMD.fileDelete, file_loc + "|" + languageFileName, s.ip, g.slpPortSync);
                         if (!slFilesUpdatedOk)
                         {
                             celUpdt(celStatus, "Error - Client did not respond to File Delete");
@@ -314,7 +314,7 @@ namespace FENROVO
                             data = g.FileReadAllBytes(languageFileName, cG.threadType.ui, "dlgSmartLogUpdateSoftware:btnUpdate_Click1");
                             sendData = new byte[0];
 
-                            bool ok = ipFns.sockSR(ccDataTypes.ipCMD.fileDelete, file_loc + "|" + languageFileName, s.ip, 909);
+                            bool ok = ipFns.sockSR(ccDataTypes.ipCMD.fileDelete, file_loc + "|" + languageFileName, s.ip, g.slpPortSync);
                             if (!ok)
                             {
                                 celUpdt(celStatus, "Error - Client did not respond to File Delete");
@@ -330,7 +330,7 @@ namespace FENROVO
                                 Buffer.BlockCopy(b, 0, sendData, 0, b.Length);
                                 Buffer.BlockCopy(data, i, sendData, b.Length, blocksize);
 
-                                bool cmdok = ipFns.sockSR(sendData, s.ip, 909);
+                                bool cmdok = ipFns.sockSR(sendData, s.ip, g.slpPortSync);
                                 if (!cmdok)
                                 {
                                     celUpdt(celStatus, "Client did not respond to File Append");
@@ -352,7 +352,7 @@ namespace FENROVO
 
                     if (g.FileExists(appName))
                     {
-                        slFilesUpdatedOk = ipFns.sockSR(ccDataTypes.ipCMD.fileDelete, file_loc + "|" + appName, s.ip, 909);
+                        slFilesUpdatedOk = ipFns.sockSR(ccDataTypes.ipCMD.fileDelete, file_loc + "|" + appName, s.ip, g.slpPortSync);
                         if (!slFilesUpdatedOk)
                         {
                             celUpdt(celStatus, "Error - Client did not respond to File Delete");
@@ -363,7 +363,7 @@ namespace FENROVO
                             data = g.FileReadAllBytes(appName, cG.threadType.ui, "dlgSmartLogUpdateSoftware:btnUpdate_Click2");
                             sendData = new byte[0];
 
-                            bool ok = ipFns.sockSR(ccDataTypes.ipCMD.fileDelete, file_loc + "|" + appName, s.ip, 909);
+                            bool ok = ipFns.sockSR(ccDataTypes.ipCMD.fileDelete, file_loc + "|" + appName, s.ip, g.slpPortSync);
                             if (!ok)
                             {
                                 celUpdt(celStatus, "Client did not respond to File Delete");
@@ -379,7 +379,7 @@ namespace FENROVO
                                 Buffer.BlockCopy(b, 0, sendData, 0, b.Length);
                                 Buffer.BlockCopy(data, i, sendData, b.Length, blocksize);
 
-                                bool cmdok = ipFns.sockSR(sendData, s.ip, 909);
+                                bool cmdok = ipFns.sockSR(sendData, s.ip, g.slpPortSync);
                                 if (!cmdok)
                                 {
                                     celUpdt(celStatus, "Client did not respond to File Append");
@@ -400,7 +400,7 @@ namespace FENROVO
 
                     if (g.FileExists(proxSetupName))
                     {
-                        slFilesUpdatedOk = ipFns.sockSR(ccDataTypes.ipCMD.fileDelete, file_loc + "|" + proxSetupName, s.ip, 909);
+                        slFilesUpdatedOk = ipFns.sockSR(ccDataTypes.ipCMD.fileDelete, file_loc + "|" + proxSetupName, s.ip, g.slpPortSync);
                         if (!slFilesUpdatedOk)
                         {
                             celUpdt(celStatus, "Error - Client did not respond to File Delete");
@@ -411,7 +411,7 @@ namespace FENROVO
                             data = g.FileReadAllBytes(proxSetupName, cG.threadType.ui, "dlgSmartLogUpdateSoftware:btnUpdate_Click3");
                             sendData = new byte[0];
 
-                            bool ok = ipFns.sockSR(ccDataTypes.ipCMD.fileDelete, file_loc + "|" + proxSetupName, s.ip, 909);
+                            bool ok = ipFns.sockSR(ccDataTypes.ipCMD.fileDelete, file_loc + "|" + proxSetupName, s.ip, g.slpPortSync);
                             if (!ok)
                             {
                                 celUpdt(celStatus, "Client did not respond to File Delete");
@@ -427,7 +427,7 @@ namespace FENROVO
                                 Buffer.BlockCopy(b, 0, sendData, 0, b.Length);
                                 Buffer.BlockCopy(data, i, sendData, b.Length, blocksize);
 
-                                bool cmdok = ipFns.sockSR(sendData, s.ip, 909);
+                                bool cmdok = ipFns.sockSR(sendData, s.ip, g.slpPortSync);
                                 if (!cmdok)
                                 {
                                     celUpdt(celStatus, "Client did not respond to File Append");
@@ -457,7 +457,7 @@ namespace FENROVO
                     // The reply to the version command is read from ipFns.rcvS and is expected as
                     // three dot-separated parts. For example, "6.6.27" gives 6, 6 and 27 and sets
                     // sl_avc.
-                    ipFns.sockSR(ccDataTypes.ipCMD.verslp, s.ip, 909);
+                    ipFns.sockSR(ccDataTypes.ipCMD.verslp, s.ip, g.slpPortSync);
                     string[] tokens = ipFns.rcvS.Split('.');
                     if (tokens.Length == 3)
                     {
@@ -472,7 +472,7 @@ namespace FENROVO
                     updateAppName = rbSL6.Checked ? "PRIVALIO_New.exe" : "SL7_New.exe";
 
                     //Must delete prior to Append because if file exists when writer opens file system opens in Append mode.
-                    bool ok1 = ipFns.sockSR(ccDataTypes.ipCMD.fileDelete, file_loc + "|" + updateAppName, s.ip, 909);
+                    bool ok1 = ipFns.sockSR(ccDataTypes.ipCMD.fileDelete, file_loc + "|" + updateAppName, s.ip, g.slpPortSync);
                     if (!ok1)
                     {
                         celUpdt(celStatus, "Client did not respond to File Delete");
@@ -496,7 +496,7 @@ namespace FENROVO
                             Buffer.BlockCopy(b, 0, sendData, 0, b.Length);
                             Buffer.BlockCopy(data, i, sendData, b.Length, blocksize);
 
-                            bool cmdok = ipFns.sockSR(sendData, s.ip, 909);
+                            bool cmdok = ipFns.sockSR(sendData, s.ip, g.slpPortSync);
                             if (!cmdok)
                             {
                                 celUpdt(celStatus, "Client did not respond to File Append");
@@ -521,12 +521,12 @@ namespace FENROVO
                         // straight to sync and install.
                         if (sl_avc)
                         {
-                            ipFns.sockSR(ccDataTypes.ipCMD.fileSync, s.ip, 909);
+                            ipFns.sockSR(ccDataTypes.ipCMD.fileSync, s.ip, g.slpPortSync);
                             // The unit is told to sync and given one second before it is asked for
                             // its checksum of the received file.
                             Thread.Sleep(1000);
                             string checksum1 = g.checksumFile(currentName);
-                            bool ok = ipFns.sockSR(ccDataTypes.ipCMD.fileChecksum, updateAppName, s.ip, 909);
+                            bool ok = ipFns.sockSR(ccDataTypes.ipCMD.fileChecksum, updateAppName, s.ip, g.slpPortSync);
                             if (!ok)
                             {
                                 celUpdt(celStatus, "Client did not respond to File Checksum");
@@ -539,17 +539,17 @@ namespace FENROVO
                             // skipped before updateProgram is sent.
                             if (checksum1 != checksum2)
                             {
-                                ipFns.sockSR(ccDataTypes.ipCMD.fileDelete, updateAppName, s.ip, 909);
+                                ipFns.sockSR(ccDataTypes.ipCMD.fileDelete, updateAppName, s.ip, g.slpPortSync);
                                 celUpdt(celStatus, "Checksum error");
                                 btnClose.Visible = true;
                                 continue;
                             }
                         }
 
-                        bool success = ipFns.sockSR(ccDataTypes.ipCMD.fileSync, "", s.ip, 909);
+                        bool success = ipFns.sockSR(ccDataTypes.ipCMD.fileSync, "", s.ip, g.slpPortSync);
                         celUpdt(celStatus, success ? "File Sync Complete" : "Client did not respond to File Sync");
                         // The install command is sent whether or not the sync reply came back.
-                        ipFns.sockSR(ccDataTypes.ipCMD.updateProgram, s.ip, 909);
+                        ipFns.sockSR(ccDataTypes.ipCMD.updateProgram, s.ip, g.slpPortSync);
                         celUpdt(celStatus, "100 %, Upload Time: " + new TimeSpan(DateTime.Now.Ticks - dtStart.Ticks).TotalSeconds.ToString("0.0") + " sec");
                     }
                 }
