@@ -358,9 +358,9 @@ namespace FENROVO
       this.label2.Text = "Output from arp -a  (Address Resolution Protocol)";
       this.dgMenu.Items.AddRange(new ToolStripItem[3]
       {
-        (ToolStripItem) this.copyIPAddressToolStripMenuItem,
-        (ToolStripItem) this.copyMACAddressToolStripMenuItem,
-        (ToolStripItem) this.copyEntireListToolStripMenuItem
+        this.copyIPAddressToolStripMenuItem,
+        this.copyMACAddressToolStripMenuItem,
+        this.copyEntireListToolStripMenuItem
       });
       this.dgMenu.Name = "dgMenu";
       this.dgMenu.Size = new Size(178, 70);
@@ -380,9 +380,9 @@ namespace FENROVO
       this.tlp.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 10f));
       this.tlp.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100f));
       this.tlp.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 10f));
-      this.tlp.Controls.Add((Control) this.dg, 1, 2);
-      this.tlp.Controls.Add((Control) this.panel1, 1, 1);
-      this.tlp.Controls.Add((Control) this.ts, 0, 4);
+      this.tlp.Controls.Add(this.dg, 1, 2);
+      this.tlp.Controls.Add(this.panel1, 1, 1);
+      this.tlp.Controls.Add(this.ts, 0, 4);
       this.tlp.Dock = DockStyle.Fill;
       this.tlp.Location = new Point(0, 0);
       this.tlp.Name = "tlp";
@@ -407,26 +407,26 @@ namespace FENROVO
       this.dg.TabIndex = 0;
       this.dg.CellClick += new DataGridViewCellEventHandler(this.dg_CellClick);
       this.dg.MouseClick += new MouseEventHandler(this.dg_MouseClick);
-      this.panel1.Controls.Add((Control) this.btnSearch);
-      this.panel1.Controls.Add((Control) this.label1);
-      this.panel1.Controls.Add((Control) this.label2);
-      this.panel1.Controls.Add((Control) this.tbAddr);
-      this.panel1.Controls.Add((Control) this.rbMAC);
-      this.panel1.Controls.Add((Control) this.rbIP);
+      this.panel1.Controls.Add(this.btnSearch);
+      this.panel1.Controls.Add(this.label1);
+      this.panel1.Controls.Add(this.label2);
+      this.panel1.Controls.Add(this.tbAddr);
+      this.panel1.Controls.Add(this.rbMAC);
+      this.panel1.Controls.Add(this.rbIP);
       this.panel1.Dock = DockStyle.Fill;
       this.panel1.Location = new Point(10, 10);
       this.panel1.Margin = new Padding(0);
       this.panel1.Name = "panel1";
       this.panel1.Size = new Size(485, 85);
       this.panel1.TabIndex = 0;
-      this.tlp.SetColumnSpan((Control) this.ts, 3);
+      this.tlp.SetColumnSpan(this.ts, 3);
       this.ts.Dock = DockStyle.Fill;
       this.ts.GripMargin = new Padding(0);
       this.ts.GripStyle = ToolStripGripStyle.Hidden;
       this.ts.Items.AddRange(new ToolStripItem[2]
       {
-        (ToolStripItem) this.btnClose,
-        (ToolStripItem) this.btnCopy
+        this.btnClose,
+        this.btnCopy
       });
       this.ts.Location = new Point(0, 499);
       this.ts.Name = "ts";
@@ -434,7 +434,7 @@ namespace FENROVO
       this.ts.TabIndex = 1;
       this.ts.Text = "toolStrip1";
       this.btnClose.Alignment = ToolStripItemAlignment.Right;
-      this.btnClose.Image = (Image) Resources.img_close;
+      this.btnClose.Image = Resources.img_close;
       this.btnClose.ImageScaling = ToolStripItemImageScaling.None;
       this.btnClose.ImageTransparentColor = Color.WhiteSmoke;
       this.btnClose.Margin = new Padding(15, 1, 15, 2);
@@ -442,7 +442,7 @@ namespace FENROVO
       this.btnClose.Size = new Size(50, 27);
       this.btnClose.Text = "Close";
       this.btnClose.Click += new EventHandler(this.btnClose_Click);
-      this.btnCopy.Image = (Image) Resources.img_copy;
+      this.btnCopy.Image = Resources.img_copy;
       this.btnCopy.ImageScaling = ToolStripItemImageScaling.None;
       this.btnCopy.ImageTransparentColor = Color.WhiteSmoke;
       this.btnCopy.Margin = new Padding(15, 1, 15, 2);
@@ -454,7 +454,7 @@ namespace FENROVO
       this.AutoScaleMode = AutoScaleMode.Dpi;
       this.BackColor = Color.WhiteSmoke;
       this.ClientSize = new Size(505, 529);
-      this.Controls.Add((Control) this.tlp);
+      this.Controls.Add(this.tlp);
       this.Icon = (Icon) componentResourceManager.GetObject("$this.Icon");
       this.MaximizeBox = false;
       this.MinimizeBox = false;

@@ -134,7 +134,7 @@ namespace FENROVO
 
             string q = "select * from tsd_logESD where slid = @slid and dt >= @dts and dt <= @dte";
             var da = db.getDA(q);
-            IDbCommand cmd = ((IDbDataAdapter)da).SelectCommand;
+            IDbCommand cmd = da.SelectCommand;
             addParam(cmd, "@slid", sl.id);
             addParam(cmd, "@dts", dtStart);
             addParam(cmd, "@dte", dtEnd);
