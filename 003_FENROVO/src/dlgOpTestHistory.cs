@@ -535,7 +535,7 @@ namespace FENROVO {
                     hide+=c.Name.ToString()+",";
                 }
             }
-            // Every invisible column is saved, including the ones hidden at 254.
+            // Every invisible column is saved, including the ones refresh hides.
             p.set(p.colHide+this.Name,g.trimEndChar(hide,","));
         }
 
