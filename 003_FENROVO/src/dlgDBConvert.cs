@@ -1851,9 +1851,9 @@ namespace FENROVO {
                 // Every tsd_op row gets the same syncid built from the current time. The method
                 // returns false when the update fails.
                 string sql = "update tsd_op set syncid = '" + g.dtSync(DateTime.Now) + "'";
-                bool X = db.sqlExe(sql);
-                setStatEnd(ststr, "", X ? "Updated" : "Update Failed: " + db.err);
-                return X;
+                bool ok = db.sqlExe(sql);
+                setStatEnd(ststr, "", ok ? "Updated" : "Update Failed: " + db.err);
+                return ok;
             } catch {
                 return false;
             }

@@ -272,9 +272,9 @@ namespace FENROVO
 
             foreach (String a in arr)
             {
-                int doveDim = TextRenderer.MeasureText(a, lMessage.Font).Width;
-                if (doveDim > maxLength)
-                    maxLength = doveDim;
+                int lineWidth = TextRenderer.MeasureText(a, lMessage.Font).Width;
+                if (lineWidth > maxLength)
+                    maxLength = lineWidth;
             }
 
             // A short single-line message with no icon is centred, and its side columns collapse

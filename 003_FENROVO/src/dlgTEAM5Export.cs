@@ -242,8 +242,8 @@ namespace FENROVO
                 // skip op if already exists
                 sql = "select count(*) from dl_user "
                     + "where user_id = '" + sq(r.id) + "'";
-                int yesno = dbio.selInt(sql);
-                if (yesno > 0)
+                int matches = dbio.selInt(sql);
+                if (matches > 0)
                 {
                     recs++;
                     continue;

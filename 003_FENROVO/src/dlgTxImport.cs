@@ -153,9 +153,9 @@ namespace FENROVO
                 // ''.
                 var dt = dr.Cells["dt"].Value;
                 t.opID = dr.Cells["opid"].Value.ToString();
-                var stime = "select txid from tsd_logesd where dt = '" + (dt != null ? dt.ToString().Replace("'", "''") : null) + "' and opid = '" + t.opID.Replace("'", "''") + "'";
+                var sql = "select txid from tsd_logesd where dt = '" + (dt != null ? dt.ToString().Replace("'", "''") : null) + "' and opid = '" + t.opID.Replace("'", "''") + "'";
 
-                var exist = db.sel(stime);
+                var exist = db.sel(sql);
 
                 if( exist != "" )
                     {

@@ -258,7 +258,7 @@ namespace FENROVO
 
             int lines = g.toInt(ipf.rcvS);
 
-            string[] p = new string[0];
+            string[] fields = new string[0];
 
             g.cursorWait(this);
 
@@ -283,7 +283,7 @@ namespace FENROVO
                         return;
                     }
                     LogList.Add(ipf.rcvS);
-                    p = ipf.rcvS.Split(',');
+                    fields = ipf.rcvS.Split(',');
                     // A line with too few fields or an unparsable time is skipped without a row,
                     // though it is still added to LogList.
                     try
@@ -291,11 +291,11 @@ namespace FENROVO
                         // A 12-character stamp carries only the time, so the date comes from the
                         // request, e.g. "240315" plus "10:22:33.456" gives "2024-03-15
                         // 10:22:33.456".
-                        if (p[0].Length == 12)
+                        if (fields[0].Length == 12)
                         {
-                            p[0] = "20" + reqDate.Substring(0, 2) + '-' + reqDate.Substring(2, 2) + '-' + reqDate.Substring(4, 2) + ' ' + p[0];
+                            fields[0] = "20" + reqDate.Substring(0, 2) + '-' + reqDate.Substring(2, 2) + '-' + reqDate.Substring(4, 2) + ' ' + fields[0];
                         }
-                        dt = g.sToDt(p[0]);
+                        dt = g.sToDt(fields[0]);
                         switch (logType)
                         {
                             case "b":
@@ -303,25 +303,25 @@ namespace FENROVO
                             case "h":
                                 // These log types have no thread field, so the thread cell stays
                                 // empty.
-                                dtLog.AdddtSysLogRow(dt, logCodeString(p[1]), "", p[2])
+                                dtLog.AdddtSysLogRow(dt, logCodeString(fields[1]), "", fields[2])
                                     ; break;
 
                             case "s":
                                 // A "-" in the thread or data field marks a separator, shown as a
                                 // row of "=====".
-                                if ((p[2] == "-") || (p[3] == "-"))
+                                if ((fields[2] == "-") || (fields[3] == "-"))
                                 {
                                     dtLog.AdddtSysLogRow(dt, "".PadRight(5, '='), "", "");
                                 }
                                 else
                                 {
-                                    if (p[3].StartsWith("Temp"))
+                                    if (fields[3].StartsWith("Temp"))
                                     {
                                         // Temperature lines arrive with '?' where the degree sign
                                         // belongs.
-                                        p[3] = p[3].Replace('?', '°');
+                                        fields[3] = fields[3].Replace('?', '°');
                                     }
-                                    dtLog.AdddtSysLogRow(dt, logCodeString(p[1]), p[2], p[3]);
+                                    dtLog.AdddtSysLogRow(dt, logCodeString(fields[1]), fields[2], fields[3]);
                                 }
                                 break;
                         }
