@@ -253,7 +253,7 @@ namespace FENROVO {
             // Clicks on columns not handled above still reload the grid and raise
             // _startupTimeReset. Cancelled dialogs and checkbox toggles return before this.
             _init();
-            _startupTimeReset((object)this, e);
+            _startupTimeReset(this, e);
         }
 
         private void btnAdd_Click(object sender, EventArgs e) {

@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlServerCe; //data
 using System.Data;
-using System.Data.Common;
 using System.Windows.Forms;
 
 namespace FENROVO {
@@ -53,7 +52,7 @@ namespace FENROVO {
                 g.tsInit(tsImport);
                 // DBU
                 dt = new DataSet.cbxDBUpdateDataTable();
-                ((DbDataAdapter)db.getDA("select * from tsd_dbupdate")).Fill(dt);
+                db.getDA("select * from tsd_dbupdate").Fill(dt);
                 dg.DataSource = dt;
                 g.dgInit(dg);
                 g.dgColHeaderText(dg);

@@ -93,7 +93,7 @@ namespace FENROVO
             dtStart = g.dt0000(DateTime.Now);
             dtEnd = DateTime.Now;
             _showDTRange(); 
-            sortLast =  p.sortGet((object)this.Name, sortDefault);
+            sortLast =  p.sortGet(this.Name, sortDefault);
             g.menuInit(menu);
             // Data loads on open only when g.licSLP is set. Otherwise the grid stays empty until
             // Refresh.
@@ -260,7 +260,7 @@ namespace FENROVO
         private void dgSort()
         {
             if (!gotData) { return; } 
-            var sort = p.sortGet((object)this.Name);
+            var sort = p.sortGet(this.Name);
             try { dt.DefaultView.Sort = sort == "" ? sortDefault : sort; }
             catch { dt.DefaultView.Sort = "ln asc"; p.sortSet(this.Name, "ln asc"); }
             sortLast = dt.DefaultView.Sort;

@@ -88,7 +88,7 @@ namespace FENROVO {
             showDTRange();
 
             dtIDs = new DataSet.idsDataTable();
-            ((System.Data.Common.DbDataAdapter)db.getDA("select distinct(id) from tsd_opleave where dt >= '" + dtStart.ToString() + "'  and dt <= '" + dtEnd.ToString() + "'")).Fill(dtIDs);
+            db.getDA("select distinct(id) from tsd_opleave where dt >= '" + dtStart.ToString() + "'  and dt <= '" + dtEnd.ToString() + "'").Fill(dtIDs);
 
             dt = new DataSet.logLeaveDataTable();
             foreach (DataSet.idsRow dr in dtIDs.Rows) {
@@ -100,7 +100,7 @@ namespace FENROVO {
                 // A null id becomes empty, and single quotes are doubled so an id holding an
                 // apostrophe stays inside the SQL literal.
                 string opId = (op.id == null) ? "" : op.id.Replace("'", "''");
-                ((System.Data.Common.DbDataAdapter)db.getDA("select * from tsd_opleave where id = '" + opId + "' and dt >= '" + dtStart.ToString() + "'  and dt <= '" + dtEnd.ToString() + "'")).Fill(dtL);
+                db.getDA("select * from tsd_opleave where id = '" + opId + "' and dt >= '" + dtStart.ToString() + "'  and dt <= '" + dtEnd.ToString() + "'").Fill(dtL);
                 foreach (DataSet.leaveRow d in dtL.Rows) {
                     // Each leave row adds "date type\n", so an operator shows one line per leave
                     // day; Trim below drops the last newline.

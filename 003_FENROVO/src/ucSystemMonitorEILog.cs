@@ -34,7 +34,7 @@ namespace FENROVO {
       // Each load binds a new table, so a filter or sort set on the old DefaultView does not carry
       // over.
       dt = new DataSet.procDataTable();
-      ((System.Data.Common.DbDataAdapter)db.getDA("select * from tsd_proc")).Fill((DataTable)dt);
+      db.getDA("select * from tsd_proc").Fill(dt);
       dg.DataSource = dt;
       g.dgInit(dg);
       g.dgColsHide(dg, hiddenCols);
