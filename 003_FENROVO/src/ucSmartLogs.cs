@@ -1056,9 +1056,9 @@ namespace FENROVO
 			cSmartLog sl = new cSmartLog(ref g, ref db, ref p, ids[0]);
 			ccIPFns ipfn = new ccIPFns(ref g);
 			g.cursorWait(this);
-			// The txcount command on port 909 serves as a reachability check before the download
-			// dialog opens.
-			if (!ipfn.sockSR(ccDataTypes.ipCMD.txcount, sl.ip, 909))
+			// The txcount command on the sync port serves as a reachability check before the
+			// download dialog opens.
+			if (!ipfn.sockSR(ccDataTypes.ipCMD.txcount, sl.ip, g.slpPortSync))
 			{
 				g.cursorArrow(this);
 				g.mb("SmartLog (" + sl.ip + ", " + sl.loc + ") Offline", "Timeout");
@@ -1086,7 +1086,7 @@ namespace FENROVO
 			cSmartLog sl = new cSmartLog(ref g, ref db, ref p, ids[0]);
 			ccIPFns ipfn = new ccIPFns(ref g);
 			g.cursorWait(this);
-			if (!ipfn.sockSR(ccDataTypes.ipCMD.txcount, sl.ip, 909))
+			if (!ipfn.sockSR(ccDataTypes.ipCMD.txcount, sl.ip, g.slpPortSync))
 			{
 				g.cursorArrow(this);
 				g.mb("SmartLog (" + sl.ip + ", " + sl.loc + ") Offline", "Timeout");
@@ -1154,7 +1154,7 @@ namespace FENROVO
 			{
 				cSmartLog sl = new cSmartLog(ref g, ref db, ref p, r);
 				msg = "Enabling " + sl.loc + " (" + sl.ip + ")";
-				if (ipfn.sockSR(ccDataTypes.ipCMD.enable, sl.ip, 909))
+				if (ipfn.sockSR(ccDataTypes.ipCMD.enable, sl.ip, g.slpPortSync))
 				{
 					passed += 1;
 				}
@@ -1183,7 +1183,7 @@ namespace FENROVO
 			{
 				cSmartLog sl = new cSmartLog(ref g, ref db, ref p, r);
 				msg = "Shutting Down " + sl.loc + " (" + sl.ip + ")";
-				if (ipfn.sockSR(ccDataTypes.ipCMD.shutdown, sl.ip, 909))
+				if (ipfn.sockSR(ccDataTypes.ipCMD.shutdown, sl.ip, g.slpPortSync))
 				{
 					passed += 1;
 				}
@@ -1213,7 +1213,7 @@ namespace FENROVO
 				msg = "Restarting " + sl.loc + " (" + sl.ip + ")";
                 // If the command fails, a second restart path through cV5IP is tried. A station
                 // counts as failed only when both attempts fail.
-                if (ipfn.sockSR(ccDataTypes.ipCMD.restart, sl.ip, 909))
+                if (ipfn.sockSR(ccDataTypes.ipCMD.restart, sl.ip, g.slpPortSync))
                 {
                     passed += 1;
                 }
@@ -1417,7 +1417,7 @@ namespace FENROVO
 			cSmartLog sl = new cSmartLog(ref g, ref db, ref p, ids[0]);
 			ccIPFns ipfn = new ccIPFns(ref g);
 			g.cursorWait(this);
-			if (!ipfn.sockSR(ccDataTypes.ipCMD.txcount, sl.ip, 909))
+			if (!ipfn.sockSR(ccDataTypes.ipCMD.txcount, sl.ip, g.slpPortSync))
 			{
 				g.cursorArrow(this);
 				g.mb("SmartLog (" + sl.ip + ", " + sl.loc + ") Offline", "Timeout");
@@ -1473,7 +1473,7 @@ namespace FENROVO
 				if (sl.ena)
 				{
 					msg = "Deleting Table on: " + sl.ip + ", " + sl.loc;
-					if (ipfn.sockSR(ccDataTypes.ipCMD.userclear, sl.ip, 909))
+					if (ipfn.sockSR(ccDataTypes.ipCMD.userclear, sl.ip, g.slpPortSync))
 					{
 						passed += 1;
 						r1 += "Deleted OK - " + locip + "\r\n";
@@ -1503,13 +1503,13 @@ namespace FENROVO
 			ipfn = new ccIPFns(ref g);
 			// The flag is written first. The station is then restarted, and the restart result is
 			// not checked.
-			bool ok = ipfn.sockSR(ccDataTypes.ipCMD.prefUpdateOneFactory, "t6demo=" + pEnable.ToString(), sl.ip, 909);
+			bool ok = ipfn.sockSR(ccDataTypes.ipCMD.prefUpdateOneFactory, "t6demo=" + pEnable.ToString(), sl.ip, g.slpPortSync);
 			if (!ok)
 			{
                 g.mb("Unable to set TEAM6 Demo Mode", "Error");
 				return;
 			}
-			ipfn.sockSR(ccDataTypes.ipCMD.restart, sl.ip, 909);
+			ipfn.sockSR(ccDataTypes.ipCMD.restart, sl.ip, g.slpPortSync);
 			g.mb("TEAM6 Demo Mode " + (pEnable ? "Enabled" : "Disabled"), "Demo Mode Updated");
 
 		}
@@ -1539,8 +1539,7 @@ namespace FENROVO
 			cSmartLog sl = new cSmartLog(ref g, ref db, ref p, ids[0]);
 			g.cursorWait(this);
 			ipfn = new ccIPFns(ref g);
-			// This station is probed with idSyncGet on the sync port rather than with txcount on
-			// port 909.
+			// This station is probed with idSyncGet rather than with txcount.
 			if (!ipfn.sockSR(ccDataTypes.ipCMD.idSyncGet, sl.ip, g.slpPortSync))
 			{
 				g.cursorArrow(this);
