@@ -399,8 +399,7 @@ namespace FENROVO
             else
             {
                 dlg_SupportZIP d = new dlg_SupportZIP(ref g, ref db, ref p);
-                DialogResult r = d.ShowDialog(this);
-                if (r != DialogResult.OK ) return;
+                if (d.ShowDialog(this) != DialogResult.OK ) return;
             }
             
             // Cancelling either dialog returns early. Only a created ZIP shuts TEAM down and opens

@@ -126,9 +126,8 @@ namespace FENROVO {
 
         private void btnConvert_Click(object sender, EventArgs e) {
             dlgDBConvert dlg = new dlgDBConvert(ref g, ref db, ref p);
-            DialogResult r = dlg.ShowDialog(this);
             // Only Cancel counts as a cancel; any other dialog result leads to shutdown.
-            if (r == DialogResult.Cancel) {
+            if (dlg.ShowDialog(this) == DialogResult.Cancel) {
                 g.mb("Convert TEAM5 to TEAM6 data canceled", "Canceled");
             } else {
                 g.mb("TEAM will now shutdown.", "Restart Required");
@@ -143,8 +142,7 @@ namespace FENROVO {
 
         private void btnAchive_Click(object sender, EventArgs e) {
             dlgDBArchive dlg = new dlgDBArchive(ref g, ref db, ref p);
-            DialogResult result = dlg.ShowDialog(this);
-            if (result == DialogResult.OK) {
+            if (dlg.ShowDialog(this) == DialogResult.OK) {
             }
         }
 

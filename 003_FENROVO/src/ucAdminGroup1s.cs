@@ -217,12 +217,10 @@ namespace FENROVO
             if (cnt > 0)
             {
                 if (g.mbyesno("There are " + cnt.ToString() + " operators(s) in " + type  +".\n\nDo you want to remove operators from " + type +  "?", "Confirm Change") != System.Windows.Forms.DialogResult.Yes) return;
-                string id;
                 cGroup1 c1 = new cGroup1(ref g, ref db, type);
                 foreach (string s in c1.ids)
                 {
-                    id = s;
-                    cOp c = new cOp(ref g, ref db, id, 1);
+                    cOp c = new cOp(ref g, ref db, s, 1);
                     c.g1 = "";
                     c.save();
                 }

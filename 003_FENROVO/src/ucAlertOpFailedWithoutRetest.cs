@@ -87,8 +87,7 @@ namespace FENROVO {
             foreach (string l in oPFWR.alert.emaillists) {
                 // A null id is looked up as an empty string, and single quotes are doubled so the
                 // id stays inside the SQL literal.
-                string sqlN = "select name from tsd_emaillist where id ='" + (l ?? "").Replace("'", "''") + "'";
-                var name = db.sel(sqlN);
+                var name = db.sel("select name from tsd_emaillist where id ='" + (l ?? "").Replace("'", "''") + "'");
                 dt.AddnameIDListRow(name, l);
             }
             dg.DataSource = dt;

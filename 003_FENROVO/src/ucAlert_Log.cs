@@ -117,11 +117,10 @@ namespace FENROVO
             dt = new DataSet.alertlogDataTable();
             recipientsResolved = false;
 
-            System.Data.Common.DbDataAdapter aEvtSum = db.getDA(
+            db.getDA(
                     "select * from tsd_alertlog where dt >= '" + dtStart.ToString() + "' " +
                     " and dt <= '" + dtEnd.ToString() + "'"
-                    );
-            aEvtSum.Fill(dt);
+                    ).Fill(dt);
 
             // The saved sort is set on the view before binding, so the first fill already shows
             // rows in that order.
@@ -180,8 +179,7 @@ namespace FENROVO
                     string sTo = g.dgGetValS(r, "recipients");
                     foreach (string sr in sTo.Split(','))
                     {
-                        string l =  el.getListName(sr.Trim());
-                        sRec += l + ", ";
+                        sRec += el.getListName(sr.Trim()) + ", ";
                     }
                     // Example: recipients "a, b" become "NameA, NameB, "; TrimEnd drops the last
                     // space, leaving the trailing comma for trimEndChar, and the remaining commas turn

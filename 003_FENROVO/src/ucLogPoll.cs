@@ -121,8 +121,7 @@ namespace FENROVO {
 
           string[] split = thisFN.Split('.');  //-- "2022-12"
           string yearMonth = g.replace(split[0], ",", "");
-          DateTime dtTemp = g.sToDt(yearMonth + "01000000");
-          dtList.Add(dtTemp);
+          dtList.Add(g.sToDt(yearMonth + "01000000"));
         }
       }
 
@@ -139,9 +138,7 @@ namespace FENROVO {
       if (dlg.ShowDialog(this) != System.Windows.Forms.DialogResult.OK) {
         return;
       }
-      DateTime dtNew = dlg._dtMonth;
-
-      dtMonth = dtNew;
+      dtMonth = dlg._dtMonth;
       refresh();
 
     }

@@ -63,8 +63,7 @@ namespace FENROVO {
             }
             dlgLogDateSelect _dlgDateSelect =
                 new dlgLogDateSelect(ref g, dtLogsAll, this);
-            DialogResult dlgr = _dlgDateSelect.ShowDialog(this);
-            if (dlgr != DialogResult.OK) return;
+            if (_dlgDateSelect.ShowDialog(this) != DialogResult.OK) return;
             get(_dlgDateSelect._dt);
         }
         private void btnRefresh_Click(object sender, EventArgs e) {

@@ -373,11 +373,9 @@ namespace FENROVO
                 l.Add(pOP.retest);
 
             // The trailing ", " of the column list is passed to g.trimEnd for removal.
-            string sql = "insert into " + oid.tableName +
+            return "insert into " + oid.tableName +
                 " (" + g.trimEnd(s, ", ") + ") " +
                     dbio.values(l.ToArray());
-
-            return sql;
         }
 
         private void btnDBG_Click(object sender, EventArgs e)
@@ -502,8 +500,7 @@ namespace FENROVO
         private void nullMiddleNamesToolStripMenuItem_Click(object sender, EventArgs e)
         {
             dbio = new cDBIO(ref g, oid.dsn, oid.id, oid.pw);
-            string sql = "update " + oid.tableName + " set middlename = NULL";
-            object o = dbio.sqlExe(sql);
+            object o = dbio.sqlExe("update " + oid.tableName + " set middlename = NULL");
             
         }
 

@@ -947,8 +947,7 @@ namespace FENROVO
 			string psl = "";
 			if (dg.RowCount > 0)
 			{
-				DialogResult r = g.mbyesno("Do you want to clone settings from an exsting SmartLog?", "Clone Settings?");
-				if (r == DialogResult.Yes)
+				if (g.mbyesno("Do you want to clone settings from an exsting SmartLog?", "Clone Settings?") == DialogResult.Yes)
 				{
 					dlgSmartLogSelect d0 = new dlgSmartLogSelect(ref g, ref db, ref p, false, "Select a SmartLog to clone", sls.dt.DefaultView.Sort);
 					if (d0.ShowDialog(this) != DialogResult.OK)
@@ -970,8 +969,7 @@ namespace FENROVO
 			dlgSmartLogDefaults d = new dlgSmartLogDefaults(ref g, ref db, ref p);
 			if (dg.RowCount > 0)
 			{
-				DialogResult r = g.mbyesno("Do you want to clone settings from an exsting SmartLog?", "Clone Settings?");
-				if (r == DialogResult.Yes)
+				if (g.mbyesno("Do you want to clone settings from an exsting SmartLog?", "Clone Settings?") == DialogResult.Yes)
 				{
 					dlgSmartLogSelect d0 = new dlgSmartLogSelect(ref g, ref db, ref p, false, "Select a SmartLog to clone", sls.dt.DefaultView.Sort);
 					if (d0.ShowDialog(this) != DialogResult.OK)
@@ -1220,8 +1218,7 @@ namespace FENROVO
                 else
                 {
                     cV5IP ip = new cV5IP();
-                    bool rv = ip.restart(sl.ip);
-                    if (rv)
+                    if (ip.restart(sl.ip))
                     {
                         passed += 1;
                     }

@@ -557,8 +557,7 @@ namespace FENROVO
 
         private void btnReload_Click(object sender, EventArgs e)
         {
-            DialogResult r = g.mbyesno("Reload all Operator IDs on all SmartLogs?", "Confirm Reload");
-            if (r != DialogResult.Yes) { return; }
+            if (g.mbyesno("Reload all Operator IDs on all SmartLogs?", "Confirm Reload") != DialogResult.Yes) { return; }
             db.sqlExe("update tsd_smartlog set reload = '" + true.ToString() + "'");
             db.sqlExe("delete from tsd_opd");
             _slsChange(this, e);//to reflect change..

@@ -156,25 +156,22 @@ namespace FENROVO
         private void btnPollOfflineWait_Click(object sender, EventArgs e)
         {
             dlgPollOfflineWaitSec dlg = new dlgPollOfflineWaitSec(ref g,ref p); 
-            DialogResult result = dlg.ShowDialog(this);
             // Only OK notifies listeners of the new polling setting.
-            if (result != DialogResult.OK) return;
+            if (dlg.ShowDialog(this) != DialogResult.OK) return;
             _slsChange(this, e);
         }
 
         private void btnPollFrequency_Click(object sender, EventArgs e)
         {
             dlgPollCycleFreq dlg = new dlgPollCycleFreq(ref g,ref p);
-            DialogResult result = dlg.ShowDialog(this);
-            if (result != DialogResult.OK) return;
+            if (dlg.ShowDialog(this) != DialogResult.OK) return;
             _slsChange(this, e);
         }
 
         private void cbTimeout_Click(object sender, EventArgs e)
         {
             dlgPollTimeout dlg = new dlgPollTimeout(ref g, ref p);
-            DialogResult result = dlg.ShowDialog(this);
-            if (result != DialogResult.OK) return;
+            if (dlg.ShowDialog(this) != DialogResult.OK) return;
             _slsChange(this, e);
 
         }
@@ -193,11 +190,10 @@ namespace FENROVO
         private void btnPreventIDUpload_Click(object sender, EventArgs e)
         {
             dlgNoIDUpload dlg = new dlgNoIDUpload(ref g, ref db, ref p);
-            DialogResult result = dlg.ShowDialog(this);
             // CheckOnClick has already toggled the item; reset it from the stored preference so
             // the check always mirrors p.noIDUpload. Only a non-Cancel result triggers a full ID
             // reload.
-            if (result == DialogResult.Cancel)
+            if (dlg.ShowDialog(this) == DialogResult.Cancel)
             {
                 btnPreventIDUpload.Checked = p.noIDUpload;
                 return;
