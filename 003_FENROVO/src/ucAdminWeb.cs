@@ -107,7 +107,7 @@ namespace FENROVO
         /// in place). Returns false at the first file that still exists after deletion; files
         /// before it are already gone.
         /// </summary>
-        private bool filESDelete(string pDir)
+        private bool filesDelete(string pDir)
         {
             string[] fs = g.dirGetFiles(pDir, "*.htm", cG.threadType.ui, this);
             if (fs.Length == 0) return true;
@@ -162,7 +162,7 @@ namespace FENROVO
             {
                 // If file removal fails, the export stays enabled and unsaved. Disabling clears
                 // the folder, so dirNet is saved as "".
-                if (!filESDelete(ws.dirNet))
+                if (!filesDelete(ws.dirNet))
                 {
                     cbxOpStatus.Checked = true;
                     return;
@@ -369,7 +369,7 @@ namespace FENROVO
             {
                 // Same rules as the status checkbox: a failed delete keeps the export enabled, and
                 // disabling clears the folder.
-                if (!filESDelete(wl.dirNet))
+                if (!filesDelete(wl.dirNet))
                 {
                     cbxWebTestLog.Checked = true;
                     return;

@@ -84,7 +84,7 @@ namespace FENROVO
             this.Enabled = g.licServer;
         }
 
-        private void getTCD()
+        private void getTID()
         {
             tid = new cNetImportTCDB(ref g, ref db, ref p);
         }
@@ -111,7 +111,7 @@ namespace FENROVO
         private void getData()
         {
             // Builds a new tid on every load, so the controls show that instance's values.
-            getTCD();
+            getTID();
             cbxEna.Checked = tid.proc.ena;
             tbDSN.Text = tid.dsn;
             // An empty id means no login is used. The stored id and password are never shown, only
@@ -211,7 +211,7 @@ namespace FENROVO
             if (!areParmsOK)
                 return;
             // Builds a new tid before the table is read.
-            getTCD();
+            getTID();
             DataGridView dgv = new DataGridView();
             dgv.DataSource = tid.dtGet();
             g.dgInit(dgv);
@@ -225,7 +225,7 @@ namespace FENROVO
         {
             if (!areParmsOK)
                 return;
-            getTCD();
+            getTID();
             g.cursorWait(this);
             int recs = tid.processManual();
             g.cursorArrow(this);
@@ -238,7 +238,7 @@ namespace FENROVO
         {
             if (!areParmsOK)
                 return;
-            getTCD();
+            getTID();
             new dlgEITestAccess(ref g, ref db, ref p, cG.eiType.tid, tid.proc.pid).ShowDialog(this);
         }
 
