@@ -104,8 +104,8 @@ namespace FENROVO
                 {
                     try
                     {
-                        dlgAdminPWChange fn = new dlgAdminPWChange(ref g, ref p);
-                        if (fn.ShowDialog(this) != DialogResult.OK)
+                        dlgAdminPWChange f = new dlgAdminPWChange(ref g, ref p);
+                        if (f.ShowDialog(this) != DialogResult.OK)
                         {
                             // Cancelling unchecks the box and leaves the stored settings
                             // unchanged. The box is wired to Click, which setting Checked in code

@@ -463,7 +463,7 @@ namespace FENROVO
 
             // read file
             string path = ofd.FileName;
-            cSchedule xx = new cSchedule(ref g, ref db);
+            cSchedule sch = new cSchedule(ref g, ref db);
             DataSet.repSelDataTable rsdt = new DataSet.repSelDataTable();
 
             // The preview ids start two above the current maximum: with max(id) 7, three lines get
@@ -496,7 +496,7 @@ namespace FENROVO
 
                 string line2 = line;
 
-                xx = new cSchedule(ref g, ref db);
+                sch = new cSchedule(ref g, ref db);
 
                 string[] line2vals = line.Split(new char[] { ',' });
                 // Field 41 is the one whose clearing is reported as removed Email List Recipients.
@@ -516,14 +516,14 @@ namespace FENROVO
                 }
 
 
-                    xx.save(line2);
+                    sch.save(line2);
 
                     if (empty)
                     {
                         // The name is read back from the stored row through the id that save
-                        // leaves on xx, and only for lines whose field 41 was cleared.
-                        cSchedule yy = new cSchedule(ref g, ref db, xx.id);
-                        emailListRecipientRemovedReports.Add(yy.name);
+                        // leaves on sch, and only for lines whose field 41 was cleared.
+                        cSchedule saved = new cSchedule(ref g, ref db, sch.id);
+                        emailListRecipientRemovedReports.Add(saved.name);
                     }
             }
             _init();

@@ -197,8 +197,8 @@ namespace FENROVO
                     g.mb(maxf.alert.logStatus, maxf.alert.logRecipients);
                     break;
                 default:
-                    string ec = maxf.operatorCount.ToString() + " " + g.alertDesc(cG.alertType.OpMaxConsecutiveFails);
-                    try { dlgAlertTest dat = new dlgAlertTest(ref g, ref db, maxf.alert, ec, d._send); dat.ShowDialog(this); }
+                    string title = maxf.operatorCount.ToString() + " " + g.alertDesc(cG.alertType.OpMaxConsecutiveFails);
+                    try { dlgAlertTest dat = new dlgAlertTest(ref g, ref db, maxf.alert, title, d._send); dat.ShowDialog(this); }
                     catch { }
 
                     break;

@@ -163,8 +163,8 @@ namespace FENROVO
             if (e.RowIndex < 0)
                 return;
 
-            dlgEmailListMembers e_id = new dlgEmailListMembers(ref g, ref db, ref p, g.dgGetValS(ref dg, "id", e.RowIndex), this);
-            if (e_id.ShowDialog() != DialogResult.OK)
+            dlgEmailListMembers dlg = new dlgEmailListMembers(ref g, ref db, ref p, g.dgGetValS(ref dg, "id", e.RowIndex), this);
+            if (dlg.ShowDialog() != DialogResult.OK)
                 return;
 
             _emailListChange(this, e);
@@ -194,8 +194,8 @@ namespace FENROVO
                     return;
             }
 
-            string ad = hfp.slAlerts.Count.ToString() + " " + g.alertDesc(cG.alertType.SLHighFailPct);
-            try { new dlgAlertTest(ref g, ref db, hfp.alert, ad, dm._send).ShowDialog(this); } catch { }
+            string title = hfp.slAlerts.Count.ToString() + " " + g.alertDesc(cG.alertType.SLHighFailPct);
+            try { new dlgAlertTest(ref g, ref db, hfp.alert, title, dm._send).ShowDialog(this); } catch { }
 
             
        }

@@ -73,8 +73,8 @@ namespace FENROVO
             {
                 // Single quotes are doubled so the id stays inside the SQL literal. A null id is
                 // queried as an empty string.
-                string dbName = db.sel("select name from tsd_emaillist where id ='" + (list ?? "").Replace("'", "''") + "'");
-                dt.AddnameIDListRow(dbName, list);
+                string listName = db.sel("select name from tsd_emaillist where id ='" + (list ?? "").Replace("'", "''") + "'");
+                dt.AddnameIDListRow(listName, list);
             }
 
             dg.DataSource = dt;
@@ -148,8 +148,8 @@ namespace FENROVO
         {
             // A header click gives row index -1.
             if (e.RowIndex < 0) { return; }
-            dlgEmailListMembers e2 = new dlgEmailListMembers(ref g, ref db, ref p, g.dgGetValS(ref dg, "id", e.RowIndex),this);
-            if (e2.ShowDialog() != DialogResult.OK) { return; }
+            dlgEmailListMembers dlg = new dlgEmailListMembers(ref g, ref db, ref p, g.dgGetValS(ref dg, "id", e.RowIndex),this);
+            if (dlg.ShowDialog() != DialogResult.OK) { return; }
             _emailListChange(this, e);
         }
         public event EventHandler _emailListChange;

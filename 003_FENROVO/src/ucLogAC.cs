@@ -314,11 +314,11 @@ namespace FENROVO
             if (!gotData) { return; }
             dlgDGShowHideCols dlg = new dlgDGShowHideCols(ref g, dg, hiddenColumns, Control.MousePosition);
             if (dlg.ShowDialog(this) != DialogResult.OK) { return; }
-            string was = "" ;
+            string hidden = "" ;
             // The saved list also includes the always-hidden columns, because they are invisible
             // too.
-            foreach (DataGridViewColumn c in dg.Columns) { if (!c.Visible) { was = was + c.Index.ToString() + ","; } }
-            p.@set(p.colHide + this.Name, was);
+            foreach (DataGridViewColumn c in dg.Columns) { if (!c.Visible) { hidden = hidden + c.Index.ToString() + ","; } }
+            p.@set(p.colHide + this.Name, hidden);
             colWidthRestore();
         }
 

@@ -124,8 +124,8 @@ namespace FENROVO
 
             dt = new DataSet.attendanceDataTable();
 
-            var opIDs = new cOps(ref g, ref db);
-            foreach (string s in opIDs.opIDs)
+            var ops = new cOps(ref g, ref db);
+            foreach (string s in ops.opIDs)
             {
                 var op = new cOp(ref g, ref db, s, 1);
                 // Operators start with zeroed totals and empty day cells. The loop further down

@@ -99,9 +99,9 @@ namespace FENROVO
 
             // The property text is replaced in place before binding, so sort, filter and search
             // work on the converted text rather than the stored value.
-            foreach (DataSet.opChangeHistoryRow i in dt.Rows)
+            foreach (DataSet.opChangeHistoryRow r in dt.Rows)
             {
-                i.property = g.colText(i.property);
+                r.property = g.colText(r.property);
             }
 
             // The sort is set before binding so the grid first shows rows already in the saved
@@ -217,11 +217,11 @@ namespace FENROVO
             summary();
             // gotData above guarantees Rows[0] exists. The cell chosen must be in a visible
             // column, so the first visible one is used.
-            foreach (DataGridViewColumn i in dg.Columns)
+            foreach (DataGridViewColumn c in dg.Columns)
             {
-                if (i.Visible)
+                if (c.Visible)
                 {
-                    dg.FirstDisplayedCell = dg.Rows[0].Cells[i.Index];
+                    dg.FirstDisplayedCell = dg.Rows[0].Cells[c.Index];
                     break;
                 }
             }
@@ -259,9 +259,9 @@ namespace FENROVO
         //=============================================================
         private void colWidthRestore()
         {
-            foreach (DataGridViewColumn i in dg.Columns)
+            foreach (DataGridViewColumn c in dg.Columns)
             {
-                i.AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells;
+                c.AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells;
             }
 
             g.dgFillLastCol(dg);
@@ -272,13 +272,13 @@ namespace FENROVO
         {
             if (!gotData) { return; }
 
-            foreach (DataGridViewColumn i in dg.Columns)
+            foreach (DataGridViewColumn c in dg.Columns)
             {
                 // Columns with no header text, or whose name appears as a substring of
                 // hiddenColumns, stay hidden.
-                if ((i.HeaderText != "") && (!hiddenColumns.Contains(i.Name)))
+                if ((c.HeaderText != "") && (!hiddenColumns.Contains(c.Name)))
                 {
-                    i.Visible = true;
+                    c.Visible = true;
                 }
             }
 
@@ -299,13 +299,13 @@ namespace FENROVO
             if (dlg.ShowDialog(this) != DialogResult.OK) { return; }
 
             string hidden = "";
-            foreach (DataGridViewColumn i in dg.Columns)
+            foreach (DataGridViewColumn c in dg.Columns)
             {
-                if (!i.Visible)
+                if (!c.Visible)
                 {
                     // Columns are saved by index, so the saved list depends on the column order
                     // returned by "select *".
-                    hidden += i.Index.ToString() + ",";
+                    hidden += c.Index.ToString() + ",";
                 }
             }
             p.@set(p.colHide + this.Name, hidden);

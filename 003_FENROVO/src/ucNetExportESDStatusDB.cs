@@ -168,11 +168,11 @@ namespace FENROVO
 
             getSED();
 
-            DataGridView hold = new DataGridView();
-            hold.DataSource = sed.dtGet();
-            g.dgInit(hold);
+            DataGridView dg = new DataGridView();
+            dg.DataSource = sed.dtGet();
+            g.dgInit(dg);
 
-            new dlgEITable(ref g, ref db, ref p, hold, "Export Operator ESD Status Table", cG.eiType.sed, sed.tableName).ShowDialog(this);
+            new dlgEITable(ref g, ref db, ref p, dg, "Export Operator ESD Status Table", cG.eiType.sed, sed.tableName).ShowDialog(this);
 
         }
 

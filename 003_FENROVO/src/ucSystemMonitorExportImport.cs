@@ -155,8 +155,8 @@ namespace FENROVO
             CurrencyManager cm = (CurrencyManager)BindingContext[this.dg.DataSource];
             foreach (DataGridViewRow r in this.dg.Rows)
             {
-                bool e = this.g.dgGetValB(r, "ena");
-                if (this.hideDisabled && e == false)
+                bool ena = this.g.dgGetValB(r, "ena");
+                if (this.hideDisabled && ena == false)
                 {
                     cm.SuspendBinding();
                     r.Visible = false;
@@ -164,7 +164,7 @@ namespace FENROVO
                 else
                 {
                     r.Visible = true;
-                    this.g.dgRowColor(this.dg, r.Index, e ? this.g.colBlack : this.g.colGray);
+                    this.g.dgRowColor(this.dg, r.Index, ena ? this.g.colBlack : this.g.colGray);
                 }
 
                 // Status text is coloured for hidden rows too. Any status starting with "error",
