@@ -72,7 +72,7 @@ namespace FENROVO {
         public string conStringOther { get { return @"DataSource=""" + ft + @"""; Password='<db-password>'"; } }
 
         private void btnCompact_Click(object sender, EventArgs e) {
-            cDB p = db; // use for compact and repair
+            cDB dbLocal = db; // use for compact and repair
             ff = g.appPathDB + "FENROVO.sdf";
             // The copy is named after the live file plus a 12-digit yyMMddHHmmss stamp, so two
             // clicks within the same second target the same copy name.
@@ -86,9 +86,7 @@ namespace FENROVO {
                 g.mb("Unable to make a copy of the database file: " + g.err, "Error");
                 return;
             }
-            // Here p is the local cDB, which hides the cPref field of the same name, so the dialog
-            // receives the database object.
-            dlgDBShrink d = new dlgDBShrink(ref g, ref p);
+            dlgDBShrink d = new dlgDBShrink(ref g, ref dbLocal);
             d.ShowDialog(this);
 
         }
@@ -96,7 +94,7 @@ namespace FENROVO {
         private void btnRepair_Click(object sender, EventArgs e) {
             bool test = false;
             // use for compact and repair
-            cDB p = db;
+            cDB dbLocal = db;
             ff = g.appPathDB + "FENROVO.sdf";
             ft = ff + "." + g.dtNow.ToString("yyMMddHHmmss") + ".compacted";
             g.FileCopy(ff, ft, cG.threadType.ui, this);
@@ -112,7 +110,7 @@ namespace FENROVO {
                 return;
             }
             g.cursorWait(this);
-            r = p.repair(test ? conStringOther : db.conString);
+            r = dbLocal.repair(test ? conStringOther : db.conString);
             g.cursorArrow(this);
 
             if (r) g.mb("Database Repair Complete", "Repair Complete");

@@ -298,11 +298,10 @@ namespace FENROVO {
                 op.save();
             }
             foreach(string s in dlgOps._ids) {
-                // This local p hides the preferences field p inside the loop.
-                cOp p = new cOp(ref g, ref db, s, 1);
+                cOp op = new cOp(ref g, ref db, s, 1);
                 // Only operators whose shift differs are saved; this also moves operators from
                 // other shifts to this one.
-                if(p.shift != shiftName) { p.shift = shiftName; p.save(); }
+                if(op.shift != shiftName) { op.shift = shiftName; op.save(); }
             }
             _opUpdate(this, e);
         }

@@ -205,14 +205,13 @@ namespace FENROVO {
 			try {
 				// If nothing is stored, the operator file import page opens. If the stored text
 				// matches no member, no page is shown and no menu entry is highlighted.
-				string x = p.tabGet(this.Name, page.opImportFile);
-				if (x == "") {
-					x = page.opImportFile.ToString();
+				string pageName = p.tabGet(this.Name, page.opImportFile);
+				if (pageName == "") {
+					pageName = page.opImportFile.ToString();
 				}
-				// Inside this loop p is the enum value and hides the cPref field p.
-				foreach (page p in Enum.GetValues(typeof(page))) {
-					if (x == p.ToString()) {
-						showUC(p);
+				foreach (page pg in Enum.GetValues(typeof(page))) {
+					if (pageName == pg.ToString()) {
+						showUC(pg);
 						break;
 					}
 				}

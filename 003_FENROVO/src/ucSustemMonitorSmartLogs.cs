@@ -443,9 +443,8 @@ namespace FENROVO
         {
             if (e.RowIndex < 0) { return; }
             string id = g.dgGetValS(dg.Rows[e.RowIndex], "id");
-            // The local p shadows the field, hence this.p.
-            dlgSmartLogEdit p = new dlgSmartLogEdit(ref g, ref db, ref this.p, id, "", true);
-            p.ShowDialog(this);
+            dlgSmartLogEdit d = new dlgSmartLogEdit(ref g, ref db, ref p, id, "", true);
+            d.ShowDialog(this);
         }
 
         private void btnCopy_Click(object sender, EventArgs e)
@@ -455,28 +454,28 @@ namespace FENROVO
 
         private void btnEmail_Click(object sender, EventArgs e)
         {
-            dlgExportEmail p = new dlgExportEmail(ref g, ref db, ref this.p, dg, reportName, false);
-            try { p.ShowDialog(this); } catch { }
+            dlgExportEmail d = new dlgExportEmail(ref g, ref db, ref p, dg, reportName, false);
+            try { d.ShowDialog(this); } catch { }
         }
 
         private void btnPrint_Click(object sender, EventArgs e)
         {
-            dlgExportPrint p = new dlgExportPrint(ref g, ref this.p, dg, reportName, "", false);
-            try { p.ShowDialog(this); } catch { }
+            dlgExportPrint d = new dlgExportPrint(ref g, ref p, dg, reportName, "", false);
+            try { d.ShowDialog(this); } catch { }
         }
 
         private void btnSaveAs_Click(object sender, EventArgs e)
         {
-            dlgExportSaveAs p = new dlgExportSaveAs(ref g, ref this.p, dg, cG.logType.NetworkMonitorSmartLogs, DateTime.Now, "", false);
-            try { p.ShowDialog(this); } catch { }
+            dlgExportSaveAs d = new dlgExportSaveAs(ref g, ref p, dg, cG.logType.NetworkMonitorSmartLogs, DateTime.Now, "", false);
+            try { d.ShowDialog(this); } catch { }
         }
 
         private void btnFilter_Click(object sender, EventArgs e)
         {
             if (!gotData) { return; }
             // The marker column and the hidden columns are kept out of the filter dialog.
-            dlgFilter p = new dlgFilter(ref g, ref this.p, ref dg, "sel," + hiddenColumns, this.Name);
-            p.ShowDialog(this);
+            dlgFilter d = new dlgFilter(ref g, ref p, ref dg, "sel," + hiddenColumns, this.Name);
+            d.ShowDialog(this);
             _summary();
         }
 
@@ -501,9 +500,9 @@ namespace FENROVO
             if (!gotData) { return; }
             // Sorts containing "[" are reset to sortDefault before the dialog opens.
             if (dt.DefaultView.Sort.Contains("[")) { dt.DefaultView.Sort = sortDefault; }
-            dlgSort p = new dlgSort(ref g, ref this.p, ref dg, g.dgColsVisible(dg));
-            if (p.ShowDialog(this) != DialogResult.OK) { return; }
-            this.p.sortSet(this.Name, p._sortNew);
+            dlgSort d = new dlgSort(ref g, ref p, ref dg, g.dgColsVisible(dg));
+            if (d.ShowDialog(this) != DialogResult.OK) { return; }
+            p.sortSet(this.Name, d._sortNew);
             dgSort();
         }
 
@@ -546,8 +545,8 @@ namespace FENROVO
         private void btnSearch_Click(object sender, EventArgs e)
         {
             if (!gotData) { return; }
-            dlgSearch p = new dlgSearch(ref g, ref this.p, ref dg, this.Name);
-            if (p.ShowDialog(this) != DialogResult.OK) { return; }
+            dlgSearch d = new dlgSearch(ref g, ref p, ref dg, this.Name);
+            if (d.ShowDialog(this) != DialogResult.OK) { return; }
         }
 
         private void status(string pStatus)
