@@ -245,9 +245,9 @@ namespace FENROVO {
 			if( g.sLCNoSpace ( p.g1 ) != g.sLCNoSpace ( "Group 1" ) ) {
 				try {
 					pageG1s._init ( ) ;
-					// The label text comes from p.@get, not from p.g1. If it returns "Crew", the
+					// The label text comes from p.get, not from p.g1. If it returns "Crew", the
 					// button reads "Group 1/ Crew".
-					btnGroup1.Text = p.@get ( cPref.gps.group1 , cPref.gps.group1.ToString ( ) ) ;
+					btnGroup1.Text = p.get ( cPref.gps.group1 , cPref.gps.group1.ToString ( ) ) ;
 					// The prefix is added only when the stored text differs from the default, so
 					// the default never shows as "Group 1/ Group 1".
 					if( btnGroup1.Text != "Group 1" ) btnGroup1.Text = "Group 1/ " + btnGroup1.Text ;
@@ -258,7 +258,7 @@ namespace FENROVO {
 				try {
 					pageG2s._init ( ) ;
 					// Same as group 1. "Crew" gives "Group 2/ Crew".
-					btnGroup2.Text = p.@get ( cPref.gps.group2 , cPref.gps.group2.ToString ( ) ) ;
+					btnGroup2.Text = p.get ( cPref.gps.group2 , cPref.gps.group2.ToString ( ) ) ;
 					if( btnGroup2.Text != "Group 2" ) btnGroup2.Text = "Group 2/ " + btnGroup2.Text ;
 				} catch { }
 			}

@@ -107,7 +107,7 @@ namespace FENROVO
                 return;
             }
             g.cursorWait(this);
-            cPing cp = new cPing(@ce.server);
+            cPing cp = new cPing(ce.server);
             // Runs only once the cPing constructor has returned.
             g.cursorArrow(this);
             g.mb("Ping Result\n" + cp.dataLine, "Ping Complete");

@@ -179,7 +179,7 @@ namespace FENROVO
 
             summary();
             dg.AutoResizeColumns();       
-            g.colFreeze(dg, p.@get(p.colFreeze + this.Name));  
+            g.colFreeze(dg, p.get(p.colFreeze + this.Name));  
             g.dgDockFillResize(dg); 
         }
 
@@ -224,7 +224,7 @@ namespace FENROVO
             if (!gotData) { return; } 
             dlgDGColFreeze dlg = new dlgDGColFreeze(ref g, dg, this.Height);
             if (dlg.ShowDialog(this) != DialogResult.OK) { return; }
-            p.@set(p.colFreeze + this.Name, dlg._frozeCol);
+            p.set(p.colFreeze + this.Name, dlg._frozeCol);
             g.colFreeze(dg, dlg._frozeCol);
         }
 
@@ -281,7 +281,7 @@ namespace FENROVO
         private void colVisRestore()
         {
             // restore column visible
-            foreach (string c in p.@get(p.colHide + this.Name).Split(','))
+            foreach (string c in p.get(p.colHide + this.Name).Split(','))
             {
                 // Saved lists end with a comma: hiding columns 3 and 5 saves "3,5,", which splits
                 // to "3","5","". The empty last item ends the loop.
@@ -305,7 +305,7 @@ namespace FENROVO
             // Columns with empty header text or listed in hiddenColumns stay hidden. The saved
             // hidden list is cleared.
             foreach (DataGridViewColumn c in dg.Columns) { if (c.HeaderText != "" && !hiddenColumns.Contains(c.Name)) { c.Visible = true; } }
-            p.@set(p.colHide + this.Name, "");
+            p.set(p.colHide + this.Name, "");
             colWidthRestore();
         }
 
@@ -318,7 +318,7 @@ namespace FENROVO
             // The saved list also includes the always-hidden columns, because they are invisible
             // too.
             foreach (DataGridViewColumn c in dg.Columns) { if (!c.Visible) { hidden = hidden + c.Index.ToString() + ","; } }
-            p.@set(p.colHide + this.Name, hidden);
+            p.set(p.colHide + this.Name, hidden);
             colWidthRestore();
         }
 
@@ -326,7 +326,7 @@ namespace FENROVO
         {
             if (!gotData) { return; }
             showLeadingZeros();
-            p.@set(cPref.gps.leadingZerosShow.ToString() + this.Name, btnShowZeros.Checked);
+            p.set(cPref.gps.leadingZerosShow.ToString() + this.Name, btnShowZeros.Checked);
         }
 
         private void showLeadingZeros()

@@ -241,7 +241,7 @@ namespace FENROVO
         {
             // The saved list holds column indexes with a trailing comma. For example, "2,5,"
             // splits to "2", "5", "" and the empty entry ends the loop.
-            string[] ss = p.@get(p.colHide + this.Name).Split(',');
+            string[] ss = p.get(p.colHide + this.Name).Split(',');
             foreach (string s in ss)
             {
                 if (s == "") { break; }
@@ -283,7 +283,7 @@ namespace FENROVO
             }
 
             // Clears the saved hide list so every column starts visible next time.
-            p.@set(p.colHide + this.Name, "");
+            p.set(p.colHide + this.Name, "");
             colWidthRestore();
         }
 
@@ -308,7 +308,7 @@ namespace FENROVO
                     hidden += c.Index.ToString() + ",";
                 }
             }
-            p.@set(p.colHide + this.Name, hidden);
+            p.set(p.colHide + this.Name, hidden);
 
             colWidthRestore();
         }
