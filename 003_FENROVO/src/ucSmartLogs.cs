@@ -919,7 +919,7 @@ namespace FENROVO
 
 		private void btnAdd_Click(object sender, EventArgs e)
 		{
-			cSmartLog psl = default (cSmartLog);
+			cSmartLog psl = null;
 			if (dg.RowCount > 0)
 			{
 				DialogResult r = g.mbyesno("Do you want to clone settings from an exsting SmartLog?", "Clone Settings?");
