@@ -205,7 +205,7 @@ namespace FENROVO
         /// <summary>
         /// Rows get a 30-pixel minimum height after auto-sizing, so taller multi-line hours cells
         /// still grow (Mono's auto-size keeps neither the minimum height nor the cell padding, and
-        /// its 20-pixel rows left no room for the text).
+        /// its 20-pixel rows leave no room for the text).
         /// </summary>
         private void rowHeight ()
         {

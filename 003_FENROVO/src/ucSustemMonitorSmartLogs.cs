@@ -171,7 +171,7 @@ namespace FENROVO
             catch (Exception) { }
 
             // This runs even if the try body threw part way. Mono's auto-size leaves out the cell
-            // padding, and its 20-pixel rows left no room for the text: rows keep 30 pixels.
+            // padding, and its 20-pixel rows leave no room for the text: rows keep 30 pixels.
             g.dgRowPadding(dg, new Padding(5), true);
             dg.AutoResizeColumns();
             dg.AutoResizeRows();
