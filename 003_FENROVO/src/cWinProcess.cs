@@ -17,7 +17,7 @@ namespace FENROVO
 
         public DataSet.prefvalDataTable _dtList = new DataSet.prefvalDataTable();
 
-        private DataSet.winprocessESDataTable dt = new DataSet.winprocessESDataTable();
+        private DataSet.winprocessesDataTable dt = new DataSet.winprocessesDataTable();
 
         public bool dbupdate = false;
 
@@ -73,7 +73,7 @@ namespace FENROVO
             bool dbu = false;
             dtUpdate = DateTime.Now;
 
-            dt = new DataSet.winprocessESDataTable();
+            dt = new DataSet.winprocessesDataTable();
             db.getDA("select * from tsd_winprocesses where name ='" + (name ?? "").Replace("'", "''") + "'").Fill(dt);
             if (dt.Rows.Count > 0)
             {

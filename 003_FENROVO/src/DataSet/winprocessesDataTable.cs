@@ -2,9 +2,9 @@ namespace DataSet
 {
     using System;
 
-    public class winprocessESDataTable : TypedTable<winprocessesRow>
+    public class winprocessesDataTable : TypedTable<winprocessesRow>
     {
-        public winprocessESDataTable() : base("winprocesses", "name,lastaction,dtupdate:DateTime,dtfirstrun:DateTime,dtlastcheck:DateTime,counttotal:Int32,counttoday:Int32,processids") { }
+        public winprocessesDataTable() : base("winprocesses", "name,lastaction,dtupdate:DateTime,dtfirstrun:DateTime,dtlastcheck:DateTime,counttotal:Int32,counttoday:Int32,processids") { }
     }
 
     public class winprocessesRow : TypedRow
