@@ -64,7 +64,7 @@ namespace Tests.PRIVALIO
             string before = File.ReadAllText(dir + "SLPXI.pref");
             var u = new ucAdminPref();
             bool saved = false;
-            u.de += (s, e) => saved = true;
+            u.saved += (s, e) => saved = true;
             u._init(ref g, ref psx, ref l, Cursor.Current);
             click(u, "btnAdminTOUp_Click");
             click(u, "btnSave_Click");

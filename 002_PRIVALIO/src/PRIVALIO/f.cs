@@ -55,9 +55,9 @@ namespace PRIVALIO
             utf = new ucTestFoot(ref g, ref psx);
             utfw = new ucTestFootWrist(ref g, ref psx);
             uap = new ucAdminPref();
-            uap.dc += nop;
-            uap.dd += (s, e) => promptShow();
-            uap.de += (s, e) => { prefsGet(); promptShow(); };
+            uap.titleTouched += nop;
+            uap.cancelled += (s, e) => promptShow();
+            uap.saved += (s, e) => { prefsGet(); promptShow(); };
 
             xi = new ccBWXi(ref g, ref psx);
             xi._datRecv += (s, e) => ui(() => xiResult(xi._dat));

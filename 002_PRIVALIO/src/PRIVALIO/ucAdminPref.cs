@@ -8,8 +8,7 @@ namespace PRIVALIO {
     public partial class ucAdminPref : System.Windows.Forms.UserControl {
 
         DradaRa.ccGlobal g; DradaRa.ccPrefSLPXi psx; DradaRa.ccLangPRIVALIO l;
-        // dc: the title was touched, dd: cancelled, de: saved.
-        public event EventHandler dc, dd, de;
+        public event EventHandler titleTouched, cancelled, saved;
         // The last touch; the owner closes the page psx.adminTimeout seconds after it.
         public DateTime dtTouch = DateTime.Now;
         public enum pTyp { ac, esd, id, images, opmode, tc, temprh, timersVolume, ver }
@@ -352,7 +351,7 @@ namespace PRIVALIO {
 
         private void lTitleAC_Click(object sender, EventArgs e) {
             g.logTouch("ucAdminPref:lTitleAC");
-            dc.Invoke(sender, e);
+            titleTouched.Invoke(sender, e);
         }
 
         private void btnSave_Click(object sender, EventArgs e) {
@@ -420,9 +419,9 @@ namespace PRIVALIO {
                 p.volBuz = g.toInt(lBuzzVol.Text);
 
                 p.save("AdminPref");
-                // de is invoked only after a successful save. If an exception occurs it is logged
+                // saved is invoked only after a successful save. If an exception occurs it is logged
                 // instead, and the panel stays open.
-                de.Invoke(sender, e);
+                saved.Invoke(sender, e);
 
             }
             catch (Exception ex) {
@@ -433,7 +432,7 @@ namespace PRIVALIO {
         }
         private void btnCancel_Click(object sender, EventArgs e) {
             g.logTouch("ucAdminPref:btnSCancel");
-            dd.Invoke(sender, e);
+            cancelled.Invoke(sender, e);
         }
 
         private void btnFactory_Click(object sender, EventArgs e) {
