@@ -86,7 +86,7 @@ namespace FENROVO
 
         private void btnSend_Click(object sender, EventArgs e)
             {
-            // do not rely on email function to send sms. use sendTestSMS instead
+            // sent as every SMS is sent (cSMS.send): the typed message is the plain body
 
             es = new cEmailServer(ref g, ref p);
 
@@ -106,7 +106,7 @@ namespace FENROVO
 
             g.cursorWait(this);
 
-            Boolean status = es.sendTestSMS(m, cG.threadType.ui, this);
+            Boolean status = es.sendEmailText(m, this.tbMsg.Text, cG.threadType.ui, this);
 
             g.cursorArrow(this);
 

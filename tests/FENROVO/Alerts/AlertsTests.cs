@@ -310,6 +310,28 @@ namespace Tests.FENROVO.Alerts
             Assert.Empty(smtp.Messages);
         }
 
+        // Admin > SMS > Send a test message: the message typed in its box is the text's body.
+        [Fact]
+        public void TestSMSCarriesTheTypedMessage()
+        {
+            new cSMSCarriers(ref app.g, true).addCarrier(new cSMSCarrier(app.p.smsCountry, "Nowhere Mobile", "@sms.t6.example"));
+            dlgSMSSendTest dlg = new dlgSMSSendTest(ref app.g, ref app.p);
+            ((ComboBox)dlg.Controls.Find("cbCarrier", true)[0]).SelectedIndex = 0;
+            dlg.Controls.Find("tbTo", true)[0].Text = "5551234";
+            dlg.Controls.Find("tbMsg", true)[0].Text = "Line 3 tester is down";
+            answering(() => invoke(dlg, "btnSend_Click", EventArgs.Empty), f =>
+            {
+                if (!(f is dlgMessageBox)) return false;
+                f.Close();
+                return true;
+            });
+            dlg.Dispose();
+
+            string m = Assert.Single(smtp.Messages);
+            Assert.Contains("5551234@sms.t6.example", m);
+            Assert.Contains("Line 3 tester is down", m);
+        }
+
         [Fact]
         public void ResendShowsTheErrorTheReportRunRecorded()
         {
