@@ -308,12 +308,14 @@ namespace FENROVO
             // where "leave" is replaced by "imgleave".
             hiddenColumns += ",imgleave";
             string h = hiddenColumns.Replace("leave", "imgleave");
+            bool leaveShown = g.dgColVisibleGet(dg, "imgleave");
             g.dgColVisibleSet(dg, "imgleave", false);
             dlgFilter dlg = new dlgFilter(ref g, ref p, ref dg, h, Name);
             dlg.ShowDialog(this);
-            // Takes the suffix back off so hiddenColumns ends as it started.
+            // Takes the suffix back off and shows the column again if it was shown, so
+            // hiddenColumns and the grid end as they started.
             hiddenColumns = hiddenColumns.Replace(",imgleave", "");
-            g.dgColVisibleSet(dg, "imgleave", false);
+            g.dgColVisibleSet(dg, "imgleave", leaveShown);
             summary();
         }
         private void btnFilterClear_Click(object sender, EventArgs e)

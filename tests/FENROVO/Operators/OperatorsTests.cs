@@ -248,6 +248,20 @@ namespace Tests.FENROVO.Operators
             uc.FindForm().Dispose();
         }
 
+        // The Leave Time column, hidden while the filter dialog is open, is shown again after it;
+        // one the user hid stays hidden.
+        [Fact]
+        public void FilterDialogLeavesTheLeaveTimeColumnAsItWas()
+        {
+            ucOpEdit uc = opsTab(out DataGridView dg);
+            modal<dlgFilter>(uc, "btnFilter_Click", d => click(d, "bntClear_Click"));
+            Assert.True(dg.Columns["imgleave"].Visible);
+            dg.Columns["imgleave"].Visible = false;
+            modal<dlgFilter>(uc, "btnFilter_Click", d => click(d, "bntClear_Click"));
+            Assert.False(dg.Columns["imgleave"].Visible);
+            uc.FindForm().Dispose();
+        }
+
         // Search moves to the next operator whose shown text holds the entry, in any case.
         [Fact]
         public void OperatorsTabSearches()
