@@ -86,6 +86,7 @@ namespace FENROVO
                 {
                     // At most one scheduled alert per 24 hours, measured from dtLast.
                     if (alert.dtLast > dtNow.AddDays(-1)) return 0;
+                    alert.dtLast = dtNow;
                     if (!p.alertEna) err += "All Alerts Disabled, ";
                     if (!p.emailEna) err += "Email Disabled, ";
                     // Global switches are checked first so their message is not mixed with

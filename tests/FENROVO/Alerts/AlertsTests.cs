@@ -182,6 +182,26 @@ namespace Tests.FENROVO.Alerts
         }
 
         [Fact]
+        public void DBSizeCheckedADayAgoIsNotCheckedAgainTheNextCycle()
+        {
+            cAlertDBSize a = new cAlertDBSize(ref app.g, ref app.db, ref app.p);
+            a.size = 3;
+            a.alert.enabled = true;
+            a.alert.emaillists = new List<string> { list("mgr@t6.example") };
+            a.alert.dtLast = DateTime.Now.AddDays(-1).AddMinutes(-1);
+            a.save();
+            app.p.alertEna = true;
+            cycle();
+            int logged = app.db.selInt("select count(*) from tsd_alertlog");
+
+            // the next cycle (a second on, where a new log row would not clash with the last)
+            System.Threading.Thread.Sleep(1100);
+            cycle();
+
+            Assert.Equal(logged, app.db.selInt("select count(*) from tsd_alertlog"));
+        }
+
+        [Fact]
         public void ClockInAndSystemPagesLayTheirGridBelowTheirSettings()
         {
             page(new ucAlertOpNoESDTestAfterClockIn(ref app.g, ref app.db, ref app.p, "clockin"), u => u._shown());
