@@ -228,9 +228,11 @@ namespace FENROVO
                 {
                     int cnt = 0;
 
-                    // Every later row is counted, not only failures. Any result other than '2'
-                    // adds to the count. Example: with maxFails 3, fail, pass, fail reaches 3.
-                    // Fail, override ('2'), fail ends at 1.
+                    // Every later row is read. A pass ('2') starts the count over; only a fail low
+                    // ('1') or high ('3') adds to it, so a test with no result ('0': timeout,
+                    // cancel) or a row that is no test neither adds nor breaks the run. Example:
+                    // with maxFails 3, fail, pass, fail ends at 1; fail, timeout, fail, fail
+                    // reaches 3.
                     s = "select * from tsd_logESD where opid = '" + iDs.opid.Replace("'", "''") + "' and  txid >'" + lastchecked.ToString() + "' and dt > '" + dtNow.AddHours(-24).ToString() + "' order by dt";
 
                     DataSet.txESDDataTable t2 = new DataSet.txESDDataTable();
@@ -243,7 +245,7 @@ namespace FENROVO
                             {
                                 cnt = 0;
                             }
-                            else
+                            else if (tx.pfoverall == "1" || tx.pfoverall == "3")
                             {
                                 cnt++;
                             }

@@ -202,6 +202,33 @@ namespace Tests.FENROVO.Alerts
         }
 
         [Fact]
+        public void TestsThatEndedWithNoResultAreNotCountedAsConsecutiveFails()
+        {
+            op("700", "", DateTime.Now.AddDays(100));
+            cSmartLog sl = new cSmartLog(ref app.g, ref app.db, ref app.p) { ip = "127.0.0.1", loc = "Line 1" };
+            Assert.True(sl.save());
+            // one fail, then two tests that timed out
+            string[] overall = { "LOW", "TIMEOUT", "TIMEOUT" };
+            for (int i = 0; i < overall.Length; i++)
+            {
+                cTXESD tx = new cTXESD(ref app.g, ref app.db, ref app.p);
+                tx.parseDemo("dt=" + DateTime.Now.AddMinutes(-40 + i).ToString("yyMMddHHmmss") + ",id2=B700,ip=127.0.0.1,ids=keypad,overall=" + overall[i]);
+                Assert.True(tx.save(), tx.err);
+            }
+            cAlertOpMaxConsecutiveFails a = new cAlertOpMaxConsecutiveFails(ref app.g, ref app.db, ref app.p);
+            a.maxFails = 3;
+            a.emailList = true;
+            a.alert.enabled = true;
+            a.alert.emaillists = new List<string> { list("mgr@t6.example") };
+            a.save();
+            app.p.alertEna = true;
+
+            cycle();
+
+            Assert.Empty(smtp.Messages);
+        }
+
+        [Fact]
         public void ClockInAndSystemPagesLayTheirGridBelowTheirSettings()
         {
             page(new ucAlertOpNoESDTestAfterClockIn(ref app.g, ref app.db, ref app.p, "clockin"), u => u._shown());
