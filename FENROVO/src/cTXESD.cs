@@ -105,10 +105,12 @@ namespace FENROVO
                 op.retest = r.retest;
 
                 sl = new cSmartLog(ref g, ref db, ref p);
+                sl.id = r["slid"].ToString();
                 sl.ip = r.ip;
                 sl.loc = r.loc;
 
                 dt = r.dt;
+                dtexp = r.dtexp;
                 txid = r.txid;
                 pfOverall = r.pfoverall;
                 idsource = r.idsource;
@@ -343,14 +345,15 @@ namespace FENROVO
         /// Normalizes pfOverall to "2" (pass), "1" (low), "3" (high) or "0", inserts the row, and
         /// appends it as a text line to a file when the insert fails, when g.testtx is set, or when
         /// pExport is true. pIsT5Convert skips the duplicate check and txid allocation, keeps the
-        /// current txid and returns before the syncid update.
+        /// current txid and returns before the syncid update; pExport, writing a stored row to the
+        /// file, skips them too.
         /// </summary>
         public bool save(bool pIsT5Convert,bool pExport,string pFile)
         {
             try
             {
 
-                if (!pIsT5Convert)
+                if (!pIsT5Convert && !pExport)
                 {
                     // A transaction with the same timestamp and station id is treated as already
                     // saved.

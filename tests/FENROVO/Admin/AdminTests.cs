@@ -280,6 +280,20 @@ namespace Tests.FENROVO.Admin
             dba.disconnect();
         }
 
+        // Archive Data of an ESD test keeps its SmartLog's ID and its expiry in the archive.
+        [Fact]
+        public void ArchivedESDTransactionKeepsItsSmartLogAndExpiry()
+        {
+            esdRow(1, "2");
+            string exp = db.sel("select dtexp from tsd_logesd where txid = 1");
+            cAutoBackup ab = new cAutoBackup(ref g, ref db, ref p) { txArchESD = true };
+            Assert.Equal(1, ab.archive(DateTime.Today.AddDays(1)));
+            cDBArchive dba = new cDBArchive(ref g);
+            Assert.True(dba.connect());
+            Assert.Equal("1," + exp, dba.SelectString("select slid from tsd_logesd where txid = '1'") + "," + dba.SelectString("select dtexp from tsd_logesd where txid = '1'"));
+            dba.disconnect();
+        }
+
         // Convert TEAM5 Data where no TEAM5 database is found, answered No to looking elsewhere:
         // the dialog closes as cancelled, with no further question.
         [Fact]
