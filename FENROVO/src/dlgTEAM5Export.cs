@@ -30,8 +30,8 @@ namespace FENROVO
             sql = "";
             err = "";
             dbio = new cDBIO(ref g);
-            err = dbio.connect("team5.mdb", "", "");
-            int recs = db.selInt("select count(*) from dl_log");
+            err = dbio.connect(dsn, "", "");
+            int recs = dbio.selInt("select count(*) from dl_log");
             if (recs < 1)
             {
                 lT5MaxTXDT.ForeColor = g.colBlack;

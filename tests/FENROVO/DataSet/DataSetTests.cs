@@ -82,6 +82,21 @@ namespace Tests.FENROVO.DataSet
             }
         }
 
+        // TEAM5 Export opens the DSN picked for TEAM5 and shows the date of its last transaction.
+        [Fact]
+        public void TEAM5ExportShowsTheLastTransactionOfTheDSNPicked()
+        {
+            using (ExportImport.OdbcDsn dsn = new ExportImport.OdbcDsn())
+            using (T6App app = new T6App())
+            {
+                cDBIO t5 = new cDBIO(ref app.g, dsn.Name, "", "");
+                Assert.True(t5.sqlExe("create table dl_log (test_number, test_date)"), t5.err);
+                Assert.True(t5.sqlExe("insert into dl_log values (1, '03/05/2024 02:30:15 PM')"), t5.err);
+                using (dlgTEAM5Export d = new dlgTEAM5Export(ref app.g, ref app.db, ref app.p, dsn.Name))
+                    Assert.Equal("Tue 05-Mar-24 14:30", ((Label)typeof(dlgTEAM5Export).GetField("lT5MaxTXDT", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(d)).Text);
+            }
+        }
+
         // The operator import file's settings show whether each column is included, required, its
         // text and data type; the column name and nullable columns stay hidden.
         [Fact]
