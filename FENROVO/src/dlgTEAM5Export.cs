@@ -390,10 +390,12 @@ namespace FENROVO
                     + "loc"
                     + ") values (";
                 // An empty raw becomes "0000", which writes no rows. A non-empty raw shorter than
-                // three characters makes the Substring calls below throw.
+                // four characters makes the Substring calls below throw. Its characters 0, 2 and 3
+                // are the first wrist, left foot and right foot results, "0" for not tested.
                 if (g.nvl(r.raw) == "") { r.raw = "0000"; }
                 bool b1 = r.raw.Substring(0, 1) != "0";
                 bool b2 = r.raw.Substring(2, 1) != "0";
+                bool b3 = r.raw.Substring(3, 1) != "0";
                 sql += "nnn,";
                 sql += "'" + sq(r.sl.ip) + "',";
                 sql += "'rrr',";
@@ -401,7 +403,7 @@ namespace FENROVO
                 // The last two digits pick the fcfc code in the switches below.
                 rhex = (b1) ? r.dt.ToString("yyMMddHHmmss") + "000111" : "";
                 lhex = (b2) ? r.dt.ToString("yyMMddHHmmss") + "000241" : "";
-                rlhex = (b2) ? r.dt.ToString("yyMMddHHmmss") + "000241" : "";
+                rlhex = (b3) ? r.dt.ToString("yyMMddHHmmss") + "000241" : "";
                 sql += "'" + sq(r.op.id) + "',";
                 sql += "'" + sq(r.op.id2) + "',";
                 sql += "'" + r.dt.ToString("MM/dd/yyyy hh:mm:ss tt") + "',";
@@ -412,7 +414,7 @@ namespace FENROVO
                 sql += "'aaa',";
                 sql += "'" + sq(r.sl.loc) + "'";
                 sql += ")";
-                // pass
+                // wrist
                 if (rhex != "")
                 {
                     maxTN++;
@@ -428,7 +430,7 @@ namespace FENROVO
                     recs++;
                     if (!sqlexe(1, sqlx)) { return false; }
                 }
-                // fail
+                // left foot
                 if (lhex != "")
                 {
                     maxTN++;
@@ -444,7 +446,7 @@ namespace FENROVO
                     recs++;
                     if (!sqlexe(1, sqlx)) { return false; }
                 }
-                // reset
+                // right foot
                 if (rlhex != "")
                 {
                     maxTN++;

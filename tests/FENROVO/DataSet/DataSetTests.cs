@@ -97,6 +97,32 @@ namespace Tests.FENROVO.DataSet
             }
         }
 
+        // TEAM5 Export of ESD transactions writes one row per foot tested: a test of the left foot
+        // alone gives a row with its reading, one of the right foot alone a row with its reading.
+        [Fact]
+        public void TEAM5ExportWritesARowForEachFootTested()
+        {
+            using (ExportImport.OdbcDsn dsn = new ExportImport.OdbcDsn())
+            using (T6App app = new T6App())
+            {
+                cTXESD tx = new cTXESD(ref app.g, ref app.db, ref app.p);
+                tx.parse("dt=20240305143015,id1=1001,ln=Ames,fn=Ann,slid=7,ip=127.0.0.1,slloc=Line 1,pfoverall=P,el=2,al=12 M,xiraw=00200000000017610000");
+                Assert.True(tx.save(), tx.err);
+                tx = new cTXESD(ref app.g, ref app.db, ref app.p);
+                tx.parse("dt=20240305143515,id1=1001,ln=Ames,fn=Ann,slid=7,ip=127.0.0.1,slloc=Line 1,pfoverall=P,er=2,ar=9 M,xiraw=00020000000000001761");
+                Assert.True(tx.save(), tx.err);
+                cDBIO t5 = new cDBIO(ref app.g, dsn.Name, "", "");
+                Assert.True(t5.sqlExe("create table dl_log (test_number, machine_id, raw_data, user_id, user_id2, test_date, test_type, test_result, test_fail_code, compiled, test_a, loc)"), t5.err);
+                using (dlgTEAM5Export d = new dlgTEAM5Export(ref app.g, ref app.db, ref app.p, dsn.Name))
+                {
+                    d.Show();
+                    Application.DoEvents();
+                    Assert.True((bool)typeof(dlgTEAM5Export).GetMethod("txExport", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(d, null));
+                    Assert.Equal("1 1 2", t5.sel("select count(*) from dl_log where test_a = '12 M'") + " " + t5.sel("select count(*) from dl_log where test_a = '9 M'") + " " + t5.sel("select count(*) from dl_log"));
+                }
+            }
+        }
+
         // The operator import file's settings show whether each column is included, required, its
         // text and data type; the column name and nullable columns stay hidden.
         [Fact]
