@@ -357,7 +357,7 @@ namespace FENROVO
                         sql += ", id2='" + o.id2 + "'";
                         sql += " where id ='" + sqlEsc(o.idOrig) + "'";
                         // Admin
-                        sqlAdmin = "update tsd_admin set pw = '" + sqlEsc(c._enc(o.pw)) + "' where id = '" + sqlEsc(o.idOrig) + "'";
+                        sqlAdmin = "update tsd_admin set id = '" + o.id + "', pw = '" + sqlEsc(c._enc(o.pw)) + "' where id = '" + sqlEsc(o.idOrig) + "'";
                         if (!dbLocal.sqlExe(sqlAdmin)) logError(dbLocal.err, sql);
                         // Alert email rows are tied to an operator only through the address, so
                         // they are updated only when the operator had one.

@@ -131,12 +131,14 @@ namespace Tests.FENROVO.Admin
 
         // ZIP Backup for Support on the demo data's operators and leave: the dialog opens with its
         // toolbar inside it, and the masked ZIP's database holds every operator under a new ID
-        // with shortened names, the leave days moved along.
+        // with shortened names, the leave days and an operator's admin password moved along.
         [Fact]
         public void MaskedSupportZipHoldsTheOperatorsMasked()
         {
             new c_debugCreateTestData(ref g, ref db, ref p) { _doSL = false, _doSCH = false, _cert = false, _txAC = false, _txESD = false, _txTC = false }._createData();
-            int ops = new cOps(ref g, ref db).opIDs.Count;
+            List<string> opIDs = new cOps(ref g, ref db).opIDs;
+            int ops = opIDs.Count;
+            Assert.True(new cAdmin(ref g, ref db, "") { id = opIDs[0], pw = "Secret1", pwExp = DateTime.Today.AddDays(30) }.save());
             g.appPathLog = newDir("log");
             g.appPathSupport = dir + "support/";
             p.set("dlg_SupportZIP.cs", "2");
@@ -155,6 +157,7 @@ namespace Tests.FENROVO.Admin
             Assert.All(t.Rows.Cast<System.Data.DataRow>(), r => Assert.Matches("^.[0-9]{5} .[0-9]{5}$", r["fn"] + " " + r["ln"]));
             Assert.True(m.selInt("select count(*) from tsd_opleave") > 0);
             Assert.Equal(0, m.selInt("select count(*) from tsd_opleave where id not like 'ID%'"));
+            Assert.StartsWith("ID", m.sel("select id from tsd_admin"));
             m.disconnect();
         }
 
