@@ -168,9 +168,9 @@ namespace FENROVO {
             // separator string before any line is built.
             delimStr = g.delimStr(delim);
             dtNow = DateTime.Now;
-            // txLast is cleared before anything else, so an early exit or a failed run leaves it
-            // empty and the next run cannot skip on a stale match.
-            p.set(proc.pid + ".txLast", "");
+            // A manual run clears txLast first, so it writes the file even when no new
+            // transaction was logged; a scheduled run keeps it and skips when nothing is new.
+            if (isManual) { p.set(proc.pid + ".txLast", ""); }
             proc.dtProc = dtNow;
             try {
                 get();

@@ -244,6 +244,25 @@ namespace Tests.FENROVO.ExportImport
             Assert.Equal(2, app.db.selInt("select count(*) from tsd_logtc"));
         }
 
+        // A scheduled Time Clock export to a file writes no file again while no new transaction
+        // was logged since its last export.
+        [Fact]
+        public void TimeClockFileExportWithNoNewTransactionsWritesNoFile()
+        {
+            string dir = app.g.dirFix(app.dir + "tcexport");
+            Directory.CreateDirectory(dir);
+            cNetExportTCFile tef = new cNetExportTCFile(ref app.g, ref app.db, ref app.p) { dir = dir, fileName = "tc.txt", fileNameStatic = true };
+            tef.proc.ena = true;
+            tef.save(true);
+            app.db.sqlExe("insert into tsd_logtc (txid, slid, ip, loc, dt, code, opid, opid2) " + app.db.values(1, 1, "127.0.0.1", "Door", DateTime.Now.AddMinutes(-5), "I", "700", "B700"));
+            new cBWExportImport(ref app.g, ref app.db, ref app.p).cycle();
+            File.Delete(Directory.GetFiles(dir, "tc.txt").Single());
+
+            new cBWExportImport(ref app.g, ref app.db, ref app.p).cycle();
+
+            Assert.Empty(Directory.GetFiles(dir));
+        }
+
         // Import DB > Leave Time and Time Clock bring in the DSN's rows, leave days with their
         // leave type after the Leave Time page's settings were saved; a second run adds only the
         // new ones.
