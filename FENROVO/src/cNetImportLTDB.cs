@@ -271,6 +271,11 @@ namespace FENROVO
                     importRow(wrow);
                 }
 
+                dbio.close();
+                proc.reccnt = wdt.Rows.Count;
+                proc.status = wdt.Rows.Count + " Records imported";
+                proc.save(isManual);
+                return wdt.Rows.Count;
             }
             catch (Exception ex)
             {

@@ -214,8 +214,9 @@ namespace FENROVO
         }
 
         /// <summary>
-        /// Returns 0 when there is nothing to import, -1 after the rows were read, or the result of
-        /// proc.saveWithError when something throws.
+        /// Returns the number of rows imported (a row already in the log is not imported again), 0
+        /// when there is nothing to import, or the result of proc.saveWithError when something
+        /// throws.
         /// </summary>
         public int process()
         {
@@ -260,7 +261,13 @@ namespace FENROVO
                 // sls is created only when there are rows, because importRow needs it to resolve
                 // locations.
                 if (ids.Rows.Count > 0) { sls = new cSmartLogs(ref g, ref db, ref p); }
-                foreach (DataSet.tcImportDBRow r in ids)  {  importRow(r); }
+                foreach (DataSet.tcImportDBRow r in ids)  {  if (importRow(r)) { txImportCount++; } }
+
+                dbio.close();
+                proc.reccnt = txImportCount;
+                proc.status = txImportCount + " Records imported";
+                proc.save(isManual);
+                return txImportCount;
             }
 
             catch (Exception ex)

@@ -292,6 +292,26 @@ namespace Tests.FENROVO.ExportImport
             Assert.Equal(2, app.db.selInt("select count(*) from tsd_opleave where typ = 'Vacation'"));
         }
 
+        // Import Now of Leave Time and Time Clock from a DSN reports the rows it imported, in its
+        // result and in the job's status.
+        [Fact]
+        public void LeaveTimeAndTimeClockImportsFromADSNReportTheRowsTheyImported()
+        {
+            Assert.True(new cOp(ref app.g, ref app.db) { id = "700", id2 = "B700", ln = "Lee", fn = "Ann", dept = "QA" }.save());
+            cNetImportTCDB tc = new cNetImportTCDB(ref app.g, ref app.db, ref app.p) { dsn = dsn.Name, tableName = "TCIMP" };
+            tc.save(true);
+            odbc(tc.sqlCreateString);
+            odbc("create table LTIMP (idx int, LT_IDX int, UserID varchar(50), BadgeID varchar(50), LeaveDate datetime, LeaveType varchar(50))");
+            new cNetImportLTDB(ref app.g, ref app.db, ref app.p) { dsn = dsn.Name, tableName = "LTIMP" }.save(true);
+            odbc("insert into LTIMP values (1, 1, '700', 'B700', '2030-01-01 00:00:00', 'Vacation')");
+            odbc("insert into TCIMP values (1, '700', 'B700', 'I', 'Door', '" + DateTime.Now.AddHours(-1).ToString("yyyy-MM-dd HH:mm:ss") + "')");
+
+            Assert.Equal(1, new cNetImportLTDB(ref app.g, ref app.db, ref app.p).processManual());
+            Assert.Equal(1, new cNetImportTCDB(ref app.g, ref app.db, ref app.p).processManual());
+            Assert.Equal("1 Records imported", app.db.sel("select status from tsd_proc where pid = 'lid'"));
+            Assert.Equal("1 Records imported", app.db.sel("select status from tsd_proc where pid = 'tid'"));
+        }
+
         // A scheduled Time Clock file import stays on through the cycles before its time and
         // imports its file at its time.
         [Fact]
