@@ -317,7 +317,7 @@ namespace FENROVO
                     t.Add(db.sel("select max(txid) from tsd_logESD where opid = '" + sqlQ(opid) + "'"));
                 }
 
-                dbio = new cDBIO(ref g, this.dsn, "", "");
+                dbio = new cDBIO(ref g, this.dsn, id, pw);
                 for (int i = 0; i < s.Count; i++)
                 {
                     string sq = "";

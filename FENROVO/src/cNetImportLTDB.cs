@@ -254,7 +254,7 @@ namespace FENROVO
                 int logIDMax = db.selInt("select max(txid) from tsd_logESD");
                 if (logIDLast == logIDMax) { return exit0(); }
 
-                dbio = new cDBIO(ref g, dsn, "", "");
+                dbio = new cDBIO(ref g, dsn, id, pw);
 
                 // Only a view is filtered by LT_IDX above idxlast. A table is read in full each
                 // time, ordered by LT_IDX.

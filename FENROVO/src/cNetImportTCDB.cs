@@ -246,7 +246,7 @@ namespace FENROVO
                 // is read from the source.
                 if (idxLast == db.selInt("select max(txid) from tsd_logtc")) { return exit0(); }
 
-                dbio = new cDBIO(ref g, dsn, "", "");
+                dbio = new cDBIO(ref g, dsn, id, pw);
                                 
                 sqlStr = "select * from " + tableName;
                 // The idx filter is applied only when the source is a view, so a plain table is
