@@ -305,7 +305,7 @@ dt.AddEIcolsRow(ESD_GROUP2, db.n, g.colTextnonl(iOS), iOS, db.colVC50, db.nl);
 
                 DataSet.txESDDataTable drr = new DataSet.txESDDataTable();
                 db.getDA("select * from tsd_logESD where txid > " + dupCnt.ToString()).Fill(drr);
-                dbio = new cDBIO(ref g, dsn, "", "");
+                dbio = new cDBIO(ref g, dsn, id, pw);
                 
                 for (int x = 0; x < drr.Rows.Count; x++)
                 {

@@ -159,7 +159,7 @@ namespace FENROVO {
             // Every row with txid above the last value is read; when that value is 0, the whole
             // log is read.
             db.getDA("select * from tsd_logtc where txid > " + tcTXLast.ToString()).Fill(logackTC); 
-            dbio = new cDBIO(ref g, dsn, "", "");
+            dbio = new cDBIO(ref g, dsn, id, pw);
             err = "";
         //  remove similar
             var reccntput = 0;
