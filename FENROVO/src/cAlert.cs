@@ -3,7 +3,6 @@ using System.IO.Ports;
 using System.Windows.Forms;
 using System.Management;
 using System.Data;
-using System.Data.Common;
 using System.Collections.Generic;
 using System.Data.SqlServerCe;
 using System.Drawing.Imaging;
@@ -93,27 +92,13 @@ namespace FENROVO
         public void save()
         {
             // Only one row per alert type is kept: the old row is deleted and the new one inserted
-            // in one transaction, given to the command as SQL CE needs, so a refused insert keeps
-            // the old row.
-            DbCommand c = db.cn.CreateCommand();
-            try
-            {
-                c.Transaction = db.cn.BeginTransaction();
-                c.CommandText = "delete from tsd_alert where typ = '" + typ.ToString() + "'";
-                c.ExecuteNonQuery();
-                string emailLists = "";
-                foreach (string s in emaillists) emailLists += s + ",";
-                emailLists = g.trimEndChar(emailLists, ",");
-                c.CommandText = "insert into tsd_alert (typ, enabled, pref, dtlast, emaillists) "
-                    + db.values(typ.ToString(), enabled, vals, dtLast, emailLists);
-                c.ExecuteNonQuery();
-                c.Transaction.Commit();
-            }
-            catch (Exception ex)
-            {
-                if (c.Transaction != null) { c.Transaction.Rollback(); }
-                g.logIt(cG.sysLogType.err, cG.threadType.db, "cAlert", "save", ex.Message + g.pipe + c.CommandText);
-            }
+            // in one transaction, so a refused insert keeps the old row.
+            string emailLists = "";
+            foreach (string s in emaillists) emailLists += s + ",";
+            emailLists = g.trimEndChar(emailLists, ",");
+            db.sqlExeTransaction("delete from tsd_alert where typ = '" + typ.ToString() + "'",
+                "insert into tsd_alert (typ, enabled, pref, dtlast, emaillists) "
+                + db.values(typ.ToString(), enabled, vals, dtLast, emailLists));
         }
         //======================================================================================
         public void logIt()

@@ -209,6 +209,34 @@ namespace FENROVO
             }
         }
 
+        /// <summary>
+        /// Runs the statements in one transaction, given to the command as SQL CE needs, skipping
+        /// an empty one: when one fails none is kept, and its message is left in err.
+        /// </summary>
+        public bool sqlExeTransaction(params string[] pSQL)
+        {
+            cmd = new SqlCeCommand("", cn);
+            try
+            {
+                cmd.Transaction = cn.BeginTransaction();
+                foreach (string s in pSQL)
+                {
+                    if (s == "") continue;
+                    cmd.CommandText = s;
+                    rowCount = cmd.ExecuteNonQuery();
+                }
+                cmd.Transaction.Commit();
+                return true;
+            }
+            catch (Exception ex)
+            {
+                if (cmd.Transaction != null) { cmd.Transaction.Rollback(); }
+                err = ex.Message;
+                g.logIt(cG.sysLogType.err, cG.threadType.db, "cDB:sqlExeTransaction", "Exception", ex.Message + g.pipe + cmd.CommandText);
+                return false;
+            }
+        }
+
         public string values(string[] pS)
         {
             string s = " values ('";

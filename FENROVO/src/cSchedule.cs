@@ -397,52 +397,39 @@ namespace FENROVO
 
         /// <summary>
         /// Saving works as delete-then-insert for an existing id, or as an insert with the next
-        /// free id when id is empty. Both run in one transaction, so when the insert fails the old
-        /// row is kept.
+        /// free id when id is empty. The delete and the insert run in one transaction, so when the
+        /// insert fails the old row is kept.
         /// </summary>
         public bool save()
         {
             //delete 
             string s = "";
-            // SQL CE runs a command in a transaction only when the command is given it.
-            DbCommand c = db.cn.CreateCommand();
+            string sDelete = "";
 
-            try
+            if (id != "")
             {
-                c.Transaction = db.cn.BeginTransaction();
-
-                if (id != "")
-                {
-                    s = "delete from tsd_schedule where id = '" + (id ?? "").Replace("'", "''") + "'";
-                    c.CommandText = s;
-                    c.ExecuteNonQuery();
-                }
-                else
-                {
-                    id = (g.toInt(db.sel("select max(id) from tsd_schedule")) + 1).ToString();
-                }
-
-                // Duplicates are removed from filterSL, and the list is written back into vals as
-                // "filtersl", joined with '|', before vals is saved.
-                if (filterSL.Count > 0)
-                {
-                    g.listUniqueifier(ref filterSL);
-                    g.valSet(ref vals, pv.filtersl, g.listToString(filterSL, "|"));
-                }
-
-                s = this.sqlInsert;
-
-                s += this.sqlInsertVals;            
-
-                c.CommandText = s;
-                c.ExecuteNonQuery();
-                c.Transaction.Commit();
+                sDelete = "delete from tsd_schedule where id = '" + (id ?? "").Replace("'", "''") + "'";
             }
-            catch (Exception ex)
+            else
             {
-                if (c.Transaction != null) { c.Transaction.Rollback(); }
-                g.logIt(cG.sysLogType.err, cG.threadType.db, "cSchedule", "save", ex.Message + g.pipe + s);
-                this.err = ex.Message;
+                id = (g.toInt(db.sel("select max(id) from tsd_schedule")) + 1).ToString();
+            }
+
+            // Duplicates are removed from filterSL, and the list is written back into vals as
+            // "filtersl", joined with '|', before vals is saved.
+            if (filterSL.Count > 0)
+            {
+                g.listUniqueifier(ref filterSL);
+                g.valSet(ref vals, pv.filtersl, g.listToString(filterSL, "|"));
+            }
+
+            s = this.sqlInsert;
+
+            s += this.sqlInsertVals;            
+
+            if (db.sqlExeTransaction(sDelete, s) == false)
+            {
+                this.err = db.err;
                 return false;
             }
 
