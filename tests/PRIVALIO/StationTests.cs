@@ -121,7 +121,8 @@ namespace Tests.PRIVALIO
             try
             {
                 for (int i = 0; i < 2; i++)
-                    Assert.Equal("<html>station</html>", ask(808, "GET / HTTP/1.1\r\nHost: 127.0.0.1\r\n\r\n", ""));
+                    using (var web = new System.Net.WebClient())
+                        Assert.Equal("<html>station</html>", web.DownloadString("http://127.0.0.1:808/"));
             }
             finally { http._stop(); }
         }
@@ -271,7 +272,7 @@ namespace Tests.PRIVALIO
             // f starts a new listener after the failed request.
             for (int i = 0; page == null; i++)
                 try { page = ask(808, get, ""); } catch (Exception) when (i < 50) { Thread.Sleep(100); }
-            Assert.Equal("<html>station</html>", page);
+            Assert.Equal("HTTP/1.0 200 OK\r\nContent-Type: text/html\r\nConnection: close\r\n\r\n<html>station</html>", page);
         }
 
         // FENROVO's Restart falls back to the V5 restart (H on 2101), after which 2101 answers again.

@@ -115,7 +115,7 @@ namespace PRIVALIO
                             if (iCount < 1) { Thread.Sleep(10); }
                         }
                         string sData = Encoding.UTF8.GetString(bRec,0,iCount);
-                        sockSend(File.ReadAllText(g.appPath + "index.htm"));
+                        sockSend("HTTP/1.0 200 OK\r\nContent-Type: text/html\r\nConnection: close\r\n\r\n" + File.ReadAllText(g.appPath + "index.htm"));
                     socket.Close();
                     } // while pendimg
                 
