@@ -304,7 +304,7 @@ namespace FENROVO
 
                 if (colUserID) { if (pRow.IsUserIDNull()){errNull += "UserID, ";}}
 
-                if (colBadgeID) { if (pRow.IsBadgeIDNull()) { errNull += "BadgeID, "; } }
+                if (colBadgeID && pRow.IsUserIDNull()) { if (pRow.IsBadgeIDNull()) { errNull += "BadgeID, "; } }
 
                 if (pRow.IsLeaveDateNull())
                 {

@@ -312,6 +312,19 @@ namespace Tests.FENROVO.ExportImport
             Assert.Equal("1 Records imported", app.db.sel("select status from tsd_proc where pid = 'tid'"));
         }
 
+        // A Leave Time row from a DSN with a UserID and no BadgeID is imported.
+        [Fact]
+        public void LeaveTimeRowWithoutABadgeIDIsImportedFromADSN()
+        {
+            Assert.True(new cOp(ref app.g, ref app.db) { id = "700", id2 = "B700", ln = "Lee", fn = "Ann", dept = "QA" }.save());
+            odbc("create table LTIMP (idx int, LT_IDX int, UserID varchar(50), BadgeID varchar(50), LeaveDate datetime, LeaveType varchar(50))");
+            new cNetImportLTDB(ref app.g, ref app.db, ref app.p) { dsn = dsn.Name, tableName = "LTIMP" }.save(true);
+            odbc("insert into LTIMP (idx, LT_IDX, UserID, LeaveDate, LeaveType) values (1, 1, '700', '2030-01-01 00:00:00', 'Vacation')");
+
+            Assert.Equal(1, new cNetImportLTDB(ref app.g, ref app.db, ref app.p).processManual());
+            Assert.Equal(1, app.db.selInt("select count(*) from tsd_opleave"));
+        }
+
         // A scheduled Time Clock file import stays on through the cycles before its time and
         // imports its file at its time.
         [Fact]
