@@ -287,6 +287,7 @@ namespace FENROVO
         {
             try
             {
+                err = "";
                 if (pRow.IsidxNull()) { err += "idx, "; }
 
                 if (colUserID) { if (colUserID) { if (pRow.IsUserIDNull()) { err += "UserID, "; } } }
