@@ -142,10 +142,9 @@ namespace FENROVO
                         alertsSent++;
                         cnt++;
                     }
-                    // cnt is not reset per list, so this only fails when the first list (or all
-                    // lists so far) has no members.
-                    if (cnt < 1) throw new Exception("No Valid Email List Members, ");
                 }
+                // cnt counts over all lists, so this only fails when every list has no members.
+                if (cnt < 1) throw new Exception("No Valid Email List Members, ");
             }
             catch (Exception ex)
             {

@@ -202,6 +202,26 @@ namespace Tests.FENROVO.Alerts
         }
 
         [Fact]
+        public void DBSizeAlertReachesTheListAfterAnEmptyOne()
+        {
+            cEmailList empty = new cEmailList(ref app.g, ref app.db, "Nobody");
+            empty.save();
+            cAlertDBSize a = new cAlertDBSize(ref app.g, ref app.db, ref app.p);
+            a.size = 1;
+            a.alert.enabled = true;
+            a.alert.emaillists = new List<string> { empty.id, list("mgr@t6.example") };
+            a.save();
+            app.p.alertEna = true;
+            // the database has grown past 1 GB (the file's added length takes no disk)
+            using (FileStream f = new FileStream(app.dir + app.db.dbFile, FileMode.Open, FileAccess.Write, FileShare.ReadWrite))
+                f.SetLength(1000000001L);
+
+            cycle();
+
+            Assert.Contains(smtp.Messages, m => m.Contains("mgr@t6.example") && m.Contains("TEAM6 Database Size Alert"));
+        }
+
+        [Fact]
         public void TestsThatEndedWithNoResultAreNotCountedAsConsecutiveFails()
         {
             op("700", "", DateTime.Now.AddDays(100));
