@@ -147,6 +147,11 @@ namespace FENROVO
 
             fileName = g.getS(vals, vs.fileName);
             importAllTxt = g.getB(vals, vs.importAllTxt);
+            UserID = g.getB(vals, colNames.UserID, true);
+            BadgeID = g.getB(vals, colNames.BadgeID, true);
+            TCTimeStamp = g.getB(vals, colNames.TCTimeStamp, true);
+            TCCode = g.getB(vals, colNames.TCCode, true);
+            TCLocation = g.getB(vals, colNames.TCLocation, true);
 
         }
 
@@ -175,7 +180,8 @@ namespace FENROVO
         }
 
         /// <summary>
-        /// Column flags are not part of the saved string and reset to true on each load.
+        /// Column flags are saved with the other values; a string saved without them loads them as
+        /// true.
         /// </summary>
         public bool save(bool pIsManual)
         {
@@ -194,6 +200,11 @@ namespace FENROVO
                 sql += g.val(vs.dir, dir);
                 sql += g.val(vs.fileName, fileName);
                 sql += g.val(vs.importAllTxt, importAllTxt);
+                sql += g.val(colNames.UserID, UserID);
+                sql += g.val(colNames.BadgeID, BadgeID);
+                sql += g.val(colNames.TCTimeStamp, TCTimeStamp);
+                sql += g.val(colNames.TCCode, TCCode);
+                sql += g.val(colNames.TCLocation, TCLocation);
 
                 p.set(prefString, sql);
                 schs.save();

@@ -244,6 +244,20 @@ namespace Tests.FENROVO.ExportImport
             Assert.Equal(2, app.db.selInt("select count(*) from tsd_logtc"));
         }
 
+        // A Time Clock file without the location column is imported once File Format has the
+        // column unticked.
+        [Fact]
+        public void TimeClockFileWithoutLocationIsImportedOnceTheColumnIsUnticked()
+        {
+            Assert.True(new cOp(ref app.g, ref app.db) { id = "700", id2 = "B700", ln = "Lee", fn = "Ann", dept = "QA" }.save());
+            string dir = app.g.dirFix(app.dir + "tcimport");
+            Directory.CreateDirectory(dir);
+            new cNetImportTCFile(ref app.g, ref app.db, ref app.p) { dir = dir, fileName = "tc.txt" }.setCol("TCLocation", false);
+            File.WriteAllText(dir + "tc.txt", "700\tB700\t" + DateTime.Now.AddHours(-1).ToString("yyyy/MM/dd HH:mm:ss") + "\tI\r\n");
+
+            Assert.Equal(1, new cNetImportTCFile(ref app.g, ref app.db, ref app.p).processManual());
+        }
+
         // A scheduled Time Clock export to a file writes no file again while no new transaction
         // was logged since its last export.
         [Fact]
