@@ -194,7 +194,7 @@ namespace FENROVO
                         List<string> items = g.stringToList(sl.opacg1, "^");
                         foreach (cOp op in oppts)
                         {
-                            if (items.Contains(op.shift))
+                            if (items.Contains(op.g1))
                             { opUpload.Add(op); }
                         }
                     }

@@ -74,6 +74,24 @@ namespace Tests.FENROVO.SmartLogs
             Assert.Equal(new[] { "71.tid", "72.tid" }, Directory.GetFiles(g.appPathUsers).Select(Path.GetFileName).OrderBy(f => f));
         }
 
+        // A SmartLog whose Operator Access allows one Group 1 is sent the operators of that group
+        // only.
+        [Fact]
+        public void OperatorAccessByGroup1SendsThatGroupsOperators()
+        {
+            startTester();
+            foreach (string id in new[] { "1001", "1002" })
+            {
+                cOp op = new cOp(ref cg, ref db, id, 1);
+                op.g1 = id == "1001" ? "Line A" : "Line B";
+                Assert.True(op.save());
+            }
+            cSmartLog sl = new cSmartLog(ref cg, ref db, ref p, "1") { opacena = true, opacg1 = "Line A" };
+            Assert.True(sl.save());
+            poll(cBWPoll.pollTypes.pollSync);
+            Assert.Equal(new[] { "71.tid" }, Directory.GetFiles(g.appPathUsers).Select(Path.GetFileName));
+        }
+
         // Polling started with no SmartLogs goes on: a SmartLog added afterwards is polled.
         [Fact]
         public void PollingWithNoSmartLogsGoesOnAndPollsOneAddedLater()
