@@ -286,6 +286,7 @@ namespace FENROVO
                     if (ss[0] == parm.shift.ToString()) shift = ss[1];
                     if (ss[0] == parm.smock.ToString()) smock = ss[1] == g.bTrue;
                     if (ss[0] == parm.sms.ToString()) sms = ss[1]; 
+                    if (ss[0] == parm.smscarrier.ToString()) smscarrier = ss[1];
                     if (ss[0] == parm.uid.ToString()) id = ss[1];
                     if (ss[0] == parm.uid2.ToString()) id2 = ss[1];
                     }

@@ -585,5 +585,24 @@ namespace Tests.FENROVO.Operators
             Assert.Equal("O'Neil", new cOp(ref g, ref db, "1001", 1).ln);
             Assert.Equal(0, db.selInt("select count(*) from tsd_oph where id = '1001' and property <> 'Create Date'"));
         }
+
+        // An operator edited in the Operator Admin network application comes back (an .ope file)
+        // as FENROVO listed it to the application, with the edit: saved, it keeps its SMS carrier.
+        [Fact]
+        public void OperatorEditedInOperatorAdminKeepsItsSMSCarrier()
+        {
+            Assert.True(new cOp(ref g, ref db) { id = "1001", id2 = "501", ln = "Abbott", fn = "Ann", dept = "QA", sms = "5550100", smscarrier = "Verizon" }.save());
+            Directory.CreateDirectory(dir + "RA");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/netapps/FENROVO_RemoteAdmin.exe"), dir + "RA/FENROVO_RemoteAdmin.exe");
+            cNetAppOpAdmin ra = new cNetAppOpAdmin(ref g, ref db, ref p) { dirNet = g.dirFix(dir + "net-ra") };
+            Directory.CreateDirectory(ra.dirNet);
+            ra.proc.ena = true;
+            Assert.Equal(1, ra.process());
+            string listed = new cCipher()._dec(File.ReadAllText(ra.dirNet + "FENROVO_RemoteAdmin.ops")).TrimEnd('|');
+            File.WriteAllText(ra.dirNet + "MODIFIED.ope", new cCipher()._enc(listed.Replace("ln=Abbott,", "ln=Baker,")));
+            Assert.Equal(1, ra.process());
+            cOp op = new cOp(ref g, ref db, "1001", 1);
+            Assert.Equal("Baker Verizon", op.ln + " " + op.smscarrier);
+        }
     }
 }
