@@ -132,7 +132,7 @@ namespace FENROVO
             }
         public string isError()                                                 // is error 
             {
-            if (g.isAlphaNum(id)) { return "Invalid ID"; }
+            if (!g.isAlphaNum(id)) { return "Invalid ID"; }
             return "";
             }
         #region type conversions:
