@@ -144,9 +144,9 @@ namespace FENROVO {
 
             DateTime checkFromDT = p.getDT(valType.lastNoESDTestAfterClockInAlert);
 
-            // The look-back never reaches more than one hour into the past. A stored time from 3
-            // hours ago is clamped to now minus 1 hour.
-            if (checkFromDT < dtNow.AddHours(-1)) { checkFromDT = dtNow.AddHours(-1); }
+            // The look-back never reaches more than one hour before the minutes set. A stored time
+            // from 3 hours ago is clamped to now minus 1 hour and those minutes.
+            if (checkFromDT < dtNow.AddHours(-1).AddMinutes(-minutes)) { checkFromDT = dtNow.AddHours(-1).AddMinutes(-minutes); }
             #endregion
 
             #region get untested operators
@@ -181,6 +181,8 @@ namespace FENROVO {
                     db.getDA("select * from tsd_logtc where txid = "+txid.ToString()).Fill(dtAcTc);
                     if (dtAcTc.Rows.Count > 0) {
                         DataSet.txAcTcRow rAcTc = (DataSet.txAcTcRow)dtAcTc.Rows[0];
+                        // An operator who clocked in less than the minutes set ago still has time to test.
+                        if (rAcTc.dt > dtNow.AddMinutes(-minutes)) { continue; }
                         // any succesful tests after that time?
                         string txidESD = db.sel("select max(txid) from tsd_logESD where opid = '" + sqlText(rAcTc.opid) + "' and dt >= '" + rAcTc.dt + "'");
                         // An empty result from max() means no ESD test row at or after the

@@ -94,9 +94,9 @@ namespace Tests.FENROVO.Alerts
         [Fact]
         public void OnlyEnabledAlertsRunAndEachSendsOnceAtItsTime()
         {
-            // an operator clocked in two minutes ago and has not tested since
+            // an operator clocked in twenty minutes ago and has not tested since
             op("400", "", DateTime.Now.AddDays(100));
-            cTXTC tc = new cTXTC(ref app.g, ref app.db, ref app.p) { op = new cOp(ref app.g, ref app.db, "400", 1), code = "I", dt = DateTime.Now.AddMinutes(-2) };
+            cTXTC tc = new cTXTC(ref app.g, ref app.db, ref app.p) { op = new cOp(ref app.g, ref app.db, "400", 1), code = "I", dt = DateTime.Now.AddMinutes(-20) };
             Assert.True(tc.save(), tc.err);
             cAlertOpNoESDTestAfterClockIn a = new cAlertOpNoESDTestAfterClockIn(ref app.g, ref app.db, ref app.p);
             a.emailList = true;
@@ -118,9 +118,13 @@ namespace Tests.FENROVO.Alerts
         [Fact]
         public void ClockInCheckWithoutSendingMailsNobodyAndTheRunStillSends()
         {
-            op("410", "", DateTime.Now.AddDays(100));
-            cTXTC tc = new cTXTC(ref app.g, ref app.db, ref app.p) { op = new cOp(ref app.g, ref app.db, "410", 1), code = "I", dt = DateTime.Now.AddMinutes(-2) };
-            Assert.True(tc.save(), tc.err);
+            // 410 clocked in twenty minutes ago; 411 two minutes ago, within the 10 minutes set
+            foreach (string id in new[] { "410", "411" })
+            {
+                op(id, "", DateTime.Now.AddDays(100));
+                cTXTC tc = new cTXTC(ref app.g, ref app.db, ref app.p) { op = new cOp(ref app.g, ref app.db, id, 1), code = "I", dt = DateTime.Now.AddMinutes(id == "410" ? -20 : -2) };
+                Assert.True(tc.save(), tc.err);
+            }
             cAlertOpNoESDTestAfterClockIn a = new cAlertOpNoESDTestAfterClockIn(ref app.g, ref app.db, ref app.p);
             a.emailList = true;
             a.alert.enabled = true;
